@@ -1,0 +1,25 @@
+namespace AnimationOrTween
+{
+    /// <summary>
+    /// Reverse and Forward are -1 and 1, usable as a sign, and Toggle is 0.
+    /// </summary>
+    public enum Direction
+    {
+        Reverse = -1,
+        Toggle = 0,
+        Forward = 1,
+    }
+
+    public enum EnableCondition
+    {
+        DoNothing = 0,
+        EnableThenPlay = 1,
+    }
+
+    public enum DisableCondition
+    {
+        DisableAfterReverse = -1,
+        DoNotDisable = 0,
+        DisableAfterForward = 1,
+    }
+}

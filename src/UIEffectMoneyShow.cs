@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class UIEffectMoneyShow : UISpecialEffectUser
+{
+    public override void HelpShowBack()
+    {
+        SpecialEffectControl.SetActive(this.gameObject, false);
+    }
+}

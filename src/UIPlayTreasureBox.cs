@@ -1,0 +1,53 @@
+using System;
+using UnityEngine;
+
+public class UIPlayTreasureBox : MonoBehaviour
+{
+	public UIButton btnTreasureBox;
+
+	public UILabel labTrasureBoxNum;
+
+	public SpecialEffectShake m_SpecialEffectShake;
+
+	public UIPlay m_uiPlay;
+
+	public float intervalTime = 20f;
+
+	private void Start()
+	{
+		UIEventListener uIEventListener = UIEventListener.Get(btnTreasureBox.gameObject);
+		uIEventListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener.onClick, new UIEventListener.VoidDelegate(OnClickTreasureBox));
+		TreasureBoxManage.RegisterChangeTreasureBoxNumListener(SetTrasureBoxInfo);
+		SetTrasureBoxInfo();
+		InvokeRepeating("CheckIsCurrentTreasureBoxState", intervalTime, intervalTime);
+	}
+
+	private void OnDestroy()
+	{
+		TreasureBoxManage.UnRegisterChangeTreasureBoxNumListener(SetTrasureBoxInfo);
+	}
+
+	private void CheckIsCurrentTreasureBoxState()
+	{
+		if (TreasureBoxManage.currentTreasureBox.grade != TreasureBoxGrade.None && (float)TreasureBoxManage.GetTreasureBoxRemainTime() <= 0f && m_SpecialEffectShake.isActiveAndEnabled && !m_uiPlay.m_uiControl.uiTreasureBox.activeSelf)
+		{
+			m_SpecialEffectShake.StartEffect();
+		}
+	}
+
+	private void OnClickTreasureBox(GameObject button)
+	{
+		Singleton<GameControl>.Instance.setPause();
+		UITreasureBox.uiTreasureBoxType = UITreasureBox.UITreasureBoxType.Free;
+		if ((bool)m_uiPlay)
+		{
+			m_uiPlay.m_uiControl.createTreasureBox();
+		}
+		m_SpecialEffectShake.StopEffect();
+	}
+
+	private void SetTrasureBoxInfo()
+	{
+		labTrasureBoxNum.text = string.Empty + TreasureBoxManage.hasTreasureBoxNum;
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using UnityEngine;
+
+public class UIRating : UISpecialEffectUser
+{
+	public UIButton btnRate;
+
+	public UIButton btnExit;
+
+	private UIControl m_uiControl;
+
+	private void OnEnable()
+	{
+		if ((bool)Singleton<GameControl>.Instance)
+		{
+			Singleton<GameControl>.Instance.setPause();
+		}
+		m_uiControl.RegisterOnEscListener(OnClickEsx);
+	}
+
+	private void OnDisable()
+	{
+		m_uiControl.UnRegisterOnEscListener(OnClickEsx);
+	}
+
+	private void OnClickEsx()
+	{
+	}
+
+	private void Awake()
+	{
+		m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+		UIEventListener uIEventListener = UIEventListener.Get(btnExit.gameObject);
+		uIEventListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener.onClick, new UIEventListener.VoidDelegate(OnClickExit));
+		UIEventListener uIEventListener2 = UIEventListener.Get(btnRate.gameObject);
+		uIEventListener2.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener2.onClick, new UIEventListener.VoidDelegate(OnClickRate));
+	}
+
+	private void OnClickExit(GameObject button)
+	{
+		SpecialEffectControl.SetActive(base.gameObject, state: false, dynamic: false);
+		if ((bool)Singleton<GameControl>.Instance)
+		{
+			Singleton<GameControl>.Instance.setResume();
+		}
+	}
+
+	private void OnClickRate(GameObject button)
+	{
+		Platform.Rating();
+		SpecialEffectControl.SetActive(base.gameObject, state: false, dynamic: false);
+		if ((bool)Singleton<GameControl>.Instance)
+		{
+			Singleton<GameControl>.Instance.setResume();
+		}
+	}
+}

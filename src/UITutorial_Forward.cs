@@ -1,0 +1,39 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UITutorial_Forward : UITutorial
+{
+    public UISprite spr_Forward;
+    private UISprite play_Forward;
+
+    private void Start()
+    {
+        UIPlay iplay = UnityEngine.Object.FindObjectOfType(typeof(UIPlay)) as UIPlay;
+        if (!object.ReferenceEquals(iplay, null))
+        {
+            this.play_Forward = iplay.btnMoveForward.GetComponent<UISprite>();
+            UIEventListener listener = UIEventListener.Get(iplay.btnMoveForward.gameObject);
+            listener.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(listener.onPress, new UIEventListener.BoolDelegate(this.OnPressMoveForward));
+        }
+    }
+
+    private void OnPressMoveForward(GameObject button, bool press)
+    {
+        if (press)
+        {
+            UIEventListener listener = UIEventListener.Get(button.gameObject);
+            listener.onPress = (UIEventListener.BoolDelegate)Delegate.Remove(listener.onPress, new UIEventListener.BoolDelegate(this.OnPressMoveForward));
+            base.thisControl.Recycle(this);
+        }
+    }
+
+    private void Update()
+    {
+        if (this.spr_Forward != null && this.play_Forward != null)
+        {
+            this.spr_Forward.width = this.play_Forward.width;
+            this.spr_Forward.height = this.play_Forward.height;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UITutorial_PlayTreasureBox : UITutorial
+{
+    private UISprite play_TreasureBox;
+    public UISprite spr_TreasureBox;
+
+    private void Start()
+    {
+        UIPlay iplay = UnityEngine.Object.FindObjectOfType(typeof(UIPlay)) as UIPlay;
+        if (!object.ReferenceEquals(iplay, null))
+        {
+            this.play_TreasureBox = iplay.uiPlayTreasureBox.btnTreasureBox.GetComponent<UISprite>();
+            UIEventListener listener = UIEventListener.Get(iplay.uiPlayTreasureBox.btnTreasureBox.gameObject);
+            listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickTreasureBox));
+        }
+    }
+
+    private void OnClickTreasureBox(GameObject button)
+    {
+        UIEventListener listener = UIEventListener.Get(button.gameObject);
+        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickTreasureBox));
+        base.thisControl.Recycle(this);
+    }
+
+    public override void InitOnEnable()
+    {
+        if (Singleton<GameControl>.Instance != null)
+        {
+            Singleton<GameControl>.Instance.setPause();
+        }
+    }
+}

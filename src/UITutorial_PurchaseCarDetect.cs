@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+
+public class UITutorial_PurchaseCarDetect : UITutorial
+{
+    public int carType = 2;
+
+    private void Start()
+    {
+        PlayerPossessData.RegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
+        PlayerPossessData.RegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+        this.OnMoneyAndCarPointChange();
+    }
+
+    private void OnDestroy()
+    {
+        PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
+        PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+    }
+
+    private void OnMoneyAndCarPointChange()
+    {
+        for (int index = 1; index < GameData.MAX_CAR_COUNT; ++index)
+        {
+            if (WelveVo.Table_UserCar.QueryRow(index + 1).purchaseState == 1)
+            {
+                PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
+                PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+                NGUITools.SetActive(base.gameObject, false);
+                TutorialManage.GetTutorialPurchaseState();
+                return;
+            }
+        }
+        if (WelveVo.Table_UserCar.QueryRow(this.carType).purchaseState == 0)
+        {
+            if (WelveVo.Table_Car.PurchasePriceMoneyNum(this.carType) <= PlayerPossessData.GetMoneyNum(MoneyType.Gold) || WelveVo.Table_Car.PurchasePriceCarPoint(this.carType) <= PlayerPossessData.GetCarTypePoints(this.carType))
+            {
+                PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
+                PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+                base.thisControl.Recycle(this);
+            }
+        }
+        else
+        {
+            PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
+            PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+            NGUITools.SetActive(base.gameObject, false);
+        }
+    }
+}
