@@ -1,5 +1,7 @@
 using UnityEngine;
 
+namespace FillerStates
+{
 internal class FillerState
 {
     public float FloatA;
@@ -852,4 +854,5 @@ internal class FillerState
 
         this.textG = this.textC + this.textB;
     }
+}
 }

@@ -75,6 +75,8 @@ public class SpecialEffectControl : MonoBehaviour
     public void OnHide()
     {
         countHideFinish = 0;
+        if (uiSpecialEffectUser)
+            uiSpecialEffectUser.HelpHideFront();
         int count = list_uiSpecialEffects.Count;
         for (int i = 0; i < count; i++)
             list_uiSpecialEffects[i].HideUI();
@@ -84,7 +86,7 @@ public class SpecialEffectControl : MonoBehaviour
         }
     }
 
-    public static void SetActive(GameObject _gameObject, bool state, bool isDestroy = false)
+    public static void SetActive(GameObject _gameObject, bool state = true, bool dynamic = false)
     {
         if (null == _gameObject)
             return;
@@ -92,7 +94,7 @@ public class SpecialEffectControl : MonoBehaviour
         if (null == sec)
         {
             NGUITools.SetActive(_gameObject, state);
-            if (isDestroy)
+            if (dynamic)
                 Object.Destroy(_gameObject);
         }
         else
@@ -101,7 +103,7 @@ public class SpecialEffectControl : MonoBehaviour
                 sec.OnShow();
             else
             {
-                sec.isDestroy = isDestroy;
+                sec.isDestroy = dynamic;
                 sec.OnHide();
             }
         }

@@ -2,6 +2,8 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
+namespace TreeEffectTypes
+{
 public enum TreeType : int
 {
     Tree_01 = 0,
@@ -10,6 +12,7 @@ public enum TreeType : int
     Tree_04,
 
     CoconutTree
+}
 }
 
 public class TreeEffectControl : MonoBehaviour

@@ -42,6 +42,7 @@ public class UIMain : UISpecialEffectUser
 		m_camUICar = GameObject.FindGameObjectWithTag(TagManage.MainCamera).GetComponent<CamUICar>();
 
 		UIEventListener.Get(btnSetting.gameObject).onClick += OnClickSetting;
+		UIEventListener.Get(btnSale.gameObject).onClick += OnClickSale;
 		UIEventListener.Get(btnDaily.gameObject).onClick += OnClickDaily;
 		UIEventListener.Get(btnScreen.gameObject).onClick += OnClickScreen;
 	}

@@ -39,6 +39,7 @@ public class UIMainSetting : UISpecialEffectUser
 		expr_AA.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_AA.onClick, new UIEventListener.VoidDelegate(this.OnClickWheelButton));
 		UIEventListener expr_D3 = UIEventListener.Get(this.btnButton.gameObject);
 		expr_D3.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_D3.onClick, new UIEventListener.VoidDelegate(this.OnClickButtonButton));
+		UIEventListener.Get(this.btnCredits.gameObject).onClick += this.OnClickCredits;
 	}
 
 	private void OnEnable()

@@ -27,6 +27,8 @@ public class UIShopEntrance : MonoBehaviour
 	{
 		Instance = this;
 		m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+		UIEventListener.Get(btnGold.gameObject).onClick += OnClickGold;
+		UIEventListener.Get(btnDiamond.gameObject).onClick += OnClickDiamond;
 		setPanelInfo();
 		PlayerPossessData.RegisterOnMoneyChangeListener(setPanelInfo);
 	}

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+/// <summary>
+/// 可撞物体的碰撞检测: raises the crash event once, the first time the player car hits this prop.
+/// </summary>
+public class CrashDetect : MonoBehaviour
+{
+    public delegate void CrashDelegate(CrashType crashType, Vector3 position);
+    private static CrashDelegate OnCrash;
+
+    public CrashType crashType = CrashType.Common;
+
+    private bool isCrashed = false;
+
+    void OnCollisionEnter(Collision collision)
+    {
+        Crash(collision.gameObject);
+    }
+
+    void OnTriggerEnter(Collider other)
+    {
+        Crash(other.gameObject);
+    }
+
+    void Crash(GameObject other)
+    {
+        if (isCrashed || other.layer != LayerManage.PlayerCar)
+        {
+            return;
+        }
+        isCrashed = true;
+        if (null != OnCrash)
+            OnCrash(crashType, transform.position);
+    }
+
+    public static void RegisterCrashListener(CrashDelegate listener)
+    {
+        OnCrash += listener;
+    }
+
+    public static void UnRegisterCrashListener(CrashDelegate listener)
+    {
+        OnCrash -= listener;
+    }
+}

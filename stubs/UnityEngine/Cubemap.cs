@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.Cubemap: a six-sided texture for reflections (only passed around).
+namespace UnityEngine
+{
+    public class Cubemap : Texture
+    {
+    }
+}
