@@ -11,6 +11,7 @@ public class PlaySoundControl : SingletonDontDestroy<PlaySoundControl>
 
     private AudioSource audio_Sound;
     private AudioSource audio_Music;
+    private string musicLevelName;                         //背景音乐所属的场景
 
     protected override void InitAwake()
     {
@@ -36,9 +37,10 @@ public class PlaySoundControl : SingletonDontDestroy<PlaySoundControl>
     }
 
     //场景加载后换背景音乐
-    void OnLevelWasLoaded(int level)
+    void Update()
     {
-        PlayMusic();
+        if (musicLevelName != Application.loadedLevelName)
+            PlayMusic();
     }
 
     //播放音效
@@ -81,6 +83,7 @@ public class PlaySoundControl : SingletonDontDestroy<PlaySoundControl>
     //UI场景播放 MusicUI, 驾驶场景播放 MusicScene
     private void PlayMusic()
     {
+        musicLevelName = Application.loadedLevelName;
         MusicType musicType = (Application.loadedLevelName == SceneLoadingManage.Main || Application.loadedLevelName == SceneLoadingManage.Loading)
             ? MusicType.MusicUI : MusicType.MusicScene;
         int index = (int)musicType - 1;

@@ -12,12 +12,14 @@ public static class PlayerPossessData
     public static int CAR_POINT_EXCHANGE_RATE = 10;
 
     // Start values of a new player: enough gold for the tutorial's second car.
-    static int goldNum = 3000;
-    static int diamondNum = 20;
+    const int START_GOLD = 3000;
+    const int START_DIAMOND = 20;
+    static int goldNum;
+    static int diamondNum;
     static int[] carTypePoints = new int[CarTypeCount];
     static int[] carPointExchangePrice = new int[CarTypeCount];
     static int[] technologyPoints = new int[3];
-    static CarSteerInputType steerInputType = CarSteerInputType.UISteerButton;
+    static CarSteerInputType steerInputType;
 
     static Action OnMoneyChange;
     static Action OnCarPointChange;
@@ -25,8 +27,8 @@ public static class PlayerPossessData
 
     public static void Init()
     {
-        goldNum = PlayerPrefs.GetInt("GOLDNUM", goldNum);
-        diamondNum = PlayerPrefs.GetInt("DIAMONDNUM", diamondNum);
+        goldNum = PlayerPrefs.GetInt("GOLDNUM", START_GOLD);
+        diamondNum = PlayerPrefs.GetInt("DIAMONDNUM", START_DIAMOND);
         for (int i = 0; i < carTypePoints.Length; i++)
         {
             carTypePoints[i] = PlayerPrefs.GetInt("CARTYPEPOINTS_" + (i + 1), 0);
@@ -35,7 +37,7 @@ public static class PlayerPossessData
         {
             technologyPoints[i] = PlayerPrefs.GetInt("TECHNOLOGYPOINTS_" + (i + 1), 0);
         }
-        steerInputType = (CarSteerInputType)PlayerPrefs.GetInt("CARSTEERINPUTTYPE", (int)steerInputType);
+        steerInputType = (CarSteerInputType)PlayerPrefs.GetInt("CARSTEERINPUTTYPE", (int)CarSteerInputType.UISteerButton);
     }
 
     //--------金币 钻石----------------------------

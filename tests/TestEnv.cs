@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Reflection;
 using System.IO;
 using UnityEngine;
 
@@ -13,5 +15,16 @@ static class TestEnv
         File.Delete(path);
         Environment.SetEnvironmentVariable("GAME_PREFS", path);
         EngineHost.Reset();
+    }
+
+    // GameData.Init runs once a process in the game (GameDataSetting); a test that starts the game
+    // again first empties the lists and maps that the achievement loaders fill, as a new process
+    // would have them.
+    public static void StartGame()
+    {
+        AchievementData.Data_Achievements.Clear();
+        foreach (string map in new[] { "mapDetect", "mapStatistics", "mapStatisticsStatus" })
+            ((IDictionary)typeof(AchievementManage).GetField(map, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        GameData.Init();
     }
 }
