@@ -167,6 +167,12 @@ public class AchievementControl : MonoBehaviour
 			AchievementCheck tempAchievementCheck = tempGameObject.AddComponent<Ach_FristUpgradeCar>();
 			list_AchievementChecks.Add(tempAchievementCheck);
 		}
+
+		if (!AchievementManage.CheckDetectCompleteState(AchievementDetectType.FirstEnterSeaport) || !AchievementManage.CheckDetectCompleteState(AchievementDetectType.FirstEnterMountain)) {
+			GameObject tempGameObject = new GameObject("Ach_FristEnterNewZone");
+			AchievementCheck tempAchievementCheck = tempGameObject.AddComponent<Ach_FristEnterNewZone>();
+			list_AchievementChecks.Add(tempAchievementCheck);
+		}
 	}
 	
 	public void InitCheck()

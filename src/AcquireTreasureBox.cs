@@ -16,7 +16,7 @@ public class AcquireTreasureBox : AchievementCheck
 
     private void OnDestroy()
     {
-        TreasureBoxManage.RegisterOnGetTreasureBoxListener(
+        TreasureBoxManage.UnRegisterOnGetTreasureBoxListener(
             new TreasureBoxManage.VoidDelegateGrade(OnGetTreasureBoxListener));
     }
 

@@ -50,9 +50,15 @@ public static class DailyBonusManage
         return remindRewardState == 1;
     }
 
-    //记录今天已自动弹出奖励界面
+    //记录今天已自动弹出奖励界面, and show the bonus granted today
     public static void RecordRemindRewardState()
     {
         PlayerPrefs.SetInt("REMINDREWARDSTATE", remindRewardState = 1);
+        DailyBonusStruct dailyBonus = WelveVo.Table_DailyBonus.QueryRow(dailyBonusDay);
+        if (null != dailyBonus && null != Singleton<UIEffect>.Instance)
+        {
+            Singleton<UIEffect>.Instance.uiEffectGetShow.SetInfoOfDailyBonus(dailyBonus);
+            Singleton<UIEffect>.Instance.createEffectGetShow();
+        }
     }
 }

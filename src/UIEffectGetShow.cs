@@ -70,6 +70,7 @@ public class UIEffectGetShow : UISpecialEffectUser
 
             case GiftType.TechnologyPoint:
                 spriteName = AchievementSingle.strTechnologyPointsSpriteNames[(int)dailyBonusStruct.technologyPointType - 1];
+                labNumber.text = "+ X " + dailyBonusStruct.technologyPointNum;
                 break;
 
             default:

@@ -97,7 +97,7 @@ public class UIFlashSale : UISpecialEffectUser
         {
             m_uiControl.UnRegisterOnEscListener(OnClickEsc);
         }
-        FlashSaleManage.RegisterOnRefreshFlashSaleListener(RefreshFlashSale);
+        FlashSaleManage.UnRegisterOnRefreshFlashSaleListener(RefreshFlashSale);
     }
 
     void OnClickEsc()

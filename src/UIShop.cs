@@ -37,6 +37,7 @@ public class UIShop : UISpecialEffectUser
 			m_uiControl.RegisterOnEscListener(OnClickEsc);
 		}
 		ShopManage.RegisterOnMoneyPurchaseListener(OnMoneyPurchase);
+		Platform.Instance.RegisterOnPurcasePackageSuccessListener(ShopManage.OnPurchaseDiamondSuccessListener);
 	}
 
 	private void OnDisable()
@@ -46,6 +47,7 @@ public class UIShop : UISpecialEffectUser
 			m_uiControl.UnRegisterOnEscListener(OnClickEsc);
 		}
 		ShopManage.UnRegisterOnMoneyPurchaseListener(OnMoneyPurchase);
+		Platform.Instance.UnRegisterOnPurcasePackageSuccessListener(ShopManage.OnPurchaseDiamondSuccessListener);
 	}
 
 	private void OnClickEsc()

@@ -65,7 +65,7 @@ public class UITreasureBoxFree : MonoBehaviour {
     void OnClickUseDiamond(GameObject button) {
         long remainTime = TutorialManage.GetTutorialOperationState() ? TreasureBoxManage.GetTutorialTreasureBoxRemainTime() : TreasureBoxManage.GetTreasureBoxRemainTime();
 
-        int hour = (int)(remainTime / 3600);
+        int hour = (int)((remainTime - 1) / 3600);
 
         int diamondConsume = (hour + 1) * timePriceOfHour;
 

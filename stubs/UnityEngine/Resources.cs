@@ -30,6 +30,8 @@ namespace UnityEngine
         public static Object Load(string path, Type systemTypeInstance)
         {
             Object o = Load(path);
+            // A component type asks for that component on the prefab's root, as in Unity.
+            if (o is GameObject && typeof(Component).IsAssignableFrom(systemTypeInstance)) return ((GameObject)o).GetComponent(systemTypeInstance);
             return o != null && systemTypeInstance.IsInstanceOfType(o) ? o : null;
         }
 
