@@ -203,26 +203,39 @@ public static class Host
         List<GameObject> all = new List<GameObject>();
         foreach (GameObject root in EngineHost.Roots(true)) all.AddRange(Build.All(root));
         List<GameObject> found = new List<GameObject>();
-        foreach (GameObject go in EngineHost.Roots(true)) if (go.name == names[0]) found.Add(go);
-        if (found.Count == 0) foreach (GameObject go in all) if (go.name == names[0]) found.Add(go);
-        GameObject current = Pick(found, names[0], ref why);
+        int nth;
+        string name = Nth(names[0], out nth);
+        foreach (GameObject go in EngineHost.Roots(true)) if (go.name == name) found.Add(go);
+        if (found.Count == 0) foreach (GameObject go in all) if (go.name == name) found.Add(go);
+        GameObject current = Pick(found, name, nth, ref why);
         for (int i = 1; current != null && i < names.Length; i++)
         {
             found.Clear();
+            name = Nth(names[i], out nth);
             for (int k = 0; k < current.transform.childCount; k++)
-                if (current.transform.GetChild(k).name == names[i]) found.Add(current.transform.GetChild(k).gameObject);
-            current = Pick(found, names[i], ref why);
+                if (current.transform.GetChild(k).name == name) found.Add(current.transform.GetChild(k).gameObject);
+            current = Pick(found, name, nth, ref why);
         }
         if (current == null) why = "no object '" + path + "'" + (why != null ? " (" + why + ")" : "");
         return current;
     }
 
-    static GameObject Pick(List<GameObject> found, string name, ref string why)
+    // NAME#N: the Nth (from 1) of the objects that share NAME.
+    static string Nth(string name, out int nth)
+    {
+        int hash = name.LastIndexOf('#');
+        if (hash > 0 && int.TryParse(name.Substring(hash + 1), out nth)) return name.Substring(0, hash);
+        nth = 0;
+        return name;
+    }
+
+    static GameObject Pick(List<GameObject> found, string name, int nth, ref string why)
     {
         List<GameObject> active = found.FindAll(go => go.activeInHierarchy);
         List<GameObject> pool = active.Count > 0 ? active : found;
+        if (nth > 0) return nth <= pool.Count ? pool[nth - 1] : null;
         if (pool.Count == 1) return pool[0];
-        if (pool.Count > 1) why = "'" + name + "' is not unique: " + string.Join(", ", pool.ConvertAll(PathOf));
+        if (pool.Count > 1) why = "'" + name + "' is not unique (NAME#N picks one): " + string.Join(", ", pool.ConvertAll(PathOf));
         return null;
     }
 

@@ -11,10 +11,14 @@ public static partial class SceneTable
     public static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action> {
         { "Loading", BuildLoading },
         { "Main", BuildMain },
+        { "City", BuildCity }, { "Seaport", BuildSeaport }, { "Mountain", BuildMountain },
     };
 
     // Called once per engine reset (Host.Run).
     public static readonly List<Action> Prefabs = new List<Action> {
+        PlayerCars,
+        RegisterAICars,
+        RegisterShowCars, RegisterMainUI,
     };
 
     /// <summary>EngineHost.SceneBuilder: builds the scene's objects, then wires them by the build rule.</summary>

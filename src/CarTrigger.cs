@@ -69,6 +69,8 @@ public class CarTrigger : MonoBehaviour
         {
             currentPathPiont++;
             SmallGameControl.SetCurrentTrialPlayerPathPionts(currentPathPiont);
+            if (currentPathPiont >= trialPlayerPathPionts.pathPointCount - 1)//最后一个检测点即终点
+                SmallGameControl.Implement_OnSmallGameSettlement();
         }
     }
     /// <summary>

@@ -29,6 +29,9 @@ public class CrashDetect : MonoBehaviour
             return;
         }
         isCrashed = true;
+        //破坏小游戏: 每撞倒一个物体得一分
+        if (GlobalData.GetGameLevelType() == GameLevelType.Destruction)
+            SmallGameControl.AddSmallGameCurrentScore(1);
         if (null != OnCrash)
             OnCrash(crashType, transform.position);
     }

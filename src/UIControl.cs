@@ -42,6 +42,13 @@ public class UIControl : Singleton<UIControl>
     //被新弹窗暂时隐藏、关闭新弹窗后需要重新打开的弹窗
     private Stack<GameObject> stack_StoragePopovers = new Stack<GameObject>();
 
+    protected override void InitOnAwake()
+    {
+        //主场景（有主界面）：车漆使用车库的环境贴图（CarColorSetting）
+        if (null != GetComponentInChildren<UIMain>())
+            GlobalData.SceneType = SceneType.Main;
+    }
+
     void Start()
     {
         //主场景：显示主界面，或从驾驶场景返回时直接进入选车界面（经主界面的隐藏流程）

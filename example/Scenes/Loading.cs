@@ -10,7 +10,9 @@ public static partial class SceneTable
         Build.Add<GameDataSetting>(Build.Obj("GameDataSetting"));
         Build.Add<HideFakeLoading>(Build.Obj("HideFakeLoading"));
 
-        Build.Add<CarCommonSetting>(Build.Obj("CarCommonSetting"));
+        CarCommonSetting common = Build.Add<CarCommonSetting>(Build.Obj("CarCommonSetting"));
+        // The sparks a crash shows (CarDamage takes them from here).
+        common.contactSparkles = new[] { Build.Child<ParticleSystem>(common.transform, "ContactSparkle").gameObject };
         PlaySoundControl sound = Build.Add<PlaySoundControl>(Build.Obj("PlaySoundControl"));
         sound.clip_Sounds = Clips(typeof(SoundType));
         sound.clip_Musics = Clips(typeof(MusicType));

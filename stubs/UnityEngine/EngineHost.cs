@@ -463,7 +463,7 @@ namespace UnityEngine
         internal static void LoadLevel(string name)
         {
             s_PendingLevel = name;
-            if (!s_InFrame && !s_Loading) RunPendingLoads();
+            if (!s_InFrame && !s_Loading) { RunPendingLoads(); RunDestroys(); }
         }
 
         static void RunPendingLoads()

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// 掉进海里: on the sea trigger beside Sound_IntoSea. The player's car is put back on the nearest
+/// reset point of IntoSeaResetPoint, with the water drops on the screen.
+/// </summary>
+public class IntoSeaDetect : MonoBehaviour
+{
+    void OnTriggerEnter(Collider other)
+    {
+        CarSetting carSetting = other.gameObject.GetComponentInParent<CarSetting>();
+        if (LayerMask.NameToLayer("PlayerCar") != other.gameObject.layer || null == carSetting || null == Singleton<IntoSeaResetPoint>.Instance)
+            return;
+        Vector3 resetPosition, resetEulerAngle;
+        Singleton<IntoSeaResetPoint>.Instance.FindFixResetPoint(carSetting.transform.position, out resetPosition, out resetEulerAngle);
+        carSetting.SetPosition(resetPosition, resetEulerAngle, true);
+        if (null != Singleton<UIEffect>.Instance)
+            Singleton<UIEffect>.Instance.createEffectWater();
+    }
+}

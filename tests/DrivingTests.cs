@@ -1,0 +1,198 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// The driving scenes through the host: the game starts, City loads with the chosen car, and the
+// player drives, uses the HUD, picks up and opens a treasure box, spins the daily wheel and plays
+// the small games. The tutorial is set as finished (it turns off traffic and small games).
+public class DrivingTests
+{
+    const string Car = "PlayerCar_01(Clone)";
+    const string TrialPoints = "Trial/SmallGameEntity_Trial/TrialPlayerPathPionts/Point_00";
+
+    static StringWriter output;
+
+    static void Drive(params string[] commands)
+    {
+        TestEnv.Fresh();
+        ForgetLastScene();
+        PlayerPrefs.SetInt("TUTORIALOPERATIONSTATE", 0);
+        PlayerPrefs.SetInt("TUTORIALPURCHASESTATE", 1);
+        PlayerPrefs.SetInt("DIAMONDNUM", 100);
+        TestEnv.StartGame();
+        GameDataSetting.ISGameDataSetting = true;
+        output = new StringWriter();
+        StringWriter error = new StringWriter();
+        string[] all = new string[commands.Length + 5];
+        new[] { "frames", "1", "scene", "City", "frames 3" }.CopyTo(all, 0);
+        commands.CopyTo(all, 5);
+        Assert.Equal(0, Host.Run(all, output, error));
+        Assert.Equal("", error.ToString());
+    }
+
+    // The engine's reset destroys objects without OnDestroy, so the listeners and singletons that
+    // the last test's scene left in static fields are dropped, as a new process would have them.
+    static void ForgetLastScene()
+    {
+        foreach (Type type in typeof(GameData).Assembly.GetTypes())
+        foreach (Type t in new[] { type, type.BaseType })
+        {
+            if (t == null || t.ContainsGenericParameters) continue;
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.IsInitOnly && !f.IsLiteral && (typeof(Delegate).IsAssignableFrom(f.FieldType) || typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType)))
+                    f.SetValue(null, null);
+        }
+    }
+
+    static string Label(string path)
+    {
+        string why;
+        return Host.Find(path, out why).GetComponent<UILabel>().text;
+    }
+
+    static CarControl PlayerCar()
+    {
+        return UnityEngine.Object.FindObjectOfType<CarControl>();
+    }
+
+    [Fact]
+    public void CityShowsTheHudForTheChosenCar()
+    {
+        Drive("show");
+        Assert.Contains("PlayerCar_01(Clone)", output.ToString());
+        Assert.Same(PlayerCar(), Singleton<UIPlay>.Instance.m_carControl);
+        Assert.Same(PlayerCar(), Singleton<CamCarControl>.Instance.car_CarControl);
+        Assert.Equal("0", Label("uiPlaySpeedShow/lab_maxSpeed"));
+    }
+
+    [Fact]
+    public void ThrottleAndSteerMoveTheCarAndTheSpeedometer()
+    {
+        Drive("press btnMoveForward", "press btnRight", "seconds 3");
+        CarControl car = PlayerCar();
+        Assert.True(car.carWheelFL.getWheelCollider().motorTorque > 0f);
+        Assert.True(car.carWheelFR.getWheelCollider().steerAngle > 0f);
+        int kmh = int.Parse(Label("uiPlaySpeedShow/lab_maxSpeed"));
+        Assert.Equal((int)(car.GetComponent<Rigidbody>().velocity.magnitude * 3.6f), kmh, 1f);
+        Assert.Equal("1", Label("uiPlaySpeedShow/lab_gearNum"));
+    }
+
+    [Fact]
+    public void ReverseAndHandbrakeBrakeTheWheels()
+    {
+        Drive("press btnMoveBack", "seconds 2", "show uiPlaySpeedShow");
+        Assert.Contains("lab_gearNum \"R\"", output.ToString());
+        Assert.True(PlayerCar().carWheelFL.getWheelCollider().motorTorque < 0f);
+        Drive("press btnMoveForward", "seconds 2", "release btnMoveForward", "press btnHandBrake", "frames 5");
+        Assert.True(PlayerCar().carWheelBL.getWheelCollider().brakeTorque > 0f);
+    }
+
+    [Fact]
+    public void DrivingAidsCameraLookAroundAndLightsToggle()
+    {
+        Drive("click btnCarESP", "click btnCarTC", "click btnCarABS", "click btnSwtichCamera", "click btnForwardLight", "press btnJoyStick", "frames 2", "show btnCarESP",
+            "release btnJoyStick");
+        CarControl car = PlayerCar();
+        Assert.False(car.GetComponent<CarSetting>().getCarESP());
+        Assert.False(car.GetComponent<CarSetting>().getCarTC());
+        Assert.False(car.GetComponent<CarSetting>().getCarABS());
+        Assert.Contains("state [8_esp_3]", output.ToString());
+        // The look-around took the joystick and gave back the view chosen before it.
+        Assert.NotNull(car.GetComponentInChildren<CarCameraAround>().joyStick);
+        Assert.Equal(CarCameraType.LockBack, car.GetComponent<CarCamera>().carCameraType);
+        Assert.Equal(CarLights.CarLightState.ON, car.m_carLights.forwardLightsState);
+    }
+
+    [Fact]
+    public void TrailerLiftsAndRepairFollowsACollision()
+    {
+        Drive("click btnTrailer", "collide " + Car + " StreetProps/FireHydrant 10", "collide " + Car + " StreetProps/StreetLight 10", "click btnRepair");
+        Assert.True(PlayerCar().transform.position.y > 2f);
+        Assert.Equal(1, PlayerPrefs.GetInt("HITFIREHYDRANTNUM"));
+        Assert.Equal(1, PlayerPrefs.GetInt("HITTELEGRAPHPOLENUM"));
+    }
+
+    [Fact]
+    public void PauseResumesAndGoesBackToTheMenu()
+    {
+        Drive("press btnMoveForward", "seconds 1", "click btnPause", "frames 2", "show UIPause", "click UIPause/btnContinue", "frames 2",
+            "click btnListener", "frames 2", "show UIMap", "key Escape", "frames 2");
+        Assert.Contains("label \"BACK TO MENU\"", output.ToString());
+        Assert.Contains("lvBaoXiang_Dian", output.ToString());
+        Assert.True(PlayerCar().GetComponent<Rigidbody>().velocity.magnitude > 1f);
+        Drive("click btnPause", "frames 2", "click UIPause/btnBack", "seconds 10");
+        Assert.Equal(SceneLoadingManage.Main, Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void TheSeaPutsTheCarBackOnTheNearestResetPoint()
+    {
+        Drive("scene Seaport", "frames 3", "press btnMoveForward", "seconds 1", "release btnMoveForward", "trigger Sea " + Car);
+        CarControl car = PlayerCar();
+        Assert.True(Vector3.Distance(new Vector3(0f, 0.5f, 0f), car.transform.position) < 0.1f);
+        Assert.True(Singleton<UIEffect>.Instance.uiEffectWater.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void TreasureBoxIsPickedUpTimedSpedUpAndOpened()
+    {
+        // The red box takes 8 h: the video skips 4 h, diamonds the rest.
+        Drive("trigger TreasureBox_Red(Clone) " + Car, "frames 60", "click btnTreasureBox", "frames 2", "click TreasureBox_1", "frames 2",
+            "click UITreasureBoxFreeMovieAds", "frames 2", "click btnUseDiamond", "frames 2", "click btnOpen", "seconds 3", "show UITreasureBoxOpen");
+        Assert.Equal(1, PlayerPrefs.GetInt("ACQUIRETREASUREBOXNUM"));
+        // 4 h were left after the video: (3 whole hours + 1) x 12 diamonds.
+        Assert.Equal(100 - 4 * 12, PlayerPrefs.GetInt("DIAMONDNUM"));
+        Assert.Equal(0, PlayerPrefs.GetInt("CURRENTTREASUREBOX"));
+        Assert.Contains("TreasureBoxGift(Clone)", output.ToString());
+    }
+
+    [Fact]
+    public void DailyWheelGivesItsGift()
+    {
+        Drive("seconds 61", "click btnDailyGift", "frames 2", "click btnGoodLuck", "seconds 8", "show m_uiDailyReward");
+        Assert.Matches("labRewardInfo \"X [0-9]+\"", output.ToString());
+        Assert.Equal(1, PlayerPrefs.GetInt("OPENDAILYGIFTTIMES"));
+    }
+
+    [Fact]
+    public void DestructionIsWonByKnockingTheCratesDown()
+    {
+        Drive("trigger Destruction/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4",
+            "collide " + Car + " Crate_1 10", "collide " + Car + " Crate_2 10", "collide " + Car + " Crate_3 10", "seconds 60",
+            "show UISmallGameDecision", "click UISmallGameDecision/btnExit", "frames 2");
+        Assert.Contains("labResult \"SUCCESS\"", output.ToString());
+        Assert.Contains("labScore \"3\"", output.ToString());
+        Assert.Equal(3, PlayerPrefs.GetInt("Destruction1"));
+        Assert.Equal(1, PlayerPrefs.GetInt("COMPLETEDESTRUTIONNUM"));
+    }
+
+    [Fact]
+    public void DestructionIsLostWhenTimeRunsOut()
+    {
+        Drive("trigger Destruction/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 65");
+        Assert.Equal("FAIL", Label("UISmallGameDecision/labResult"));
+    }
+
+    [Fact]
+    public void TrialIsWonAtTheLastCheckpointAndKeepsItsTime()
+    {
+        Drive("trigger Trial/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4",
+            "trigger " + Car + " " + TrialPoints + "1", "trigger " + Car + " " + TrialPoints + "2", "trigger " + Car + " " + TrialPoints + "3", "frames 2",
+            "show UISmallGameDecision", "click UISmallGameDecision/btnExit", "frames 2");
+        Assert.Contains("labResult \"SUCCESS\"", output.ToString());
+        Assert.True(PlayerPrefs.GetFloat("Trial1") < 2f);
+        Assert.True(Singleton<GameControl>.Instance.currentCarControl.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void SafeDrivingIsLostAfterTooManyHits()
+    {
+        string[] hits = { "collide " + Car + " StreetProps/FireHydrant 10", "seconds 1", "collide " + Car + " StreetProps/StreetLight 10", "seconds 1" };
+        Drive("trigger SafeDriving/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4", hits[0], hits[1], hits[2], hits[3],
+            "show uiPlaySafeDriving", "collide " + Car + " Crate_1 10", "seconds 1", "collide " + Car + " Crate_2 10", "seconds 1", "collide " + Car + " Crate_3 10", "frames 2");
+        Assert.Contains("labRemainToHit \"3\"", output.ToString());
+        Assert.Equal("FAIL", Label("UISmallGameDecision/labResult"));
+    }
+}

@@ -1,0 +1,238 @@
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The Main scene's jobs through the host, as a player taps them: menu popovers, settings, the car
+// show (select, buy, upgrade, paint), the zone choice, the shop, the exit prompt, more games and
+// the achievements.
+public class MainSceneTests
+{
+    // A new player (with the given prefs) in the Main scene, then the commands; no script may throw.
+    static void Play(Dictionary<string, int> prefs, params string[] commands)
+    {
+        TestEnv.Fresh();
+        GameData.SetPlayerCarID(1); // GameData.Init keeps the last car as its default
+        if (prefs != null) foreach (var p in prefs) PlayerPrefs.SetInt(p.Key, p.Value);
+        TestEnv.StartGame();
+        GameDataSetting.ISGameDataSetting = true;
+        List<string> all = new List<string> { "scene", "Main", "frames", "2" };
+        all.AddRange(commands);
+        StringWriter error = new StringWriter();
+        Assert.Equal(0, Host.Run(all, new StringWriter(), error));
+        Assert.Equal("", error.ToString());
+    }
+
+    // The same player coming back: a new start of the game over the same prefs file.
+    static void Again(params string[] commands)
+    {
+        EngineHost.Reset();
+        TestEnv.StartGame();
+        List<string> all = new List<string> { "scene", "Main", "frames", "2" };
+        all.AddRange(commands);
+        Assert.Equal(0, Host.Run(all, new StringWriter()));
+    }
+
+    static GameObject Find(string path)
+    {
+        string why;
+        GameObject go = Host.Find(path, out why);
+        Assert.True(go != null, why);
+        return go;
+    }
+
+    static bool Active(string path) { return Find(path).activeInHierarchy; }
+
+    static string Label(string path) { return Find(path).GetComponent<UILabel>().text; }
+
+    static string Sprite(string path) { return Find(path).GetComponent<UISprite>().spriteName; }
+
+    [Fact]
+    public void PopoversOpenAndClose()
+    {
+        Play(null, "click", "btnSetting");
+        Assert.Equal(SceneType.Main, GlobalData.SceneType);
+        Assert.True(Active("m_uiMainSetting"));
+        Play(null, "click", "btnSetting", "click", "btnScreen");
+        Assert.False(Active("m_uiMainSetting"));
+        Play(null, "click", "btnDaily");
+        Assert.True(Active("m_uiMainDailyBonus"));
+        Play(null, "click", "btnDaily", "key", "Escape");
+        Assert.False(Active("m_uiMainDailyBonus"));
+        Assert.False(Active("uiExit"));
+        Play(null, "click", "btnSale");
+        Assert.True(Active("m_uiFlashSale"));
+        Play(null, "click", "btnSale", "click", "m_uiFlashSale/btnExit");
+        Assert.False(Active("m_uiFlashSale"));
+    }
+
+    [Fact]
+    public void MusicAndSoundTogglesPersist()
+    {
+        Play(null, "click", "btnSetting", "click", "btnMusic", "click", "btnSound");
+        Assert.Equal("6_off", Sprite("btnMusic"));
+        Assert.Equal("6_off", Sprite("btnSound"));
+        Assert.Equal(0, PlayerPrefs.GetInt("MUSICSTATE"));
+        Assert.Equal(0, PlayerPrefs.GetInt("SOUNDSTATE"));
+        Again("click", "btnSetting", "click", "btnSound");
+        Assert.Equal("6_off", Sprite("btnMusic"));
+        Assert.Equal("6_on", Sprite("btnSound"));
+        Assert.True(GameData.GetSoundState());
+    }
+
+    [Fact]
+    public void SteeringModeChoice()
+    {
+        Play(null, "click", "btnSetting", "click", "btnWheel");
+        Assert.Equal(CarSteerInputType.UISteerWheel, PlayerPossessData.GetCarSteerInputType());
+        Assert.Equal((int)CarSteerInputType.UISteerWheel, PlayerPrefs.GetInt("CARSTEERINPUTTYPE"));
+        Assert.Equal("6_wheel_1_80x80", Sprite("btnWheel"));
+        Assert.Equal("6_zy_96x80", Sprite("btnButton"));
+    }
+
+    [Fact]
+    public void SelectACar()
+    {
+        Play(null, "click", "btnStart", "click", "Car_03");
+        Assert.False(Active("UIMain"));
+        Assert.Equal(3, PlayerPrefs.GetInt("PLAYERCARID"));
+        Assert.Equal("Car_selected", Sprite("Car_03"));
+        Assert.Equal("6000", Label("btnPurchaseGold/price"));
+        Assert.False(Find("uiCarShow/btnStart").GetComponent<UIButton>().isEnabled);
+        Assert.Equal("ShowCar_03(Clone)", Singleton<ShowCarControl>.Instance.GetCurrentPlayerCar().name);
+    }
+
+    [Fact]
+    public void BuyACarWithGoldOrRefusedWhenShort()
+    {
+        Play(null, "click", "btnStart", "click", "Car_02", "click", "btnPurchaseGold");
+        Assert.Equal(1, PlayerPrefs.GetInt("USERCARPURCHASESTATE_2"));
+        Assert.Equal(0, PlayerPrefs.GetInt("GOLDNUM"));
+        Assert.Equal("Car_02", Sprite("m_uiGetNewCar/sprRewardInfo"));
+        Assert.False(Active("Car_02/luck"));
+
+        Play(null, "click", "btnStart", "click", "Car_03", "click", "btnPurchaseGold");
+        Assert.Equal(0, PlayerPrefs.GetInt("USERCARPURCHASESTATE_3"));
+        Assert.Equal(3000, PlayerPossessData.GetMoneyNum(MoneyType.Gold));
+        Assert.False(Active("m_uiGetNewCar"));
+    }
+
+    [Fact]
+    public void UpgradePowerControlBrakeOrRefusedWhenShort()
+    {
+        var points = new Dictionary<string, int> { { "TECHNOLOGYPOINTS_1", 1 }, { "TECHNOLOGYPOINTS_2", 1 }, { "TECHNOLOGYPOINTS_3", 1 } };
+        Play(points, "click", "btnStart", "click", "btnPower", "click", "btnControl", "click", "btnBrake");
+        Assert.Equal(1, PlayerPrefs.GetInt("USERCARPOWERGRADE_1"));
+        Assert.Equal(1, PlayerPrefs.GetInt("USERCARCONTROLGRADE_1"));
+        Assert.Equal(1, PlayerPrefs.GetInt("USERCARBRAKEGRADE_1"));
+        Assert.Equal(2400, PlayerPrefs.GetInt("GOLDNUM"));
+        Assert.Equal("X 400", Label("btnPower/infoLab"));
+
+        Play(null, "click", "btnStart", "click", "btnPower");
+        Assert.Equal(0, PlayerPrefs.GetInt("USERCARPOWERGRADE_1"));
+        Assert.False(Find("btnPower").GetComponent<UIButton>().isEnabled);
+    }
+
+    static void PreviewSecondColor()
+    {
+        Play(null, "click", "btnStart", "click", "btnPaint", "click", "CarColorSingle(Clone)#2");
+        Assert.Equal(2, WelveVo.Table_UserCar.QueryRow(1).carPaintColorID);
+        Assert.Equal(1, PlayerPrefs.GetInt("USERCARPAINTCOLORID_1"));
+        Assert.Equal(new Color(200, 30, 30, 255) / 255, Singleton<CarColorSetting>.Instance.paintColorMaterials[0].GetColor("_ChangeColor"));
+        UICamera.Click(Find("uiLookCar/btnBack"));
+        EngineHost.Frame();
+        Assert.True(Active("uiColorUnlock"));
+    }
+
+    [Fact]
+    public void PaintPreviewUnlockAndBack()
+    {
+        PreviewSecondColor();
+        UICamera.Click(Find("uiColorUnlock/btnConfirm"));
+        EngineHost.Frame();
+        Assert.True(WelveVo.Table_UserCarColor.GetCarColorUnlockState(1, 2));
+        Assert.Equal(2, PlayerPrefs.GetInt("USERCARPAINTCOLORID_1"));
+        Assert.False(Active("uiLookCar"));
+        Assert.True(Active("uiCarShow"));
+
+        PreviewSecondColor();
+        UICamera.Click(Find("uiColorUnlock/btnCancel"));
+        EngineHost.Frame();
+        Assert.False(WelveVo.Table_UserCarColor.GetCarColorUnlockState(1, 2));
+        Assert.Equal(1, PlayerPrefs.GetInt("USERCARPAINTCOLORID_1"));
+        Assert.True(Active("uiCarShow"));
+    }
+
+    [Fact]
+    public void ChooseAZoneAndDrive()
+    {
+        TestEnv.Fresh();
+        TestEnv.StartGame();
+        GameDataSetting.ISGameDataSetting = true;
+        List<string> loaded = new List<string>();
+        var build = EngineHost.SceneBuilder;
+        Host.Run(new[] { "scene", "Main", "frames", "2", "click", "btnStart", "click", "uiCarShow/btnStart", "click", "Garage_03" }, new StringWriter());
+        Assert.Equal(3, PlayerPrefs.GetInt("CURRENTGARAGEID"));
+        Assert.Equal("Frame_02", Sprite("Garage_03"));
+        EngineHost.SceneBuilder = name => { loaded.Add(name); return build(name); };
+        UICamera.Click(Find("btnDriveTraffic"));
+        for (int i = 0; i < 600 && !loaded.Contains("Seaport"); i++) EngineHost.Frame();
+        EngineHost.SceneBuilder = build;
+        Assert.Equal(new[] { SceneLoadingManage.Loading, "Seaport" }, loaded.ToArray());
+    }
+
+    [Fact]
+    public void ShopTabsGoldForDiamondsAndRefusedDiamondPack()
+    {
+        // The first shop of the day shows the flash sale first; closing it opens the shop.
+        Play(null, "click", "btnDiamond", "click", "uiFlashSale/btnExit");
+        Assert.True(Active("uiDiamond"));
+        Assert.Equal("Shop_tab1", Sprite("btnDiamondTab"));
+        Play(null, "click", "btnDiamond", "click", "uiFlashSale/btnExit", "click", "btnGoldTab");
+        Assert.True(Active("uiGold"));
+        Assert.False(Active("uiDiamond"));
+
+        Play(new Dictionary<string, int> { { "DIAMONDNUM", 100 } }, "click", "btnGold", "click", "uiFlashSale/btnExit", "click", "Gold_01", "click", "btnDiamondTab", "click", "Diamond_01");
+        Assert.Equal("18000", Label("goldNumLable"));
+        Assert.Equal("50", Label("diamondNumLable"));
+        Assert.Equal("+ X 15000", Label("uiEffectGetShow/labNumber"));
+        Assert.Equal(50, PlayerPrefs.GetInt("DIAMONDNUM"));
+    }
+
+    [Fact]
+    public void ExitPromptBackAndQuit()
+    {
+        Play(null, "key", "Escape");
+        Assert.True(Active("uiExit/other"));
+        Play(null, "key", "Escape", "click", "uiExit/btnBack", "seconds", "1");
+        Assert.False(Active("uiExit"));
+        Assert.True(Active("UIMain"));
+        Play(null, "key", "Escape", "click", "uiExit/btnConfirm");
+        Assert.True(EngineHost.QuitRequested);
+    }
+
+    [Fact]
+    public void MoreGamesHidesItsSign()
+    {
+        Play(null);
+        Assert.True(Active("UIMoreGame/sgin"));
+        Play(null, "click", "UIMoreGame");
+        Assert.False(Active("UIMoreGame/sgin"));
+        Assert.Equal(0, PlayerPrefs.GetInt("MOREGAMESTATE"));
+    }
+
+    [Fact]
+    public void AchievementsPanelAndClaim()
+    {
+        Play(new Dictionary<string, int> { { "ACHIEVEMENTCOMPLETESTATE31", 1 } }, "click", "btnAchievement");
+        Assert.True(Active("m_uiAchievement"));
+        Assert.Equal("Achievement_31", Find("m_uiGrid").transform.GetChild(0).name);
+        Assert.Equal("10000/10000", Label("Achievement_31/lab_status"));
+        Play(new Dictionary<string, int> { { "ACHIEVEMENTCOMPLETESTATE31", 1 } }, "click", "btnAchievement", "click", "Achievement_31/btnReward");
+        Assert.Equal(1, PlayerPrefs.GetInt("ACHIEVEMENTGETSTATE31"));
+        Assert.Equal(5, PlayerPrefs.GetInt("CARTYPEPOINTS_2"));
+        Assert.Equal("+ X 5", Label("uiEffectGetShow/labNumber"));
+        Play(new Dictionary<string, int> { { "ACHIEVEMENTCOMPLETESTATE31", 1 } }, "click", "btnAchievement", "click", "Achievement_31/btnReward", "click", "Achievement_31/btnReward");
+        Assert.Equal(5, PlayerPrefs.GetInt("CARTYPEPOINTS_2"));
+    }
+}

@@ -1,0 +1,137 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// AI traffic (issue 8): the job in City, then the rules in a scene holding only a driving scene's
+// traffic (SceneTable.AddTraffic) and its player car: the tutorial gate, red lights, accidents,
+// Safe-driving traffic.
+public class TrafficTests
+{
+    static void BuildTrafficScene()
+    {
+        Build.Add<GameControl>(Build.Obj("GameControl"));
+        Invoke("AddTraffic", Build.Obj("City").transform, "City");
+        Invoke("AddSafeDrivingPaths", Build.Add<AISafeDriving>(Build.Obj("AISafeDriving")), Vector3.zero, Vector3.forward);
+    }
+
+    static void Invoke(string method, params object[] args)
+    {
+        typeof(SceneTable).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+    }
+
+    // The scene with the tutorial finished (or running), then the commands.
+    static string Run(bool tutorialDone, params string[] commands)
+    {
+        SceneTable.Scenes["TrafficTest"] = BuildTrafficScene;
+        PlayerPrefs.SetInt("TUTORIALOPERATIONSTATE", tutorialDone ? 0 : 1);
+        TestEnv.StartGame();
+        StringWriter output = new StringWriter(), error = new StringWriter();
+        Assert.Equal(0, Host.Run(new[] { "scene", "TrafficTest" }.Concat(commands).ToArray(), output, error));
+        Assert.Equal("", error.ToString());
+        return output.ToString();
+    }
+
+    static void Seconds(float s)
+    {
+        for (int i = 0; i < Mathf.RoundToInt(s / Time.fixedDeltaTime); i++) EngineHost.Frame();
+    }
+
+    static Vector3 Player { get { return GameControl.Instance.currentCarControl.transform.position; } }
+
+    // The job: in City, with the tutorial finished, a car stands on a path point 80-150 m from the
+    // player after the first spawn (5 s), drives on at 10 m/s, and is recycled beyond 200 m.
+    [Fact]
+    public void CityTrafficSpawnsOnPathPointsDrivesAndIsRecycledFarAway()
+    {
+        TestEnv.Fresh();
+        GameDataSetting.ISGameDataSetting = false;
+        PlayerPrefs.SetInt("TUTORIALOPERATIONSTATE", 0);
+        StringWriter output = new StringWriter(), error = new StringWriter();
+        Assert.Equal(0, Host.Run(new[] { "frames", "1", "scene", "City", "seconds", "5.1", "show", "AICarManager" }, output, error));
+        Assert.Equal("", error.ToString());
+
+        CarAIController car = AICarManager.Instance.using_CarAIs.Single();
+        Assert.Contains(car.name, output.ToString());
+        float distance = Vector3.Distance(Player, car.transform.position);
+        Assert.InRange(distance, 80f, 150f);
+        Seconds(1f);
+        Assert.Equal(distance + 10f, Vector3.Distance(Player, car.transform.position), 0);
+        Seconds(11f);
+        Assert.False(car.gameObject.activeSelf);
+        Assert.Contains(car, AICarManager.Instance.useable_CarAIs);
+    }
+
+    [Fact]
+    public void NoTrafficWhileTheTutorialRuns()
+    {
+        TestEnv.Fresh();
+        Run(false, "seconds", "10.1");
+        Assert.Empty(AICarManager.Instance.using_CarAIs);
+    }
+
+    [Fact]
+    public void ACarStopsAtARedLightAndGoesOnGreen()
+    {
+        TestEnv.Fresh();
+        Run(true, "seconds", "5.1");
+        CarAIController car = AICarManager.Instance.using_CarAIs.Single();
+        string why;
+        GameObject green = Host.Find("TrafficLight_01", out why), red = Host.Find("TrafficLight_02", out why);
+
+        EngineHost.SendTrigger(car.gameObject, green, true);
+        Seconds(0.1f);
+        Assert.True(car.IsNormal());
+        EngineHost.SendTrigger(car.gameObject, red, true);
+        Seconds(0.1f);
+        Vector3 stop = car.transform.position;
+        Seconds(24f);                                           // the light turns green at 30 s
+        Assert.Equal(stop, car.transform.position);
+        Assert.False(car.IsNormal());
+        Seconds(1f);
+        Assert.True(car.IsNormal());
+        Assert.NotEqual(stop, car.transform.position);
+    }
+
+    [Fact]
+    public void AHitStartsAnAccidentThenTheCarDrivesOnOrWaitsForRescueOffItsPath()
+    {
+        TestEnv.Fresh();
+        Run(true, "seconds", "5.1");
+        CarAIController car = AICarManager.Instance.using_CarAIs.Single();
+        new GameObject("Ach_InAccident").AddComponent<Ach_InAccident>().InitCheck();   // as AchievementSetting starts it
+        Assert.False(AchievementManage.CheckDetectCompleteState(AchievementDetectType.FirstInAccident));
+
+        EngineHost.SendCollision(car.gameObject, GameControl.Instance.currentCarControl.gameObject, 5f);
+        EngineHost.Frame();
+        Assert.True(AchievementManage.CheckDetectCompleteState(AchievementDetectType.FirstInAccident));
+        Vector3 hit = car.transform.position;
+        Seconds(4.9f);
+        Assert.Equal(hit, car.transform.position);
+        Seconds(0.2f);
+        Assert.True(car.IsNormal());                            // after accidentWaitTime, still on its path
+
+        EngineHost.SendCollision(car.gameObject, GameControl.Instance.currentCarControl.gameObject, 5f);
+        EngineHost.Frame();
+        car.transform.position += new Vector3(0f, 0f, 10f);    // knocked off the road
+        hit = car.transform.position;
+        Seconds(6f);
+        Assert.False(car.IsNormal());
+        Assert.Equal(hit, car.transform.position);
+    }
+
+    [Fact]
+    public void SafeDrivingTrafficSpawnsAheadOfTheSmallGameCar()
+    {
+        TestEnv.Fresh();
+        Run(true, "frames", "1");
+        GlobalData.SetGameLevelType(GameLevelType.SafeDriving);
+        GameControl.Instance.smallGameCar = GameControl.Instance.currentCarControl;
+        AICarManager.Instance.setAISafeDriving(Object.FindObjectOfType<AISafeDriving>());
+        Seconds(1.1f);
+
+        CarAIController car = AICarManager.Instance.using_CarAIs.Single();
+        Assert.InRange(car.transform.position.z - Player.z, 20f, 100f);
+    }
+}
