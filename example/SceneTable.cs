@@ -19,6 +19,7 @@ public static partial class SceneTable
         PlayerCars,
         RegisterAICars,
         RegisterShowCars, RegisterMainUI,
+        RegisterTutorial,
     };
 
     /// <summary>EngineHost.SceneBuilder: builds the scene's objects, then wires them by the build rule.</summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.IO;
+using Newtonsoft.Json;
 
 /*-------------------------注意：汽车系统jason数据的初始值以及数据类型必须与resources/GameData/CarSystem/carsystemdata.json数据文件中一致- -----------------------------*/
 public class CarSetUp : MonoBehaviour 
@@ -63,7 +64,7 @@ public class CarSetUp : MonoBehaviour
 		sr.Close();
 		jsonLoaded.Close();
 		
-		CarSystemData carSystemData = new CarSystemData();
+		CarSystemData carSystemData = JsonConvert.DeserializeObject<CarSystemData>(jsonData);
 		
 		PullData(carSystemData);
 	}
@@ -81,7 +82,7 @@ public class CarSetUp : MonoBehaviour
 		sr.Close();
 		jsonLoaded.Close();
 		
-		CarSystemData carSystemData = new CarSystemData();
+		CarSystemData carSystemData = JsonConvert.DeserializeObject<CarSystemData>(jsonData);
 		
 		PullData(carSystemData);
 		
@@ -101,7 +102,7 @@ public class CarSetUp : MonoBehaviour
 		PushData(out carSystemData);
 		
 		// 转换json
-		string jsonData = string.Empty;
+		string jsonData = JsonConvert.SerializeObject(carSystemData);
 
 		// 存储文件
 		if(File.Exists(filePath + carName + carSyetemGrade + ".json")) 

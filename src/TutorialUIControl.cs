@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -17,8 +18,8 @@ public class TutorialUIControl : Singleton<TutorialUIControl>
     //  10 ClickScreenHint  11 PlayTreasureBox  12 ClickTreasureBox  13 OpenTreasureBox  14 OpenTreasureBoxListener
     //  15 OpenTreasureBoxHint  16 ExitTreasureBox  17 PlayPurchaseCar | 18 PurchaseCarClick  19 PurchaseCarDetect  20 PurchaseCar
     private static int[] nextUITutorialIDs = { 2, 3, -1, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, -1, 20, 18, -1 };
-    //下一步 (下一个场景), 下标 = uiTutorialID - 1, -1 表示没有
-    private static int[] nextSceneTutorialIDs = { -1, -1, 4, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 18, -1, -1, -1 };
+    //下一步 (下一个场景), 下标 = uiTutorialID - 1, -1 表示没有 (2 Drive: 点击自由驾驶经加载界面进入驾驶场景)
+    private static int[] nextSceneTutorialIDs = { -1, 4, 4, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, 18, -1, -1, -1 };
     //驾驶教学的最后一步, 完成后驾驶教学结束并弹出评分
     private static int LAST_OPERATION_TUTORIAL_ID = 16;
 
@@ -27,11 +28,14 @@ public class TutorialUIControl : Singleton<TutorialUIControl>
         m_uiControl = gameObject.GetComponentInParent<UIControl>();
     }
 
-    void Start()
+    IEnumerator Start()
     {
         //购车教学完成后不再有教学
         if (TutorialManage.GetTutorialPurchaseState())
-            return;
+            yield break;
+        //主界面上没有教学: 等主界面隐藏 (进入选车界面)
+        while (null != UIMain.instance && UIMain.instance.gameObject.activeInHierarchy)
+            yield return null;
         //上一步之后的步骤; 本场景没有时, 找它在下一个场景的后续步骤
         int progress = TutorialManage.GetTutorialProgress();
         int uiTutorialID = 1;

@@ -27,7 +27,7 @@ public class UITutorial_PurchaseCarDetect : UITutorial
                 PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
                 PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
                 NGUITools.SetActive(base.gameObject, false);
-                TutorialManage.GetTutorialPurchaseState();
+                TutorialManage.RecordTutorialPurchaseState();
                 return;
             }
         }

@@ -21,14 +21,15 @@ public class TrafficTests
         typeof(SceneTable).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
     }
 
-    // The scene with the tutorial finished (or running), then the commands.
+    // The commands with the tutorial finished (or running); "scene TrafficTest" loads the scene above.
     static string Run(bool tutorialDone, params string[] commands)
     {
         SceneTable.Scenes["TrafficTest"] = BuildTrafficScene;
         PlayerPrefs.SetInt("TUTORIALOPERATIONSTATE", tutorialDone ? 0 : 1);
         TestEnv.StartGame();
+        GameDataSetting.ISGameDataSetting = true;
         StringWriter output = new StringWriter(), error = new StringWriter();
-        Assert.Equal(0, Host.Run(new[] { "scene", "TrafficTest" }.Concat(commands).ToArray(), output, error));
+        Assert.Equal(0, Host.Run(commands, output, error));
         Assert.Equal("", error.ToString());
         return output.ToString();
     }
@@ -46,14 +47,10 @@ public class TrafficTests
     public void CityTrafficSpawnsOnPathPointsDrivesAndIsRecycledFarAway()
     {
         TestEnv.Fresh();
-        GameDataSetting.ISGameDataSetting = false;
-        PlayerPrefs.SetInt("TUTORIALOPERATIONSTATE", 0);
-        StringWriter output = new StringWriter(), error = new StringWriter();
-        Assert.Equal(0, Host.Run(new[] { "frames", "1", "scene", "City", "seconds", "5.1", "show", "AICarManager" }, output, error));
-        Assert.Equal("", error.ToString());
+        string screen = Run(true, "frames", "1", "scene", "City", "seconds", "5.1", "show", "AICarManager");
 
         CarAIController car = AICarManager.Instance.using_CarAIs.Single();
-        Assert.Contains(car.name, output.ToString());
+        Assert.Contains(car.name, screen);
         float distance = Vector3.Distance(Player, car.transform.position);
         Assert.InRange(distance, 80f, 150f);
         Seconds(1f);
@@ -67,7 +64,7 @@ public class TrafficTests
     public void NoTrafficWhileTheTutorialRuns()
     {
         TestEnv.Fresh();
-        Run(false, "seconds", "10.1");
+        Run(false, "scene", "TrafficTest", "seconds", "10.1");
         Assert.Empty(AICarManager.Instance.using_CarAIs);
     }
 
@@ -75,7 +72,7 @@ public class TrafficTests
     public void ACarStopsAtARedLightAndGoesOnGreen()
     {
         TestEnv.Fresh();
-        Run(true, "seconds", "5.1");
+        Run(true, "scene", "TrafficTest", "seconds", "5.1");
         CarAIController car = AICarManager.Instance.using_CarAIs.Single();
         string why;
         GameObject green = Host.Find("TrafficLight_01", out why), red = Host.Find("TrafficLight_02", out why);
@@ -98,7 +95,7 @@ public class TrafficTests
     public void AHitStartsAnAccidentThenTheCarDrivesOnOrWaitsForRescueOffItsPath()
     {
         TestEnv.Fresh();
-        Run(true, "seconds", "5.1");
+        Run(true, "scene", "TrafficTest", "seconds", "5.1");
         CarAIController car = AICarManager.Instance.using_CarAIs.Single();
         new GameObject("Ach_InAccident").AddComponent<Ach_InAccident>().InitCheck();   // as AchievementSetting starts it
         Assert.False(AchievementManage.CheckDetectCompleteState(AchievementDetectType.FirstInAccident));
@@ -125,7 +122,7 @@ public class TrafficTests
     public void SafeDrivingTrafficSpawnsAheadOfTheSmallGameCar()
     {
         TestEnv.Fresh();
-        Run(true, "frames", "1");
+        Run(true, "scene", "TrafficTest", "frames", "1");
         GlobalData.SetGameLevelType(GameLevelType.SafeDriving);
         GameControl.Instance.smallGameCar = GameControl.Instance.currentCarControl;
         AICarManager.Instance.setAISafeDriving(Object.FindObjectOfType<AISafeDriving>());

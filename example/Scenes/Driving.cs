@@ -161,7 +161,7 @@ public static partial class SceneTable
         UIEffect effect = Build.Add<UIEffect>(Build.Obj("UIEffect", ui));
         effect.uiEffectWater = Build.Child<UIEffectWater>(effect.transform, "uiEffectWater");
         effect.uiEffectWater.waterdrop = Build.Child<UISprite>(effect.uiEffectWater.transform, "waterdrop").gameObject;
-        Build.Add<UIPanel>(Build.Obj("TutorialUIControl", ui)).gameObject.AddComponent<TutorialUIControl>();
+        TutorialPanel(ui, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17);
     }
 
     static void CameraRig()

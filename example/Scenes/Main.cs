@@ -133,6 +133,7 @@ public static partial class SceneTable
         Inactive(effect, "uiEffectWhite", "uiEffectBlack", "uiEffectMoneyShow", "uiEffectGetShow", "uiEffectWater", "uiEffectAchievement", "uiEffectTip");
         // The "got" toast slides in, then hides itself when shown (UIEffectGetShow.HelpShowBack).
         Build.Add<UISpecialEffectPosition>(effect.uiEffectGetShow.gameObject);
+        TutorialPanel(uiRoot, 1, 2, 3, 18, 19, 20);
 
         // Every panel shows and hides through its SpecialEffectControl, with the effects on its own object.
         foreach (GameObject go in Build.All(uiRoot.gameObject))

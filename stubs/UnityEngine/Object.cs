@@ -32,7 +32,7 @@ namespace UnityEngine
 
         public static implicit operator bool(Object o) { return !Dead(o); }
 
-        public override bool Equals(object other) { Object o = other as Object; if (o == null && other != null) return false; return this == o; }
+        public override bool Equals(object other) { Object o = other as Object; if (ReferenceEquals(o, null) && other != null) return false; return this == o; }
 
         public override int GetHashCode() { return base.GetHashCode(); }
 
