@@ -28,18 +28,8 @@ public static class DailyBonusManage
             DailyBonusStruct dailyBonus = WelveVo.Table_DailyBonus.QueryRow(dailyBonusDay);
             if (null != dailyBonus)
             {
-                switch (dailyBonus.giftType)
-                {
-                    case GiftType.Money:
-                        PlayerPossessData.AddMoneyNum(dailyBonus.moneyType, dailyBonus.moneyNum);
-                        break;
-                    case GiftType.CarPoint:
-                        PlayerPossessData.AddCarTypePoints(dailyBonus.carPointType, dailyBonus.carPointNum);
-                        break;
-                    case GiftType.TechnologyPoint:
-                        PlayerPossessData.AddTechnologyPoints(dailyBonus.technologyPointType, dailyBonus.technologyPointNum);
-                        break;
-                }
+                PlayerPossessData.AddGift(dailyBonus.giftType, dailyBonus.moneyType, dailyBonus.moneyNum,
+                    dailyBonus.carPointType, dailyBonus.carPointNum, dailyBonus.technologyPointType, dailyBonus.technologyPointNum);
             }
         }
     }

@@ -75,18 +75,8 @@ public static class DailyGiftManage
     {
         int index = Random.Range(0, WelveVo.Table_DailyGift.QueryRowAll().Count);
         WelveVo.DailyGiftStruct dailyGift = MyToDay_DailyGifts(index);
-        switch (dailyGift.giftType)
-        {
-            case GiftType.Money:
-                PlayerPossessData.AddMoneyNum(dailyGift.moneyType, dailyGift.moneyNum);
-                break;
-            case GiftType.CarPoint:
-                PlayerPossessData.AddCarTypePoints(dailyGift.carPointType, dailyGift.carPointNum);
-                break;
-            case GiftType.TechnologyPoint:
-                PlayerPossessData.AddTechnologyPoints(dailyGift.technologyPointType, dailyGift.technologyPointNum);
-                break;
-        }
+        PlayerPossessData.AddGift(dailyGift.giftType, dailyGift.moneyType, dailyGift.moneyNum,
+            dailyGift.carPointType, dailyGift.carPointNum, dailyGift.technologyPointType, dailyGift.technologyPointNum);
         PlayerPrefs.SetInt("OPENDAILYGIFTTIMES", ++openDailyGiftTimes);
         return index;
     }

@@ -39,4 +39,20 @@ public abstract class FSMState
 
     //此状态下的行为
     public abstract void Act(CarAIController carAI);
+
+    //沿路线行驶时的共同检查：远离玩家、到达路线终点、前方红绿灯、前方玩家车辆；发生转换时返回true
+    protected static bool ReasonAlongPath(CarAIController carAI)
+    {
+        if (carAI.IsFarFromPlayer())
+            carAI.PerformTransition(Transition.FarFromPlayer);
+        else if (carAI.m_isArrivePathEnd)
+            carAI.PerformTransition(Transition.ArrivePathEndPoint);
+        else if (null != carAI.m_trafficLight)
+            carAI.PerformTransition(Transition.FrontTrafficLights);
+        else if (carAI.IsFrontPlayerCar())
+            carAI.PerformTransition(Transition.FrontPlayerCar);
+        else
+            return false;
+        return true;
+    }
 }

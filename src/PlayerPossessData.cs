@@ -150,6 +150,25 @@ public static class PlayerPossessData
         AddTechnologyPoints(technologyPointType, -num);
     }
 
+    //--------奖励----------------------------
+    //按奖励类型发放: 金钱, 车辆点数(carID) 或科技点
+    public static void AddGift(GiftType giftType, MoneyType moneyType, int moneyNum, int carID, int carPointNum,
+        TechnologyPointType technologyPointType, int technologyPointNum)
+    {
+        switch (giftType)
+        {
+            case GiftType.Money:
+                AddMoneyNum(moneyType, moneyNum);
+                break;
+            case GiftType.CarPoint:
+                AddCarTypePoints(carID, carPointNum);
+                break;
+            case GiftType.TechnologyPoint:
+                AddTechnologyPoints(technologyPointType, technologyPointNum);
+                break;
+        }
+    }
+
     //--------转向操作方式----------------------------
     public static CarSteerInputType carSteerInputType
     {

@@ -10,30 +10,13 @@ public class StateOverTaking : FSMState
 
     public override void Reason(CarAIController carAI)
     {
-        if (carAI.IsFarFromPlayer())
-        {
-            carAI.PerformTransition(Transition.FarFromPlayer);
-        }
-        else if (carAI.m_isArrivePathEnd)
-        {
-            carAI.PerformTransition(Transition.ArrivePathEndPoint);
-        }
-        else if (null != carAI.m_trafficLight)
-        {
-            carAI.PerformTransition(Transition.FrontTrafficLights);
-        }
-        else if (carAI.IsFrontPlayerCar())
-        {
-            carAI.PerformTransition(Transition.FrontPlayerCar);
-        }
-        else
-        {
-            CarAIController _frontAICar = carAI.GetFrontAICar();
-            if (null == _frontAICar)
-                carAI.PerformTransition(Transition.EveryNormal);
-            else if (!_frontAICar.IsNormal())
-                carAI.PerformTransition(Transition.FrontAICarNoNormal);
-        }
+        if (ReasonAlongPath(carAI))
+            return;
+        CarAIController _frontAICar = carAI.GetFrontAICar();
+        if (null == _frontAICar)
+            carAI.PerformTransition(Transition.EveryNormal);
+        else if (!_frontAICar.IsNormal())
+            carAI.PerformTransition(Transition.FrontAICarNoNormal);
     }
 
     public override void Act(CarAIController carAI)

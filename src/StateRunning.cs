@@ -10,28 +10,11 @@ public class StateRunning : FSMState
 
     public override void Reason(CarAIController carAI)
     {
-        if (carAI.IsFarFromPlayer())
-        {
-            carAI.PerformTransition(Transition.FarFromPlayer);
-        }
-        else if (carAI.m_isArrivePathEnd)
-        {
-            carAI.PerformTransition(Transition.ArrivePathEndPoint);
-        }
-        else if (null != carAI.m_trafficLight)
-        {
-            carAI.PerformTransition(Transition.FrontTrafficLights);
-        }
-        else if (carAI.IsFrontPlayerCar())
-        {
-            carAI.PerformTransition(Transition.FrontPlayerCar);
-        }
-        else
-        {
-            CarAIController _frontAICar = carAI.GetFrontAICar();
-            if (null != _frontAICar)
-                carAI.PerformTransition(_frontAICar.IsNormal() ? Transition.FrontAICarNormal : Transition.FrontAICarNoNormal);
-        }
+        if (ReasonAlongPath(carAI))
+            return;
+        CarAIController _frontAICar = carAI.GetFrontAICar();
+        if (null != _frontAICar)
+            carAI.PerformTransition(_frontAICar.IsNormal() ? Transition.FrontAICarNormal : Transition.FrontAICarNoNormal);
     }
 
     public override void Act(CarAIController carAI)

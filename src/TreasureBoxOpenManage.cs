@@ -47,18 +47,8 @@ public static class TreasureBoxOpenManage
         for (int i = 0; i < list_TreasureBoxGifts.Count; i++)
         {
             TreasureBoxGiftStruct gift = list_TreasureBoxGifts[i];
-            switch (gift.giftType)
-            {
-                case GiftType.Money:
-                    PlayerPossessData.AddMoneyNum(gift.moneyType, gift.moneyNum);
-                    break;
-                case GiftType.CarPoint:
-                    PlayerPossessData.AddCarTypePoints(gift.carType, gift.carPointNum);
-                    break;
-                case GiftType.TechnologyPoint:
-                    PlayerPossessData.AddTechnologyPoints(gift.technologyPointType, gift.technologyPointNum);
-                    break;
-            }
+            PlayerPossessData.AddGift(gift.giftType, gift.moneyType, gift.moneyNum,
+                gift.carType, gift.carPointNum, gift.technologyPointType, gift.technologyPointNum);
         }
     }
 

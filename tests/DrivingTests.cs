@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -17,7 +16,6 @@ public class DrivingTests
     static void Drive(params string[] commands)
     {
         TestEnv.Fresh();
-        ForgetLastScene();
         PlayerPrefs.SetInt("TUTORIALOPERATIONSTATE", 0);
         PlayerPrefs.SetInt("TUTORIALPURCHASESTATE", 1);
         PlayerPrefs.SetInt("DIAMONDNUM", 100);
@@ -30,20 +28,6 @@ public class DrivingTests
         commands.CopyTo(all, 5);
         Assert.Equal(0, Host.Run(all, output, error));
         Assert.Equal("", error.ToString());
-    }
-
-    // The engine's reset destroys objects without OnDestroy, so the listeners and singletons that
-    // the last test's scene left in static fields are dropped, as a new process would have them.
-    static void ForgetLastScene()
-    {
-        foreach (Type type in typeof(GameData).Assembly.GetTypes())
-        foreach (Type t in new[] { type, type.BaseType })
-        {
-            if (t == null || t.ContainsGenericParameters) continue;
-            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                if (!f.IsInitOnly && !f.IsLiteral && (typeof(Delegate).IsAssignableFrom(f.FieldType) || typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType)))
-                    f.SetValue(null, null);
-        }
     }
 
     static string Label(string path)
@@ -142,8 +126,11 @@ public class DrivingTests
         Drive("trigger TreasureBox_Red(Clone) " + Car, "frames 60", "click btnTreasureBox", "frames 2", "click TreasureBox_1", "frames 2",
             "click UITreasureBoxFreeMovieAds", "frames 2", "click btnUseDiamond", "frames 2", "click btnOpen", "seconds 3", "show UITreasureBoxOpen");
         Assert.Equal(1, PlayerPrefs.GetInt("ACQUIRETREASUREBOXNUM"));
-        // 4 h were left after the video: (3 whole hours + 1) x 12 diamonds.
-        Assert.Equal(100 - 4 * 12, PlayerPrefs.GetInt("DIAMONDNUM"));
+        // 4 h were left after the video: (3 whole hours + 1) x 12 diamonds; a gift may add some.
+        int giftDiamonds = 0;
+        foreach (TreasureBoxGiftStruct gift in TreasureBoxOpenManage.GetListTreasureBoxGifts())
+            if (gift.giftType == GiftType.Money && gift.moneyType == MoneyType.Diamond) giftDiamonds += gift.moneyNum;
+        Assert.Equal(100 - 4 * 12 + giftDiamonds, PlayerPrefs.GetInt("DIAMONDNUM"));
         Assert.Equal(0, PlayerPrefs.GetInt("CURRENTTREASUREBOX"));
         Assert.Contains("TreasureBoxGift(Clone)", output.ToString());
     }

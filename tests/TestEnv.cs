@@ -1,23 +1,21 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Reflection;
 using System.IO;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts from an empty engine and an empty PlayerPrefs file of its own. The last test's
-// objects are destroyed first, as Unity does when play stops, so that their static listeners go.
+// Each test starts from an empty engine and an empty PlayerPrefs file of its own.
 static class TestEnv
 {
     public static void Fresh()
     {
-        foreach (GameObject go in new List<GameObject>(EngineHost.Roots(true))) Object.DestroyImmediate(go);
         string path = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId + "-prefs.txt");
-        File.Delete(path);
         Environment.SetEnvironmentVariable("GAME_PREFS", path);
+        EngineHost.Reset();
+        // The last test's objects may save as they go; the prefs are emptied after them.
+        File.Delete(path);
         EngineHost.Reset();
     }
 

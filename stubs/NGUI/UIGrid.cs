@@ -1,18 +1,10 @@
-// Stand-in for NGUI's UIGrid: lays out its active children in a row or a column of cells.
+// Stand-in for NGUI's UIGrid: lays out its active children in a row of cells.
 using System.Collections.Generic;
 using UnityEngine;
 
 public class UIGrid : MonoBehaviour
 {
-    public enum Arrangement
-    {
-        Horizontal,
-        Vertical,
-    }
-
-    public Arrangement arrangement = Arrangement.Horizontal;
     public float cellWidth = 200f;
-    public float cellHeight = 200f;
 
     protected bool mInitDone = false;
     protected bool mReposition = false;
@@ -49,7 +41,7 @@ public class UIGrid : MonoBehaviour
     }
 
     /// <summary>
-    /// Puts child i at i cells from the grid's origin: right for a row, down for a column.
+    /// Puts child i at i cells right of the grid's origin.
     /// </summary>
     public virtual void Reposition()
     {
@@ -60,9 +52,7 @@ public class UIGrid : MonoBehaviour
         {
             Transform t = list[i];
             float z = t.localPosition.z;
-            t.localPosition = arrangement == Arrangement.Horizontal
-                ? new Vector3(cellWidth * i, 0f, z)
-                : new Vector3(0f, -cellHeight * i, z);
+            t.localPosition = new Vector3(cellWidth * i, 0f, z);
         }
     }
 

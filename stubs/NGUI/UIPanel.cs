@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIPanel: a panel with a depth, an alpha and a clip region (a zero-size region clips nothing).
+// Stand-in for NGUI's UIPanel: a panel with a depth and a clip region (a zero-size region clips nothing).
 using UnityEngine;
 
 public class UIPanel : UIRect
@@ -12,14 +12,7 @@ public class UIPanel : UIRect
     /// </summary>
     public Vector2 clipOffset = Vector2.zero;
 
-    protected float mAlpha = 1f;
     protected int mDepth = 0;
-
-    public override float alpha
-    {
-        get { return mAlpha; }
-        set { mAlpha = Mathf.Clamp01(value); }
-    }
 
     public int depth
     {
@@ -45,7 +38,10 @@ public class UIPanel : UIRect
         }
     }
 
-    public override Vector3[] worldCorners
+    /// <summary>
+    /// Corners in world space: bottom-left, top-left, top-right, bottom-right.
+    /// </summary>
+    public Vector3[] worldCorners
     {
         get
         {

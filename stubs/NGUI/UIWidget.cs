@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UIWidget: a drawn rectangle that keeps its colour, size and depth (centre pivot); it draws nothing.
+// Stand-in for NGUI's UIWidget: a drawn rectangle that keeps its colour and size; it draws nothing.
 using UnityEngine;
 
 public class UIWidget : UIRect
@@ -6,7 +6,6 @@ public class UIWidget : UIRect
     protected Color mColor = Color.white;
     protected int mWidth = 100;
     protected int mHeight = 100;
-    protected int mDepth = 0;
 
     public Color color
     {
@@ -14,7 +13,7 @@ public class UIWidget : UIRect
         set { mColor = value; }
     }
 
-    public override float alpha
+    public float alpha
     {
         get { return mColor.a; }
         set { mColor.a = value; }
@@ -32,13 +31,10 @@ public class UIWidget : UIRect
         set { mHeight = value; }
     }
 
-    public int depth
-    {
-        get { return mDepth; }
-        set { mDepth = value; }
-    }
-
-    public override Vector3[] worldCorners
+    /// <summary>
+    /// Corners in world space: bottom-left, top-left, top-right, bottom-right.
+    /// </summary>
+    public Vector3[] worldCorners
     {
         get
         {

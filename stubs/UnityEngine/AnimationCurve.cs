@@ -13,16 +13,6 @@ namespace UnityEngine
             System.Array.Sort(m_Keys, (a, b) => a.time.CompareTo(b.time));
         }
 
-        public Keyframe[] keys
-        {
-            get { return (Keyframe[])m_Keys.Clone(); }
-            set
-            {
-                m_Keys = (Keyframe[])value.Clone();
-                System.Array.Sort(m_Keys, (a, b) => a.time.CompareTo(b.time));
-            }
-        }
-
         public float Evaluate(float time)
         {
             int n = m_Keys.Length;

@@ -10,15 +10,5 @@ namespace UnityEngine
 
         public Vector3 min { get { return center - size * 0.5f; } }
         public Vector3 max { get { return center + size * 0.5f; } }
-
-        // Grows the box to take in the point.
-        public void Encapsulate(Vector3 point)
-        {
-            Vector3 lo = min, hi = max;
-            lo = new Vector3(Mathf.Min(lo.x, point.x), Mathf.Min(lo.y, point.y), Mathf.Min(lo.z, point.z));
-            hi = new Vector3(Mathf.Max(hi.x, point.x), Mathf.Max(hi.y, point.y), Mathf.Max(hi.z, point.z));
-            center = (lo + hi) * 0.5f;
-            size = hi - lo;
-        }
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
         public static void Log(object message) { Write("", message); }
         public static void LogWarning(object message) { Write("warning: ", message); }
         public static void LogError(object message) { Write("error: ", message); }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color = default(Color)) { }
 
         static void Write(string kind, object message)
         {

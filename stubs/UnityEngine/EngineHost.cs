@@ -10,7 +10,6 @@
 //                           at once. An unknown
 //                           scene does not throw: it is logged with Debug.LogError and recorded in
 //                           Exceptions (the old scene is already gone).
-//   LoadScene(name)         the same as Application.LoadLevel.
 //   BuildScene(build)       objects created and components added inside build get no Awake/OnEnable
 //                           until build returns; then all active ones get Awake+OnEnable. Nests.
 //   BuildPrefab(build)      runs build; the GameObject it returns (and everything created inside)
@@ -20,13 +19,12 @@
 //   Frame()                 one frame: Start for new scripts, EngineFixedUpdate + FixedUpdate (one
 //                           fixed step of 0.02 s), Update, coroutines, Invoke timers, LateUpdate,
 //                           end-of-frame destroys, scene loads; then the frame's input is cleared.
-//   Reset()                 for tests: every object is destroyed without messages (so it == null),
+//   Reset()                 for tests: every object is destroyed (OnDisable, OnDestroy) as when play stops,
 //                           prefabs, timers, coroutines, loads, time, input and Exceptions are
 //                           cleared, PlayerPrefs reload from their file. SceneBuilder is kept.
-//   Input.SetKeyDown/SetKeyUp(KeyCode), Input.SetMouseButton(button, down), Input.SetMousePosition(v),
-//   Input.SetTouches(params Touch[]), Input.SetAcceleration(v): input for the coming frame. Key and
-//                           mouse down/up events and touches last one frame; held keys and
-//                           buttons, the mouse position and the acceleration stay until changed.
+//   Input.SetKeyDown/SetKeyUp(KeyCode), Input.SetTouches(params Touch[]), Input.SetAcceleration(v):
+//                           input for the coming frame. Key down/up events and touches last one
+//                           frame; the acceleration stays until changed.
 //   SendTrigger(a, b, enter)   OnTriggerEnter/Exit(Collider) to the scripts of each object with the
 //                           other's collider (nothing to a side whose partner has no collider), and
 //                           to the object of its collider's attached rigidbody if different.
@@ -99,8 +97,6 @@ namespace UnityEngine
             s_Prefabs[path] = prefab;
         }
 
-        public static void LoadScene(string name) { Application.LoadLevel(name); }
-
         public static IEnumerable<GameObject> Roots(bool includeInactive = false)
         {
             foreach (GameObject go in s_Objects.ToArray())
@@ -158,6 +154,8 @@ namespace UnityEngine
 
         public static void Reset()
         {
+            // As when play stops: the objects get OnDisable and OnDestroy first.
+            foreach (GameObject go in Roots(true)) DestroyNow(go);
             foreach (GameObject go in s_Objects)
             {
                 go.m_Destroyed = true;

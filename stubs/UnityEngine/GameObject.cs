@@ -13,8 +13,6 @@ namespace UnityEngine
         internal bool m_DontDestroyOnLoad;
         Transform m_Transform;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;

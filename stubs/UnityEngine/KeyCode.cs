@@ -4,17 +4,10 @@ namespace UnityEngine
 {
     public enum KeyCode
     {
-        None = 0,
-        Return = 13,
         Escape = 27,
-        Space = 32,
         A = 97,
         D = 100,
         S = 115,
-        W = 119,
-        UpArrow = 273,
-        DownArrow = 274,
-        RightArrow = 275,
-        LeftArrow = 276
+        W = 119
     }
 }

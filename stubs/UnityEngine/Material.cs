@@ -14,16 +14,13 @@ namespace UnityEngine
         public Shader shader { get; set; }
 
         public void SetFloat(string propertyName, float value) { m_Floats[propertyName] = value; }
-        public float GetFloat(string propertyName) { float v; m_Floats.TryGetValue(propertyName, out v); return v; }
 
         // Unity keeps an int property as a float.
         public void SetInt(string propertyName, int value) { m_Floats[propertyName] = value; }
-        public int GetInt(string propertyName) { return (int)GetFloat(propertyName); }
 
         public void SetColor(string propertyName, Color value) { m_Colors[propertyName] = value; }
         public Color GetColor(string propertyName) { Color c; m_Colors.TryGetValue(propertyName, out c); return c; }
 
         public void SetTexture(string propertyName, Texture value) { m_Textures[propertyName] = value; }
-        public Texture GetTexture(string propertyName) { Texture t; m_Textures.TryGetValue(propertyName, out t); return t; }
     }
 }

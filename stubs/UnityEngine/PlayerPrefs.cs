@@ -61,7 +61,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { Values[key] = value; Save(); }
         public static void SetFloat(string key, float value) { Values[key] = value; Save(); }
         public static void SetString(string key, string value) { Values[key] = value ?? ""; Save(); }
-        public static void DeleteKey(string key) { Values.Remove(key); Save(); }
 
         public static void Save()
         {

@@ -4,14 +4,7 @@ namespace UnityEngine
 {
     public static class Random
     {
-        static int s_Seed = System.Environment.TickCount;
-        static System.Random s_Random = new System.Random(s_Seed);
-
-        public static int seed
-        {
-            get { return s_Seed; }
-            set { s_Seed = value; s_Random = new System.Random(value); }
-        }
+        static System.Random s_Random = new System.Random(System.Environment.TickCount);
 
         public static float value { get { return (float)s_Random.Next(0, 0x1000001) / 0x1000000; } }
 

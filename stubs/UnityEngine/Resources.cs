@@ -35,8 +35,6 @@ namespace UnityEngine
             return o != null && systemTypeInstance.IsInstanceOfType(o) ? o : null;
         }
 
-        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
-
         public static void UnloadAsset(Object assetToUnload)
         {
             TextAsset t = assetToUnload as TextAsset;
