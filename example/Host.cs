@@ -1,7 +1,7 @@
 // The host: runs the commands of DESIGN.md ("The host's part") against the stand-in engine, with
 // the scenes and prefabs of SceneTable. With no command it starts the game: the Loading scene runs
-// until Main is up, then the screen is printed. If the first command is not `scene`, the start runs
-// first. An unknown command or path ends the run with exit code 2.
+// until Main is up, then the screen is printed. With commands, the start runs first, as the game
+// always begins at Loading. An unknown command or path ends the run with exit code 2.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -30,7 +30,6 @@ public static class Host
         string why = Parse(commands, out parsed);
         if (why != null) { error.WriteLine(why); return 2; }
 
-        if (parsed.Count == 0 || parsed[0][0] != "scene")
         {
             bool started = Start(output);
             reported = ReportExceptions(error, reported);
@@ -98,6 +97,7 @@ public static class Host
             case "scene":
                 if (!SceneTable.Scenes.ContainsKey(c[1])) return "unknown scene '" + c[1] + "' (known: " + string.Join(", ", SceneTable.Scenes.Keys) + ")";
                 Application.LoadLevel(c[1]);
+                Frames(1);
                 return null;
             case "frames":
             case "seconds":
