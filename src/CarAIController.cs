@@ -98,7 +98,7 @@ public class CarAIController : MonoBehaviour
         m_isOutSide = false;
         m_nextPath = null;
         m_isArrivePathEnd = false;
-        m_trafficLight = null;
+        StopWaitTrafficLight();                 //回收时(recycleAll)可能还在等红灯
 
         transform.position = path.list_PointPositions[pointIndex];
         transform.rotation = Quaternion.LookRotation(path.list_PointPositions[pointIndex + 1] - path.list_PointPositions[pointIndex]);

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-//120KMP以上累计驾驶关闭辅助驾驶(转弯救助和牵引救助)的持续时间(秒)
+//120KMP以上累计驾驶关闭辅助驾驶(ESP, TC, ABS, the aids the player switches in UIPlay)的持续时间(秒)
 public class CloseAssist_120KMP_Time : AchievementCheck
 {
     public CarControl m_carControl;
@@ -21,7 +21,7 @@ public class CloseAssist_120KMP_Time : AchievementCheck
         if (null != m_carControl)
         {
             float speedKMP = m_carControl.GetComponent<Rigidbody>().velocity.magnitude * 3.6f;
-            if (speedKMP >= 120 && !m_carControl.steeringHelper && !m_carControl.tractionHelper)
+            if (speedKMP >= 120 && !m_carControl.autoSteerMax && !m_carControl.autoMotorMax && !m_carControl.autoBrakeMax)
             {
                 time += Time.deltaTime;
                 //满一秒记录一次

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-//飞行时间: 四轮离地的最长时间(秒)
+//飞行时间: 四轮离地的累计时间(秒), 累计滞空时 as AchievementStatisticsType.StayAirTime says
 public class StayAirTime : AchievementCheck
 {
     public CarControl m_carControl;
@@ -13,6 +13,7 @@ public class StayAirTime : AchievementCheck
         {
             m_carControl = GameControl.Instance.currentCarControl;
         }
+        time = AchievementStatisicsRecord.GetStayAirTime();
     }
 
     private void Update()
@@ -22,12 +23,8 @@ public class StayAirTime : AchievementCheck
             if (!m_carControl.carWheelFL.m_onGround && !m_carControl.carWheelFR.m_onGround && !m_carControl.carWheelBL.m_onGround && !m_carControl.carWheelBR.m_onGround)
             {
                 time += Time.deltaTime;
-            }
-            else if (time > 0)
-            {
-                //落地时记录
-                AchievementStatisicsRecord.SetStayAirTime(time);
-                time = 0;
+                //满一秒记录一次
+                AchievementStatisicsRecord.SetStayAirTime((int)time);
             }
         }
     }
