@@ -47,5 +47,26 @@ namespace WelveVo
             }
             return rows;
         }
+
+        /// <summary>
+        /// Prize rows: id,giftType,moneyType,moneyNum,carPointType,carPointNum,technologyPointType,technologyPointNum
+        /// </summary>
+        public static System.Collections.Generic.List<T> LoadGifts<T>(string fileName) where T : DailyGiftStruct, new()
+        {
+            System.Collections.Generic.List<T> gifts = new System.Collections.Generic.List<T>();
+            foreach (string[] row in LoadRows(fileName))
+            {
+                T d = new T();
+                d.giftType = (GiftType)int.Parse(row[1]);
+                d.moneyType = (MoneyType)int.Parse(row[2]);
+                d.moneyNum = int.Parse(row[3]);
+                d.carPointType = int.Parse(row[4]);
+                d.carPointNum = int.Parse(row[5]);
+                d.technologyPointType = (TechnologyPointType)int.Parse(row[6]);
+                d.technologyPointNum = int.Parse(row[7]);
+                gifts.Add(d);
+            }
+            return gifts;
+        }
     }
 }

@@ -12,20 +12,7 @@ namespace WelveVo
 
         public static void Init()
         {
-            Data_DailyBonus = new List<DailyBonusStruct>();
-            // dayID,giftType,moneyType,moneyNum,carPointType,carPointNum,technologyPointType,technologyPointNum
-            foreach (string[] row in DataManager.LoadRows("DailyBonusData"))
-            {
-                DailyBonusStruct d = new DailyBonusStruct();
-                d.giftType = (GiftType)int.Parse(row[1]);
-                d.moneyType = (MoneyType)int.Parse(row[2]);
-                d.moneyNum = int.Parse(row[3]);
-                d.carPointType = int.Parse(row[4]);
-                d.carPointNum = int.Parse(row[5]);
-                d.technologyPointType = (TechnologyPointType)int.Parse(row[6]);
-                d.technologyPointNum = int.Parse(row[7]);
-                Data_DailyBonus.Add(d);
-            }
+            Data_DailyBonus = DataManager.LoadGifts<DailyBonusStruct>("DailyBonusData");
         }
 
         /// <summary>

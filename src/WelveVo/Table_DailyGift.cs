@@ -12,20 +12,7 @@ namespace WelveVo
 
         public static void Init()
         {
-            Data_DailyGift = new List<DailyGiftStruct>();
-            // giftID,giftType,moneyType,moneyNum,carPointType,carPointNum,technologyPointType,technologyPointNum
-            foreach (string[] row in DataManager.LoadRows("DailyGiftData"))
-            {
-                DailyGiftStruct d = new DailyGiftStruct();
-                d.giftType = (GiftType)int.Parse(row[1]);
-                d.moneyType = (MoneyType)int.Parse(row[2]);
-                d.moneyNum = int.Parse(row[3]);
-                d.carPointType = int.Parse(row[4]);
-                d.carPointNum = int.Parse(row[5]);
-                d.technologyPointType = (TechnologyPointType)int.Parse(row[6]);
-                d.technologyPointNum = int.Parse(row[7]);
-                Data_DailyGift.Add(d);
-            }
+            Data_DailyGift = DataManager.LoadGifts<DailyGiftStruct>("DailyGiftData");
         }
 
         /// <summary>
