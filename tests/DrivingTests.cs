@@ -174,6 +174,16 @@ public class DrivingTests
     }
 
     [Fact]
+    public void SafeDrivingIsWonAtTheLastCheckpointWithHitsToSpare()
+    {
+        string points = "SafeDriving/SmallGameEntity_SafeDriving/TrialPlayerPathPionts/Point_00";
+        Drive("trigger SafeDriving/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4", "collide " + Car + " Crate_1 10", "seconds 1",
+            "trigger " + Car + " " + points + "1", "trigger " + Car + " " + points + "2", "trigger " + Car + " " + points + "3", "frames 2");
+        Assert.Equal("SUCCESS", Label("UISmallGameDecision/labResult"));
+        Assert.Equal(1, PlayerPrefs.GetInt("COMPLETESAFEDRIVINGNUM"));
+    }
+
+    [Fact]
     public void SafeDrivingIsLostAfterTooManyHits()
     {
         string[] hits = { "collide " + Car + " StreetProps/FireHydrant 10", "seconds 1", "collide " + Car + " StreetProps/StreetLight 10", "seconds 1" };
