@@ -192,4 +192,81 @@ public class DrivingTests
         Assert.Contains("labRemainToHit \"3\"", output.ToString());
         Assert.Equal("FAIL", Label("UISmallGameDecision/labResult"));
     }
+
+    [Fact]
+    public void TiltSteersInTheTiltMode()
+    {
+        Drive("click btnPause", "frames 2", "click UIPause/btnAcceleration", "click UIPause/btnContinue", "tilt 0.5", "seconds 1");
+        Assert.Equal((int)CarSteerInputType.Acceleration, PlayerPrefs.GetInt("CARSTEERINPUTTYPE"));
+        Assert.True(PlayerCar().carWheelFR.getWheelCollider().steerAngle > 0f);
+        Drive("click btnPause", "frames 2", "click UIPause/btnAcceleration", "click UIPause/btnContinue", "tilt -0.5", "seconds 1");
+        Assert.True(PlayerCar().carWheelFR.getWheelCollider().steerAngle < 0f);
+    }
+
+    // The red box for 96 diamonds (8 h x 12) opens at once as the gold box; a player short of it gets nothing.
+    [Fact]
+    public void PaidBoxBoughtWithDiamondsOrRefusedWhenShort()
+    {
+        Drive("click btnTreasureBox", "frames 2", "click btnPay", "frames 2", "click btnPurchaseDiamond", "frames 2", "show UITreasureBoxOpen");
+        int giftDiamonds = 0;
+        foreach (TreasureBoxGiftStruct gift in TreasureBoxOpenManage.GetListTreasureBoxGifts())
+            if (gift.giftType == GiftType.Money && gift.moneyType == MoneyType.Diamond) giftDiamonds += gift.moneyNum;
+        Assert.Equal(100 - 96 + giftDiamonds, PlayerPrefs.GetInt("DIAMONDNUM"));
+        Assert.Contains("textureTreasure [Box_gold]", output.ToString());
+
+        PlayerPossessData.ReduceMoneyNum(MoneyType.Diamond, PlayerPossessData.GetMoneyNum(MoneyType.Diamond) - 95);
+        int gold = PlayerPossessData.GetMoneyNum(MoneyType.Gold);
+        string why;
+        UICamera.Click(Host.Find("btnPurchaseDiamond", out why));
+        EngineHost.Frame();
+        Assert.Equal(95, PlayerPrefs.GetInt("DIAMONDNUM"));
+        Assert.Equal(gold, PlayerPossessData.GetMoneyNum(MoneyType.Gold));
+    }
+
+    // The rating popup (the tutorial's end opens it) swallows the back key; Rate closes it and counts the tutorial done.
+    [Fact]
+    public void RatingPopupKeepsTheBackKeyAndRateClosesIt()
+    {
+        Drive();
+        SpecialEffectControl.SetActive(Singleton<UIControl>.Instance.uiRating.gameObject, true);
+        string why;
+        GameObject rating = Host.Find("UIRating", out why);
+        Input.SetKeyDown(KeyCode.Escape);
+        EngineHost.Frame();
+        Input.SetKeyUp(KeyCode.Escape);
+        Assert.True(rating.activeSelf);
+        UICamera.Click(Host.Find("UIRating/btnRate", out why));
+        EngineHost.Frame();
+        Assert.False(rating.activeSelf);
+        Assert.True(AchievementManage.CheckDetectCompleteState(AchievementDetectType.CompleteTeaching));
+    }
+
+    [Fact]
+    public void ATreeShakesAndComesBackAndCratesFallLooseUntilTheCarIsAway()
+    {
+        Drive("trigger StreetProps/Tree " + Car, "trigger Box_1 " + Car, "frames 2", "show SenceEffectControl");
+        Assert.Contains("Tree_BJ(Clone)", output.ToString());
+        string why;
+        GameObject tree = Host.Find("StreetProps/Tree", out why), box = Host.Find("Box_2", out why);
+        Assert.False(tree.activeSelf);
+        Assert.NotNull(box.GetComponent<Rigidbody>());
+        Assert.False(box.GetComponent<Collider>().isTrigger);
+        EngineHost.Frame();
+        for (int i = 0; i < 1050; i++) EngineHost.Frame();
+        Assert.True(tree.activeSelf);
+        Assert.Null(box.GetComponent<Rigidbody>());
+        Assert.True(box.GetComponent<Collider>().isTrigger);
+    }
+
+    // A retry starts the small game again from the countdown, with the crates knocked before counting again.
+    [Fact]
+    public void RetryRestartsTheSmallGame()
+    {
+        Drive("trigger Destruction/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4", "collide " + Car + " Crate_1 10", "seconds 62",
+            "click UISmallGameDecision/btnRetry", "frames 2", "show UISmallGameStart", "seconds 4",
+            "collide " + Car + " Crate_1 10", "collide " + Car + " Crate_2 10", "collide " + Car + " Crate_3 10", "seconds 60");
+        Assert.Contains("labCountDown \"3\"", output.ToString());
+        Assert.Equal("SUCCESS", Label("UISmallGameDecision/labResult"));
+        Assert.Equal("3", Label("UISmallGameDecision/labScore"));
+    }
 }

@@ -91,6 +91,31 @@ public class MainSceneTests
     }
 
     [Fact]
+    public void NotificationsToggleAndCreditsOpenAndClose()
+    {
+        Play(null, "click", "btnSetting", "click", "btnNotily", "click", "btnCredits", "frames", "2");
+        Assert.Equal(0, PlayerPrefs.GetInt("NOTIFICATIONSTATE"));
+        Assert.Equal("6_off", Sprite("btnNotily"));
+        Assert.True(Active("uiCredits"));
+        Again("click", "btnSetting", "click", "btnNotily", "click", "btnCredits", "click", "btnCredits", "frames", "2");
+        Assert.True(Platform.IsNotificationOn());
+        Assert.False(Active("uiCredits"));
+    }
+
+    // A finger dragged across the car show turns the camera round the car; without it, it stays near.
+    [Fact]
+    public void DraggingTurnsTheCameraAroundTheShowCar()
+    {
+        Play(null, "click", "btnStart", "seconds", "2");
+        Vector3 still = Find("Main Camera").transform.position;
+        Play(null, "click", "btnStart", "swipe", "100", "200", "300", "200", "seconds", "2");
+        Transform camera = Find("Main Camera").transform;
+        Assert.True(Vector3.Distance(still, camera.position) > 1f);
+        Transform car = Singleton<ShowCarControl>.Instance.currentCom;
+        Assert.Equal(camera.GetComponent<CamLookAtCar>().distanceTarget, Vector3.Distance(camera.position, car.position), 2);
+    }
+
+    [Fact]
     public void SelectACar()
     {
         Play(null, "click", "btnStart", "click", "Car_03");

@@ -33,7 +33,7 @@ public static partial class SceneTable
         Build.Child<FireHydrantEffectControl>(effects, "FireHydrantEffectControl").prefabFireHydrantEffect =
             Inert("FireHydrantEffect", go => go.AddComponent<ParticleSystem>());
         TreeEffectControl trees = Build.Child<TreeEffectControl>(effects, "TreeEffectControl");
-        trees.prefabTreeSamples = new TreeSample[0];
+        trees.prefabTreeSamples = new[] { Inert("Tree_BJ", go => Build.Add<TreeSample>(go).treeLeaf = Build.Child<MeshFilter>(go.transform, "treeLeaf").transform).GetComponent<TreeSample>() };
         trees.prefabTreeEffect = Inert("TreeEffect", go => go.AddComponent<TreeEffect>().thisControl = trees).GetComponent<TreeEffect>();
         FountainEffectCortrol fountain = Build.Child<FountainEffectCortrol>(effects, "FountainEffectCortrol");
         fountain.fountainEffectPositions = new[] { new Vector3(10f, 0f, 10f), new Vector3(-10f, 0f, 30f) };
@@ -43,6 +43,20 @@ public static partial class SceneTable
         Transform props = Build.Obj("StreetProps").transform;
         Prop(props, "FireHydrant", CrashType.FireHydrant, new Vector3(6f, 0f, 20f));
         Prop(props, "StreetLight", CrashType.StreetLight, new Vector3(-6f, 0f, 20f));
+        GameObject tree = Build.Obj("Tree", props);
+        tree.transform.localPosition = new Vector3(-6f, 0f, 40f);
+        Build.Add<BoxCollider>(tree).isTrigger = true;
+        Build.Add<TreeDetect>(tree);
+        // A group of crates; its boxes' start poses as the editor's BoxControl button saves them.
+        BoxGroup crates = Build.Child<BoxGroup>(props, "BoxGroup");
+        for (int i = 1; i <= 2; i++)
+        {
+            GameObject box = Build.Obj("Box_" + i, crates.transform);
+            box.transform.localPosition = new Vector3(3f * i, 0f, 60f);
+            Build.Add<BoxCollider>(box).isTrigger = true;
+            Build.Add<BoxDetect>(box);
+        }
+        crates.GetBoxDetect();
 
         if (sceneName == "Seaport")
         {
