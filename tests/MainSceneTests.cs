@@ -204,6 +204,8 @@ public class MainSceneTests
         for (int i = 0; i < 600 && !loaded.Contains("Seaport"); i++) EngineHost.Frame();
         EngineHost.SceneBuilder = build;
         Assert.Equal(new[] { SceneLoadingManage.Loading, "Seaport" }, loaded.ToArray());
+        EngineHost.Frame(); EngineHost.Frame();
+        Assert.True(AchievementManage.CheckDetectCompleteState(AchievementDetectType.FirstEnterSeaport));
     }
 
     [Fact]

@@ -296,6 +296,14 @@ public class ManagersTests
         Assert.False(FlashSaleManage.ISFinishFlashSale());
         Assert.False(PlayerPrefs.HasKey("CURRENTFLASHSALEINDEX"));
         Assert.True(sale.firstFlashSale.activeSelf);
+
+        // Closed, the panel no longer follows the sale; the store's success (given here by the
+        // test) grants the offer and moves on to the second.
+        UICamera.Click(sale.btnExit.gameObject);
+        FlashSaleManage.OnPurchaseFlashSaleSuccessListener(FlashSaleManage.flashSaleSkus[0]);
+        Assert.Equal(2, FlashSaleManage.GetCurrentFlashSaleIndex());
+        Assert.Equal(diamonds + 100, Diamonds);
+        Assert.False(sale.secondFlashSale.activeSelf);
     }
 
     [Fact]
@@ -316,6 +324,20 @@ public class ManagersTests
         }
         Assert.Equal(0, PlayerPrefs.GetInt("ACHIEVEMENTCOMPLETESTATE18"));
         Assert.False(AchievementManage.CheckStatisticsCompleteState(AchievementStatisticsType.HitFireHydrant));
+    }
+
+    [Fact]
+    public void ABoxCountsOnceAfterTheAchievementChecksWereDestroyedAndBuiltAgain()
+    {
+        TestEnv.Fresh(); TestEnv.StartGame();
+        AchievementControl first = AchievementControl.Instance;
+        UnityEngine.Object.Destroy(first.gameObject);
+        EngineHost.Frame();
+        Assert.NotSame(first, AchievementControl.Instance);
+
+        TreasureBoxManage.AddMyTreasureBox(TreasureBoxGrade.Green, Vector3.zero, 1);
+
+        Assert.Equal(1, PlayerPrefs.GetInt("ACQUIRETREASUREBOXNUM"));
     }
 
     // ---- the rules these jobs rest on ----
