@@ -28,8 +28,7 @@ public static class DailyBonusManage
             DailyBonusStruct dailyBonus = WelveVo.Table_DailyBonus.QueryRow(dailyBonusDay);
             if (null != dailyBonus)
             {
-                PlayerPossessData.AddGift(dailyBonus.giftType, dailyBonus.moneyType, dailyBonus.moneyNum,
-                    dailyBonus.carPointType, dailyBonus.carPointNum, dailyBonus.technologyPointType, dailyBonus.technologyPointNum);
+                PlayerPossessData.AddGift(dailyBonus);
             }
         }
     }

@@ -75,8 +75,7 @@ public static class DailyGiftManage
     {
         int index = Random.Range(0, WelveVo.Table_DailyGift.QueryRowAll().Count);
         WelveVo.DailyGiftStruct dailyGift = MyToDay_DailyGifts(index);
-        PlayerPossessData.AddGift(dailyGift.giftType, dailyGift.moneyType, dailyGift.moneyNum,
-            dailyGift.carPointType, dailyGift.carPointNum, dailyGift.technologyPointType, dailyGift.technologyPointNum);
+        PlayerPossessData.AddGift(dailyGift);
         PlayerPrefs.SetInt("OPENDAILYGIFTTIMES", ++openDailyGiftTimes);
         return index;
     }

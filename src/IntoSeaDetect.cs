@@ -8,8 +8,10 @@ public class IntoSeaDetect : MonoBehaviour
 {
     void OnTriggerEnter(Collider other)
     {
+        if (LayerManage.PlayerCar != other.gameObject.layer || null == Singleton<IntoSeaResetPoint>.Instance)
+            return;
         CarSetting carSetting = other.gameObject.GetComponentInParent<CarSetting>();
-        if (LayerMask.NameToLayer("PlayerCar") != other.gameObject.layer || null == carSetting || null == Singleton<IntoSeaResetPoint>.Instance)
+        if (null == carSetting)
             return;
         Vector3 resetPosition, resetEulerAngle;
         Singleton<IntoSeaResetPoint>.Instance.FindFixResetPoint(carSetting.transform.position, out resetPosition, out resetEulerAngle);

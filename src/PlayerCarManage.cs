@@ -97,15 +97,6 @@ public static class PlayerCarManage
             return false;
         }
 
-        PlayerPossessData.ReduceTechnologyPoints(part, techPoint);
-        if (0 >= gold)
-        {
-            PlayerPossessData.ReduceCarTypePoints(carID, carPoint);
-        }
-        else
-        {
-            PlayerPossessData.ReduceMoneyNum(MoneyType.Gold, gold);
-        }
         switch (part)
         {
             case TechnologyPointType.Power:
@@ -119,6 +110,16 @@ public static class PlayerCarManage
                 break;
         }
         WelveVo.Table_UserCar.ModifyRow(carID, userCar);
+        // Upgraded before the price is taken, so the money and car-point listeners already see it.
+        PlayerPossessData.ReduceTechnologyPoints(part, techPoint);
+        if (0 >= gold)
+        {
+            PlayerPossessData.ReduceCarTypePoints(carID, carPoint);
+        }
+        else
+        {
+            PlayerPossessData.ReduceMoneyNum(MoneyType.Gold, gold);
+        }
         if (OnSuccessLevelUpCar != null)
             OnSuccessLevelUpCar(part, carID, newGrade);
         return true;

@@ -152,19 +152,18 @@ public static class PlayerPossessData
 
     //--------奖励----------------------------
     //按奖励类型发放: 金钱, 车辆点数(carID) 或科技点
-    public static void AddGift(GiftType giftType, MoneyType moneyType, int moneyNum, int carID, int carPointNum,
-        TechnologyPointType technologyPointType, int technologyPointNum)
+    public static void AddGift(WelveVo.DailyGiftStruct gift)
     {
-        switch (giftType)
+        switch (gift.giftType)
         {
             case GiftType.Money:
-                AddMoneyNum(moneyType, moneyNum);
+                AddMoneyNum(gift.moneyType, gift.moneyNum);
                 break;
             case GiftType.CarPoint:
-                AddCarTypePoints(carID, carPointNum);
+                AddCarTypePoints(gift.carPointType, gift.carPointNum);
                 break;
             case GiftType.TechnologyPoint:
-                AddTechnologyPoints(technologyPointType, technologyPointNum);
+                AddTechnologyPoints(gift.technologyPointType, gift.technologyPointNum);
                 break;
         }
     }

@@ -16,16 +16,12 @@ public static class TreasureBoxBrithManage
     public static int[] seaport_TreasureBoxsState;
     public static int[] mountain_TreasureBoxsState;
 
-    private static long DayToSeconds = 24 * 3600;
-
     //初始化 Init from GameData...
     public static void Init()
     {
         //宝箱点数据已由 WelveVo.DataManager.Init 读取
         //新的一天, 所有宝箱重新出现
-        long today = TimeManage.GetServerTime() / DayToSeconds;
-        bool isNewDay = long.Parse(PlayerPrefs.GetString("TREASUREBOXBRITHDAY", "0")) != today;
-        PlayerPrefs.SetString("TREASUREBOXBRITHDAY", today.ToString());
+        bool isNewDay = 0 != TimeManage.GetBonusCount();
 
         InitSingle("CITY", TreasureBoxPointsData.GetTreasureBoxPoints_CityData(), TreasureBoxPointsData.GetTreasureBoxPoints_City_Number(), out city_TreasureBoxsGrade, out city_TreasureBoxsState, isNewDay);
         InitSingle("SEAPORT", TreasureBoxPointsData.GetTreasureBoxPoints_SeaportData(), TreasureBoxPointsData.GetTreasureBoxPoints_Seaport_Number(), out seaport_TreasureBoxsGrade, out seaport_TreasureBoxsState, isNewDay);
@@ -48,31 +44,43 @@ public static class TreasureBoxBrithManage
         }
     }
 
-    //捡到宝箱: 当前场景中离 position 最近的未捡宝箱点记为已捡
-    public static void AddMyTreasureBox(TreasureBoxGrade grade, Vector3 position, int group)
+    //当前场景的宝箱点和状态; false 不在三张地图中
+    public static bool GetCurrentSceneTreasureBoxs(out string sceneKey, out TreasureBoxPointStruct[] pointsData, out int[] states)
     {
-        string sceneKey;
-        TreasureBoxPointStruct[] pointsData;
-        int[] states;
         switch (GlobalData.SceneType)
         {
             case SceneType.City:
                 sceneKey = "CITY";
                 pointsData = TreasureBoxPointsData.GetTreasureBoxPoints_CityData();
                 states = city_TreasureBoxsState;
-                break;
+                return true;
             case SceneType.Seaport:
                 sceneKey = "SEAPORT";
                 pointsData = TreasureBoxPointsData.GetTreasureBoxPoints_SeaportData();
                 states = seaport_TreasureBoxsState;
-                break;
+                return true;
             case SceneType.Mountain:
                 sceneKey = "MOUNTAIN";
                 pointsData = TreasureBoxPointsData.GetTreasureBoxPoints_MountainData();
                 states = mountain_TreasureBoxsState;
-                break;
+                return true;
             default:
-                return;
+                sceneKey = null;
+                pointsData = null;
+                states = null;
+                return false;
+        }
+    }
+
+    //捡到宝箱: 当前场景中离 position 最近的未捡宝箱点记为已捡
+    public static void AddMyTreasureBox(TreasureBoxGrade grade, Vector3 position, int group)
+    {
+        string sceneKey;
+        TreasureBoxPointStruct[] pointsData;
+        int[] states;
+        if (!GetCurrentSceneTreasureBoxs(out sceneKey, out pointsData, out states))
+        {
+            return;
         }
 
         int index = -1;

@@ -27,7 +27,20 @@ public static class TreasureBoxManage
     public static TreasureBoxStruct[] m_treasureBoxs = new TreasureBoxStruct[MaxTreasureBoxNum];
     //正在开启的宝箱, grade 为 NULL 表示没有
     public static TreasureBoxStruct currentTreasureBox = new TreasureBoxStruct();
-    public static int hasTreasureBoxNum = 0;
+    //已有宝箱数目 (非空位)
+    public static int hasTreasureBoxNum
+    {
+        get
+        {
+            int num = 0;
+            for (int i = 0; i < MaxTreasureBoxNum; i++)
+            {
+                if (TreasureBoxGrade.NULL != m_treasureBoxs[i].grade)
+                    num++;
+            }
+            return num;
+        }
+    }
 
     private static long currentTreasureBoxStartTime = 0;    //开始开启的时间
     private static long currentTreasureBoxReduceTime = 0;   //已加速的时间
@@ -35,14 +48,9 @@ public static class TreasureBoxManage
     //初始化 Init from GameData...
     public static void Init()
     {
-        hasTreasureBoxNum = 0;
         for (int i = 0; i < MaxTreasureBoxNum; i++)
         {
             m_treasureBoxs[i] = new TreasureBoxStruct((TreasureBoxGrade)PlayerPrefs.GetInt("MYTREASUREBOX_" + (i + 1), 0));
-            if (TreasureBoxGrade.NULL != m_treasureBoxs[i].grade)
-            {
-                hasTreasureBoxNum++;
-            }
         }
         currentTreasureBox = new TreasureBoxStruct((TreasureBoxGrade)PlayerPrefs.GetInt("CURRENTTREASUREBOX", 0));
         currentTreasureBoxStartTime = long.Parse(PlayerPrefs.GetString("CURRENTTREASUREBOXSTARTTIME", "0"));
@@ -114,7 +122,6 @@ public static class TreasureBoxManage
             if (TreasureBoxGrade.NULL == m_treasureBoxs[i].grade)
             {
                 SetMyTreasureBox(i, grade);
-                hasTreasureBoxNum++;
 
                 //记录场景中的宝箱已被捡走
                 TreasureBoxBrithManage.AddMyTreasureBox(grade, position, group);
@@ -132,7 +139,6 @@ public static class TreasureBoxManage
     public static void ReduceMyTreasureBox(int index)
     {
         SetMyTreasureBox(index, TreasureBoxGrade.NULL);
-        hasTreasureBoxNum--;
 
         if (null != OnChangeTreasureBoxNum)
             OnChangeTreasureBoxNum();

@@ -46,9 +46,7 @@ public static class TreasureBoxOpenManage
         //发放奖励
         for (int i = 0; i < list_TreasureBoxGifts.Count; i++)
         {
-            TreasureBoxGiftStruct gift = list_TreasureBoxGifts[i];
-            PlayerPossessData.AddGift(gift.giftType, gift.moneyType, gift.moneyNum,
-                gift.carType, gift.carPointNum, gift.technologyPointType, gift.technologyPointNum);
+            PlayerPossessData.AddGift(list_TreasureBoxGifts[i]);
         }
     }
 

@@ -116,17 +116,15 @@ public class UICarShow : UISpecialEffectUser
     {
         if (PlayerCarManage.UpgradeCar(technologyPointType, GameData.GetPlayerCarID()))
         {
-            UpdateCarShow();
             m_carUpgradeDataShow.showArrowMove(technologyPointType);
         }
     }
 
     /// <summary>
-    /// 购买成功：刷新界面并弹出获得新车
+    /// 购买成功：弹出获得新车 (the price taken has already refreshed the screen)
     /// </summary>
     void ShowNewCar()
     {
-        UpdateCarShow();
         m_uiGetNewCar.setRewardInfo(GameData.GetPlayerCarID());
         SpecialEffectControl.SetActive(m_uiGetNewCar.gameObject, true);
     }

@@ -46,8 +46,9 @@ public class UISmallGameDecision : UISpecialEffectUser
         int reward = 0;
         if (isSuccess)
         {
-            reward = (info.smallGameType == SmallGameType.Destruction) ? info.rewardGoldNum * SmallGameControl.GetCurrentScore() : info.rewardGoldNum;
+            int gold = PlayerPossessData.GetMoneyNum(MoneyType.Gold);
             SmallGameControl.GetSmallGameReward();
+            reward = PlayerPossessData.GetMoneyNum(MoneyType.Gold) - gold;
             SmallGameControl.Implement_OnSmallGameComplete();
         }
 
