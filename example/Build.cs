@@ -41,15 +41,21 @@ public static class Build
     /// </summary>
     public static GameObject Prefab(string path, Action<GameObject> fill)
     {
-        GameObject root = EngineHost.BuildPrefab(() =>
+        GameObject root = Inert(path.Substring(path.LastIndexOf('/') + 1), fill);
+        EngineHost.RegisterPrefab(path, root);
+        return root;
+    }
+
+    /// <summary>A prefab that a scene references directly (not loaded from Resources), wired within itself.</summary>
+    public static GameObject Inert(string name, Action<GameObject> fill)
+    {
+        return EngineHost.BuildPrefab(() =>
         {
-            GameObject go = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
+            GameObject go = Obj(name);
             fill(go);
             Wire(new[] { go }, new[] { go });
             return go;
         });
-        EngineHost.RegisterPrefab(path, root);
-        return root;
     }
 
     /// <summary>A script of the game (declared in src), not a stand-in's.</summary>

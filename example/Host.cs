@@ -159,9 +159,7 @@ public static class Host
                 Show.Print(output, a);
                 return null;
             case "prefs":
-                string path = Environment.GetEnvironmentVariable("GAME_PREFS");
-                if (string.IsNullOrEmpty(path)) path = "playerprefs.txt";
-                if (File.Exists(path)) output.Write(File.ReadAllText(path));
+                if (File.Exists(EngineHost.PrefsPath)) output.Write(File.ReadAllText(EngineHost.PrefsPath));
                 return null;
         }
         return "unknown command";

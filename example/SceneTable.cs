@@ -35,6 +35,15 @@ public static partial class SceneTable
         return true;
     }
 
+    // The NGUI root of a scene with its UI camera; returns the camera.
+    static Camera UIRoot()
+    {
+        GameObject camera = Build.Obj("Camera", Build.Obj("UI Root").transform);
+        Camera ui = Build.Add<Camera>(camera);
+        Build.Add<UICamera>(camera);
+        return ui;
+    }
+
     public static void RegisterPrefabs()
     {
         foreach (Action register in Prefabs) register();

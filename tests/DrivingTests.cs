@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -11,29 +12,28 @@ public class DrivingTests
     const string Car = "PlayerCar_01(Clone)";
     const string TrialPoints = "Trial/SmallGameEntity_Trial/TrialPlayerPathPionts/Point_00";
 
-    static StringWriter output;
+    static string output;
 
     static void Drive(params string[] commands)
     {
-        TestEnv.Fresh();
-        PlayerPrefs.SetInt("TUTORIALOPERATIONSTATE", 0);
-        PlayerPrefs.SetInt("TUTORIALPURCHASESTATE", 1);
-        PlayerPrefs.SetInt("DIAMONDNUM", 100);
-        TestEnv.StartGame();
-        GameDataSetting.ISGameDataSetting = true;
-        output = new StringWriter();
-        StringWriter error = new StringWriter();
         string[] all = new string[commands.Length + 5];
         new[] { "frames", "1", "scene", "City", "frames 3" }.CopyTo(all, 0);
         commands.CopyTo(all, 5);
-        Assert.Equal(0, Host.Run(all, output, error));
-        Assert.Equal("", error.ToString());
+        output = TestEnv.Play(new Dictionary<string, int> { { "TUTORIALOPERATIONSTATE", 0 }, { "TUTORIALPURCHASESTATE", 1 }, { "DIAMONDNUM", 100 } }, all);
     }
 
     static string Label(string path)
     {
-        string why;
-        return Host.Find(path, out why).GetComponent<UILabel>().text;
+        return TestEnv.Find(path).GetComponent<UILabel>().text;
+    }
+
+    // The diamonds that the opened box's gifts added.
+    static int GiftDiamonds()
+    {
+        int giftDiamonds = 0;
+        foreach (TreasureBoxGiftStruct gift in TreasureBoxOpenManage.GetListTreasureBoxGifts())
+            if (gift.giftType == GiftType.Money && gift.moneyType == MoneyType.Diamond) giftDiamonds += gift.moneyNum;
+        return giftDiamonds;
     }
 
     static CarControl PlayerCar()
@@ -127,10 +127,7 @@ public class DrivingTests
             "click UITreasureBoxFreeMovieAds", "frames 2", "click btnUseDiamond", "frames 2", "click btnOpen", "seconds 3", "show UITreasureBoxOpen");
         Assert.Equal(1, PlayerPrefs.GetInt("ACQUIRETREASUREBOXNUM"));
         // 4 h were left after the video: (3 whole hours + 1) x 12 diamonds; a gift may add some.
-        int giftDiamonds = 0;
-        foreach (TreasureBoxGiftStruct gift in TreasureBoxOpenManage.GetListTreasureBoxGifts())
-            if (gift.giftType == GiftType.Money && gift.moneyType == MoneyType.Diamond) giftDiamonds += gift.moneyNum;
-        Assert.Equal(100 - 4 * 12 + giftDiamonds, PlayerPrefs.GetInt("DIAMONDNUM"));
+        Assert.Equal(100 - 4 * 12 + GiftDiamonds(), PlayerPrefs.GetInt("DIAMONDNUM"));
         Assert.Equal(0, PlayerPrefs.GetInt("CURRENTTREASUREBOX"));
         Assert.Contains("TreasureBoxGift(Clone)", output.ToString());
     }
@@ -208,16 +205,12 @@ public class DrivingTests
     public void PaidBoxBoughtWithDiamondsOrRefusedWhenShort()
     {
         Drive("click btnTreasureBox", "frames 2", "click btnPay", "frames 2", "click btnPurchaseDiamond", "frames 2", "show UITreasureBoxOpen");
-        int giftDiamonds = 0;
-        foreach (TreasureBoxGiftStruct gift in TreasureBoxOpenManage.GetListTreasureBoxGifts())
-            if (gift.giftType == GiftType.Money && gift.moneyType == MoneyType.Diamond) giftDiamonds += gift.moneyNum;
-        Assert.Equal(100 - 96 + giftDiamonds, PlayerPrefs.GetInt("DIAMONDNUM"));
+        Assert.Equal(100 - 96 + GiftDiamonds(), PlayerPrefs.GetInt("DIAMONDNUM"));
         Assert.Contains("textureTreasure [Box_gold]", output.ToString());
 
         PlayerPossessData.ReduceMoneyNum(MoneyType.Diamond, PlayerPossessData.GetMoneyNum(MoneyType.Diamond) - 95);
         int gold = PlayerPossessData.GetMoneyNum(MoneyType.Gold);
-        string why;
-        UICamera.Click(Host.Find("btnPurchaseDiamond", out why));
+        UICamera.Click(TestEnv.Find("btnPurchaseDiamond"));
         EngineHost.Frame();
         Assert.Equal(95, PlayerPrefs.GetInt("DIAMONDNUM"));
         Assert.Equal(gold, PlayerPossessData.GetMoneyNum(MoneyType.Gold));
@@ -229,13 +222,12 @@ public class DrivingTests
     {
         Drive();
         SpecialEffectControl.SetActive(Singleton<UIControl>.Instance.uiRating.gameObject, true);
-        string why;
-        GameObject rating = Host.Find("UIRating", out why);
+        GameObject rating = TestEnv.Find("UIRating");
         Input.SetKeyDown(KeyCode.Escape);
         EngineHost.Frame();
         Input.SetKeyUp(KeyCode.Escape);
         Assert.True(rating.activeSelf);
-        UICamera.Click(Host.Find("UIRating/btnRate", out why));
+        UICamera.Click(TestEnv.Find("UIRating/btnRate"));
         EngineHost.Frame();
         Assert.False(rating.activeSelf);
         Assert.True(AchievementManage.CheckDetectCompleteState(AchievementDetectType.CompleteTeaching));
@@ -246,8 +238,7 @@ public class DrivingTests
     {
         Drive("trigger StreetProps/Tree " + Car, "trigger Box_1 " + Car, "frames 2", "show SenceEffectControl");
         Assert.Contains("Tree_BJ(Clone)", output.ToString());
-        string why;
-        GameObject tree = Host.Find("StreetProps/Tree", out why), box = Host.Find("Box_2", out why);
+        GameObject tree = TestEnv.Find("StreetProps/Tree"), box = TestEnv.Find("Box_2");
         Assert.False(tree.activeSelf);
         Assert.NotNull(box.GetComponent<Rigidbody>());
         Assert.False(box.GetComponent<Collider>().isTrigger);

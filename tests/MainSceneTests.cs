@@ -11,16 +11,9 @@ public class MainSceneTests
     // A new player (with the given prefs) in the Main scene, then the commands; no script may throw.
     static void Play(Dictionary<string, int> prefs, params string[] commands)
     {
-        TestEnv.Fresh();
-        GameData.SetPlayerCarID(1); // GameData.Init keeps the last car as its default
-        if (prefs != null) foreach (var p in prefs) PlayerPrefs.SetInt(p.Key, p.Value);
-        TestEnv.StartGame();
-        GameDataSetting.ISGameDataSetting = true;
         List<string> all = new List<string> { "scene", "Main", "frames", "2" };
         all.AddRange(commands);
-        StringWriter error = new StringWriter();
-        Assert.Equal(0, Host.Run(all, new StringWriter(), error));
-        Assert.Equal("", error.ToString());
+        TestEnv.Play(prefs, all.ToArray());
     }
 
     // The same player coming back: a new start of the game over the same prefs file.
@@ -33,13 +26,7 @@ public class MainSceneTests
         Assert.Equal(0, Host.Run(all, new StringWriter()));
     }
 
-    static GameObject Find(string path)
-    {
-        string why;
-        GameObject go = Host.Find(path, out why);
-        Assert.True(go != null, why);
-        return go;
-    }
+    static GameObject Find(string path) { return TestEnv.Find(path); }
 
     static bool Active(string path) { return Find(path).activeInHierarchy; }
 

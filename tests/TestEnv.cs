@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Reflection;
 using System.IO;
 using UnityEngine;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -28,5 +30,28 @@ static class TestEnv
         foreach (string map in new[] { "mapDetect", "mapStatistics", "mapStatisticsStatus" })
             ((IDictionary)typeof(AchievementManage).GetField(map, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         GameData.Init();
+    }
+
+    // A player with these prefs (a new one for null), from the game's start, then the commands; no
+    // script may throw. Returns what the host printed.
+    public static string Play(Dictionary<string, int> prefs, params string[] commands)
+    {
+        Fresh();
+        GameData.SetPlayerCarID(1); // GameData.Init keeps the last car as its default
+        if (prefs != null) foreach (var p in prefs) PlayerPrefs.SetInt(p.Key, p.Value);
+        StartGame();
+        GameDataSetting.ISGameDataSetting = true;
+        StringWriter output = new StringWriter(), error = new StringWriter();
+        Assert.Equal(0, Host.Run(commands, output, error));
+        Assert.Equal("", error.ToString());
+        return output.ToString();
+    }
+
+    public static GameObject Find(string path)
+    {
+        string why;
+        GameObject go = Host.Find(path, out why);
+        Assert.True(go != null, why);
+        return go;
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,7 +13,7 @@ public class TrafficTests
     static void BuildTrafficScene()
     {
         Build.Add<GameControl>(Build.Obj("GameControl"));
-        Invoke("AddTraffic", Build.Obj("City").transform, "City");
+        Invoke("AddTraffic", Build.Obj("City").transform);
         Invoke("AddSafeDrivingPaths", Build.Add<AISafeDriving>(Build.Obj("AISafeDriving")), Vector3.zero, Vector3.forward);
     }
 
@@ -25,13 +26,7 @@ public class TrafficTests
     static string Run(bool tutorialDone, params string[] commands)
     {
         SceneTable.Scenes["TrafficTest"] = BuildTrafficScene;
-        PlayerPrefs.SetInt("TUTORIALOPERATIONSTATE", tutorialDone ? 0 : 1);
-        TestEnv.StartGame();
-        GameDataSetting.ISGameDataSetting = true;
-        StringWriter output = new StringWriter(), error = new StringWriter();
-        Assert.Equal(0, Host.Run(commands, output, error));
-        Assert.Equal("", error.ToString());
-        return output.ToString();
+        return TestEnv.Play(new Dictionary<string, int> { { "TUTORIALOPERATIONSTATE", tutorialDone ? 0 : 1 } }, commands);
     }
 
     static void Seconds(float s)
@@ -46,7 +41,6 @@ public class TrafficTests
     [Fact]
     public void CityTrafficSpawnsOnPathPointsDrivesAndIsRecycledFarAway()
     {
-        TestEnv.Fresh();
         string screen = Run(true, "frames", "1", "scene", "City", "seconds", "5.1", "show", "AICarManager");
 
         CarAIController car = AICarManager.Instance.using_CarAIs.Single();
@@ -63,7 +57,6 @@ public class TrafficTests
     [Fact]
     public void NoTrafficWhileTheTutorialRuns()
     {
-        TestEnv.Fresh();
         Run(false, "scene", "TrafficTest", "seconds", "10.1");
         Assert.Empty(AICarManager.Instance.using_CarAIs);
     }
@@ -71,11 +64,9 @@ public class TrafficTests
     [Fact]
     public void ACarStopsAtARedLightAndGoesOnGreen()
     {
-        TestEnv.Fresh();
         Run(true, "scene", "TrafficTest", "seconds", "5.1");
         CarAIController car = AICarManager.Instance.using_CarAIs.Single();
-        string why;
-        GameObject green = Host.Find("TrafficLight_01", out why), red = Host.Find("TrafficLight_02", out why);
+        GameObject green = TestEnv.Find("TrafficLight_01"), red = TestEnv.Find("TrafficLight_02");
 
         EngineHost.SendTrigger(car.gameObject, green, true);
         Seconds(0.1f);
@@ -94,7 +85,6 @@ public class TrafficTests
     [Fact]
     public void AHitStartsAnAccidentThenTheCarDrivesOnOrWaitsForRescueOffItsPath()
     {
-        TestEnv.Fresh();
         Run(true, "scene", "TrafficTest", "seconds", "5.1");
         CarAIController car = AICarManager.Instance.using_CarAIs.Single();
         new GameObject("Ach_InAccident").AddComponent<Ach_InAccident>().InitCheck();   // as AchievementSetting starts it
@@ -121,7 +111,6 @@ public class TrafficTests
     [Fact]
     public void SafeDrivingTrafficSpawnsAheadOfTheSmallGameCar()
     {
-        TestEnv.Fresh();
         Run(true, "scene", "TrafficTest", "frames", "1");
         GlobalData.SetGameLevelType(GameLevelType.SafeDriving);
         GameControl.Instance.smallGameCar = GameControl.Instance.currentCarControl;

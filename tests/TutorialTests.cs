@@ -14,15 +14,7 @@ public class TutorialTests
     // A player with these prefs (a new one for null), from the game's start, then the commands.
     static void Play(Dictionary<string, int> prefs, params string[] commands)
     {
-        TestEnv.Fresh();
-        GameData.SetPlayerCarID(1);
-        if (prefs != null) foreach (var p in prefs) PlayerPrefs.SetInt(p.Key, p.Value);
-        TestEnv.StartGame();
-        GameDataSetting.ISGameDataSetting = true;
-        StringWriter writer = new StringWriter(), error = new StringWriter();
-        Assert.Equal(0, Host.Run(commands, writer, error));
-        Assert.Equal("", error.ToString());
-        output = writer.ToString();
+        output = TestEnv.Play(prefs, commands);
     }
 
     // The steps shown by the `show TutorialUIControl` commands, in order.
@@ -62,7 +54,6 @@ public class TutorialTests
         Assert.Equal(1, PlayerPrefs.GetInt("USERCARPURCHASESTATE_2"));
 
         // The next start shows no tutorial (the game ends first, as play stops).
-        foreach (GameObject go in new List<GameObject>(EngineHost.Roots(true))) Object.DestroyImmediate(go);
         EngineHost.Reset();
         TestEnv.StartGame();
         StringWriter again = new StringWriter();

@@ -31,7 +31,7 @@ public static partial class SceneTable
                 go.name = type.Name;
                 ((UITutorial)go.AddComponent(type)).uiTutorialID = id;
                 if (type == typeof(UITutorial_ClickTreasureBox))
-                    ((UITutorial_ClickTreasureBox)go.GetComponent(type)).btnTreasureBox = TreasureBoxSlot(go.transform);
+                    ((UITutorial_ClickTreasureBox)go.GetComponent(type)).btnTreasureBox = TreasureBoxSlot(go.transform, "btnTreasureBox");
                 if (type == typeof(UITutorial_PlayPurchaseCar))
                 {
                     UITutorial_PlayPurchaseCar step = go.GetComponent<UITutorial_PlayPurchaseCar>();
@@ -57,10 +57,10 @@ public static partial class SceneTable
         control.prefab_Tutorials = Array.ConvertAll(ids, id => (UITutorial)Resources.Load(PrefabTutorial + id, typeof(UITutorial)));
     }
 
-    // The copy of the first treasure box slot (its picture, time and "empty" mark).
-    static GameObject TreasureBoxSlot(Transform parent)
+    // A treasure box slot (its picture, time and "empty" mark); the tutorial's is a copy of the first.
+    static GameObject TreasureBoxSlot(Transform parent, string name)
     {
-        GameObject slot = Build.Obj("btnTreasureBox", parent);
+        GameObject slot = Build.Obj(name, parent);
         Build.Child<UISprite>(slot.transform, "Texture");
         Build.Child<UILabel>(Build.Obj("hintTime", slot.transform).transform, "label");
         Build.Obj("labelEmpty", slot.transform);

@@ -31,10 +31,10 @@ public static partial class SceneTable
         Transform effects = Build.Obj("SenceEffectControl").transform;
         Build.Add<SenceEffectControl>(effects.gameObject);
         Build.Child<FireHydrantEffectControl>(effects, "FireHydrantEffectControl").prefabFireHydrantEffect =
-            Inert("FireHydrantEffect", go => go.AddComponent<ParticleSystem>());
+            Build.Inert("FireHydrantEffect", go => go.AddComponent<ParticleSystem>());
         TreeEffectControl trees = Build.Child<TreeEffectControl>(effects, "TreeEffectControl");
-        trees.prefabTreeSamples = new[] { Inert("Tree_BJ", go => Build.Add<TreeSample>(go).treeLeaf = Build.Child<MeshFilter>(go.transform, "treeLeaf").transform).GetComponent<TreeSample>() };
-        trees.prefabTreeEffect = Inert("TreeEffect", go => go.AddComponent<TreeEffect>().thisControl = trees).GetComponent<TreeEffect>();
+        trees.prefabTreeSamples = new[] { Build.Inert("Tree_BJ", go => Build.Add<TreeSample>(go).treeLeaf = Build.Child<MeshFilter>(go.transform, "treeLeaf").transform).GetComponent<TreeSample>() };
+        trees.prefabTreeEffect = Build.Inert("TreeEffect", go => go.AddComponent<TreeEffect>().thisControl = trees).GetComponent<TreeEffect>();
         FountainEffectCortrol fountain = Build.Child<FountainEffectCortrol>(effects, "FountainEffectCortrol");
         fountain.fountainEffectPositions = new[] { new Vector3(10f, 0f, 10f), new Vector3(-10f, 0f, 30f) };
         Build.Add<Sound_Scene>(Build.Obj("Sound_Scene"));
@@ -72,15 +72,12 @@ public static partial class SceneTable
             Build.Add<IntoSeaDetect>(water);
         }
 
-        AddTraffic(Build.Obj("Traffic").transform, sceneName);
+        AddTraffic(Build.Obj("Traffic").transform);
     }
 
     static void DrivingUI()
     {
-        Transform uiRoot = Build.Obj("UI Root").transform;
-        GameObject camera = Build.Obj("Camera", uiRoot);
-        Build.Add<Camera>(camera);
-        Build.Add<UICamera>(camera);
+        Transform uiRoot = UIRoot().transform.parent;
 
         Transform ui = Build.Obj("UIControl", uiRoot).transform;
         UIControl control = Build.Add<UIControl>(ui.gameObject);
@@ -132,7 +129,7 @@ public static partial class SceneTable
         control.uiPause.settingStateShowSound = Build.Child<SettingStateShow>(control.uiPause.transform, "settingStateShowSound");
         control.uiMap = Panel<UIMap>(ui, "UIMap");
         Build.Child<UITreasureBoxPoint>(control.uiMap.transform, "UITreasureBoxPoint").prefabTreasureBoxPoint =
-            Inert("TreasureBoxPoint", go => go.AddComponent<UISprite>()).GetComponent<UISprite>();
+            Build.Inert("TreasureBoxPoint", go => go.AddComponent<UISprite>()).GetComponent<UISprite>();
 
         control.uiTreasureBox = Panel<UITreasureBox>(ui, "UITreasureBox").gameObject;
         UITreasureBoxFree free = Build.Child<UITreasureBoxFree>(control.uiTreasureBox.transform, "UITreasureBoxFree");
@@ -140,11 +137,7 @@ public static partial class SceneTable
         Build.Add<ScrollViewShowTreasure>(slots.gameObject);
         for (int i = 0; i < TreasureBoxManage.MaxTreasureBoxNum; i++)
         {
-            Transform slot = Build.Obj("TreasureBox_" + (i + 1), slots).transform;
-            Build.Add<UIButton>(slot.gameObject);
-            Build.Child<UISprite>(slot, "Texture");
-            Build.Child<UILabel>(Build.Obj("hintTime", slot).transform, "label");
-            Build.Obj("labelEmpty", slot);
+            Build.Add<UIButton>(TreasureBoxSlot(slots, "TreasureBox_" + (i + 1)));
         }
         free.firstBtnTreasureBox = slots.GetChild(0).GetComponent<UIButton>();
         GameObject skip = Build.Obj("UITreasureBoxFreeMovieAds", free.transform);
@@ -229,7 +222,7 @@ public static partial class SceneTable
         GameObject entrance = Build.Obj("m_entrance", t);
         Build.Add<BoxCollider>(entrance).isTrigger = true;
         individ.m_entrance = Build.Add<SmallGameEntrance>(entrance);
-        individ.perfabEntity = Inert("SmallGameEntity_" + type, go => SmallGameEntityObject(go, type)).GetComponent<SmallGameEntity>();
+        individ.perfabEntity = Build.Inert("SmallGameEntity_" + type, go => SmallGameEntityObject(go, type)).GetComponent<SmallGameEntity>();
         individ.m_entity = SmallGameEntityObject(Build.Obj("SmallGameEntity_" + type, t), type).GetComponent<SmallGameEntity>();
     }
 
@@ -291,7 +284,7 @@ public static partial class SceneTable
     // m_Control is set again when the box is placed.
     static TreasureBox TreasureBoxPrefab(string name, TreasureBoxGrade grade, TreasureBoxControl control)
     {
-        return Inert(name, go =>
+        return Build.Inert(name, go =>
         {
             Build.Add<BoxCollider>(go).isTrigger = true;
             TreasureBox box = Build.Add<TreasureBox>(go);
@@ -304,24 +297,12 @@ public static partial class SceneTable
 
     static TreasureBoxGiftSingle TreasureBoxGiftPrefab()
     {
-        return Inert("TreasureBoxGift", go =>
+        return Build.Inert("TreasureBoxGift", go =>
         {
             Build.Add<TreasureBoxGiftSingle>(go);
             Build.Add<SpecialEffectPop>(go);
             Build.Add<UIDragScrollView>(go);
             Build.Add<SpecialEffectRollingOver_CarPoint>(go);
         }).GetComponent<TreasureBoxGiftSingle>();
-    }
-
-    // A prefab that the scene references directly (not loaded from Resources), wired within itself.
-    static GameObject Inert(string name, System.Action<GameObject> fill)
-    {
-        return EngineHost.BuildPrefab(() =>
-        {
-            GameObject go = Build.Obj(name);
-            fill(go);
-            Build.Wire(new[] { go }, new[] { go });
-            return go;
-        });
     }
 }

@@ -22,10 +22,7 @@ public static partial class SceneTable
         dayNight.TransitionSpeed = 100f;
         dayNight.mat_Skybox = new Material((Shader)null);
 
-        Transform uiRoot = Build.Obj("UI Root").transform;
-        GameObject camera = Build.Obj("Camera", uiRoot);
-        Build.Add<Camera>(camera);
-        Build.Add<UICamera>(camera);
+        Transform uiRoot = UIRoot().transform.parent;
         // loadingSprite, loadingInfo and loadingText come from the build rule.
         Build.Child<UILoading>(uiRoot, "UILoading");
     }

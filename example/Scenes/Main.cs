@@ -27,10 +27,8 @@ public static partial class SceneTable
         paint.dodgeMainTexs = new Texture[] { new Texture2D(1, 1) { name = "Dodge_01" }, new Texture2D(1, 1) { name = "Dodge_02" } };
         paint.cubemap_Scenes = new Cubemap[0];
 
-        Transform uiRoot = Build.Obj("UI Root").transform;
-        GameObject camera = Build.Obj("Camera", uiRoot);
-        Build.Add<Camera>(camera);
-        Build.Add<UICamera>(camera);
+        Camera camera = UIRoot();
+        Transform uiRoot = camera.transform.parent;
         // AchievementSetting (the achievement start) sits beside UIControl: its checks hook
         // UIControl's panels (Ach_CompleteTutorial, Ach_LuckDraw).
         Build.Add<AchievementSetting>(uiRoot.gameObject);
@@ -124,7 +122,7 @@ public static partial class SceneTable
 
         // The exit prompt's two halves slide in (its SpecialEffectControl runs their effects).
         UIExit exit = uiControl.uiExit;
-        exit.uiCamera = camera.GetComponent<Camera>();
+        exit.uiCamera = camera;
         exit.uiSpecialEffectPositionUp = Build.Child<UISpecialEffectPosition>(exit.transform, "up");
         exit.uiSpecialEffectPositionDown = Build.Child<UISpecialEffectPosition>(exit.transform, "down");
 

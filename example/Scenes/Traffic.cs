@@ -10,7 +10,7 @@ public static partial class SceneTable
     // The crossing sits at the origin in each scene. Its paths run 10-210 m out, 25 m a point;
     // AIPaths spawns on all but the last four points (10-110 m out), so that some lie 80-150 m from
     // each garage start in GarageData (e.g. 85 and 110 m from (0, 0), 87 m from City's (120, -80)).
-    static void AddTraffic(Transform sceneRoot, string sceneName)
+    static void AddTraffic(Transform sceneRoot)
     {
         AICarManager manager = Build.Child<AICarManager>(sceneRoot, "AICarManager");
         manager.prefabCarAIsIndex = new[] { 1, 2, 3, 4 };

@@ -21,18 +21,12 @@ public class Platform
     /// </summary>
     public static string[] coinSkus = { "diamond_pack_1", "diamond_pack_2", "diamond_pack_3", "diamond_pack_4", "diamond_pack_5", "diamond_pack_6" };
 
-    private OnFullSCreenExitClosedListener onFullScreenExitClosed;
     private OnUnityAdsCallBackListener onUnityAdsCallBack;
-    private OnPurcasePackageSuccess onPurcasePackageSuccess;
 
-    public void RegisterFullScreenExitClosedListener(OnFullSCreenExitClosedListener listener)
-    {
-        onFullScreenExitClosed += listener;
-    }
-    public void UnRegisterFullScreenExitClosedListener(OnFullSCreenExitClosedListener listener)
-    {
-        onFullScreenExitClosed -= listener;
-    }
+    // No full-screen exit ad is shown and the store never reports a success, so those listeners
+    // are not kept.
+    public void RegisterFullScreenExitClosedListener(OnFullSCreenExitClosedListener listener) { }
+    public void UnRegisterFullScreenExitClosedListener(OnFullSCreenExitClosedListener listener) { }
 
     public void RegisterOnUnityAdsCallBackListener(OnUnityAdsCallBackListener listener)
     {
@@ -43,14 +37,8 @@ public class Platform
         onUnityAdsCallBack -= listener;
     }
 
-    public void RegisterOnPurcasePackageSuccessListener(OnPurcasePackageSuccess listener)
-    {
-        onPurcasePackageSuccess += listener;
-    }
-    public void UnRegisterOnPurcasePackageSuccessListener(OnPurcasePackageSuccess listener)
-    {
-        onPurcasePackageSuccess -= listener;
-    }
+    public void RegisterOnPurcasePackageSuccessListener(OnPurcasePackageSuccess listener) { }
+    public void UnRegisterOnPurcasePackageSuccessListener(OnPurcasePackageSuccess listener) { }
 
     public void OnApplicationQuit()
     {

@@ -34,6 +34,7 @@
 //   Exceptions              exceptions thrown by messages, coroutines and invokes (each is also
 //                           logged with Debug.LogError and does not stop the frame).
 //   QuitRequested           set by Application.Quit().
+//   PrefsPath               the PlayerPrefs file: $GAME_PREFS, else playerprefs.txt.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -46,6 +47,7 @@ namespace UnityEngine
         public static Func<string, bool> SceneBuilder;
         public static readonly List<Exception> Exceptions = new List<Exception>();
         public static bool QuitRequested { get; internal set; }
+        public static string PrefsPath { get { return PlayerPrefs.FilePath; } }
 
         sealed class InvokeTimer
         {

@@ -14,7 +14,7 @@ namespace UnityEngine
     {
         static Dictionary<string, object> s_Values;
 
-        static string FilePath
+        internal static string FilePath
         {
             get { string p = Environment.GetEnvironmentVariable("GAME_PREFS"); return string.IsNullOrEmpty(p) ? "playerprefs.txt" : p; }
         }
