@@ -41,6 +41,9 @@ public class TutorialUIControl : Singleton<TutorialUIControl>
         int uiTutorialID = 1;
         if (progress > 0)
             uiTutorialID = nextUITutorialIDs[progress - 1] > 0 ? nextUITutorialIDs[progress - 1] : nextSceneTutorialIDs[progress - 1];
+        //宝箱面板里的步骤 (12-16) 开始时就要找到打开的面板: 从打开面板的一步 (11) 重新开始
+        if (uiTutorialID > 11 && uiTutorialID <= LAST_OPERATION_TUTORIAL_ID)
+            uiTutorialID = 11;
         while (uiTutorialID > 0 && !LoadTutorialUI(uiTutorialID))
             uiTutorialID = nextSceneTutorialIDs[uiTutorialID - 1];
     }

@@ -24,6 +24,7 @@ public class UICarShow : UISpecialEffectUser
     public CarDataShow m_carDataShow;
     public CarUpgradeDataShow m_carUpgradeDataShow;
     public CarLockShow m_carLockShow;
+    public ScrollViewShowCar m_scrollViewShowCar;
     public UIGetNewCar m_uiGetNewCar;
 
     private UIControl m_uiControl;
@@ -150,7 +151,8 @@ public class UICarShow : UISpecialEffectUser
     public override void HelpShowFront()
     {
         base.HelpShowFront();
-        UpdateCarShow();
+        //列表中选中玩家的车 (setItemInfo 刷新选车界面)
+        m_scrollViewShowCar.setCurrentItem(GameData.GetPlayerCarID() - 1);
     }
 
     public override void HelpHideBack()

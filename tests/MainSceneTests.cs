@@ -49,6 +49,9 @@ public class MainSceneTests
         Assert.False(Active("uiExit"));
         Play(null, "click", "btnSale");
         Assert.True(Active("m_uiFlashSale"));
+        UIMainFlashSale sale = Find("m_uiFlashSale").GetComponent<UIMainFlashSale>();
+        Assert.True(sale.btnFirst.gameObject.activeInHierarchy);
+        Assert.False(sale.btnSecond.gameObject.activeInHierarchy || sale.btnThird.gameObject.activeInHierarchy);
         Play(null, "click", "btnSale", "click", "m_uiFlashSale/btnExit");
         Assert.False(Active("m_uiFlashSale"));
     }
@@ -112,6 +115,9 @@ public class MainSceneTests
         Assert.Equal("6000", Label("btnPurchaseGold/price"));
         Assert.False(Find("uiCarShow/btnStart").GetComponent<UIButton>().isEnabled);
         Assert.Equal("ShowCar_03(Clone)", Singleton<ShowCarControl>.Instance.GetCurrentPlayerCar().name);
+        Assert.False(Active("labCarPointNum"));
+        Again("click", "btnStart");
+        Assert.Equal("Car_selected", Sprite("Car_03"));
     }
 
     [Fact]
@@ -139,6 +145,7 @@ public class MainSceneTests
         Assert.Equal(1, PlayerPrefs.GetInt("USERCARBRAKEGRADE_1"));
         Assert.Equal(2400, PlayerPrefs.GetInt("GOLDNUM"));
         Assert.Equal("X 400", Label("btnPower/infoLab"));
+        Assert.True(Active("moveArrowPower") && Active("moveArrowControl") && Active("moveArrowBrake"));
 
         Play(null, "click", "btnStart", "click", "btnPower");
         Assert.Equal(0, PlayerPrefs.GetInt("USERCARPOWERGRADE_1"));

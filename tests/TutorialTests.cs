@@ -71,6 +71,12 @@ public class TutorialTests
         Assert.Equal(new[] { "Forward" }, Steps());
         Play(new Dictionary<string, int> { { "TUTORIALPROGRESS", 5 } }, "frames 1", "scene City", "frames 3", "show TutorialUIControl");
         Assert.Equal(new[] { "Back" }, Steps());
+        // After a step inside the treasure panel (12: the box is being opened) it resumes at the step that opens the panel.
+        Play(new Dictionary<string, int> { { "TUTORIALPROGRESS", 12 }, { "CURRENTTREASUREBOX", 1 } }, "frames 1", "scene City", "frames 3",
+            "click btnTreasureBox", "seconds 1", "click TreasureBox_1", "frames 2", "click btnOpen", "seconds 10",
+            "click btnContinue", "frames 2", "click UITreasureBox/btnExit", "seconds 1", "show UIRating");
+        Assert.Contains("UIRating\n  btnRate", output.Replace("\r", ""));
+        Assert.False(TutorialManage.GetTutorialOperationState());
     }
 
     // The purchase steps: a player who cannot afford car 2 is sent to earn (Detect), and one who

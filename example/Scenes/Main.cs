@@ -49,6 +49,10 @@ public static partial class SceneTable
         setting.btnWheel = Button(setting.transform, "btnWheel");
         setting.btnButton = Button(setting.transform, "btnButton");
         setting.uiCredits = Build.Obj("uiCredits", setting.transform, false);
+        UIMainFlashSale mainSale = uiMain.m_uiFlashSale;
+        mainSale.firstFlashSale = Offer(mainSale.transform, "firstFlashSale", "btnFirst", out mainSale.btnFirst);
+        mainSale.secondFlashSale = Offer(mainSale.transform, "secondFlashSale", "btnSecond", out mainSale.btnSecond);
+        mainSale.thirdFlashSale = Offer(mainSale.transform, "thirdFlashSale", "btnThird", out mainSale.btnThird);
         UIMoreGame moreGame = Build.Child<UIMoreGame>(uiMain.transform, "UIMoreGame");
         moreGame.sgin = Build.Child<UISprite>(moreGame.transform, "sgin");
         UIAchievementEntrance achievementEntrance = Build.Child<UIAchievementEntrance>(uiMain.transform, "UIAchievementEntrance");
@@ -76,6 +80,9 @@ public static partial class SceneTable
         carData.labPurchaseGoldNum = Build.Child<UILabel>(carShow.btnPurchaseGold.transform, "price");
         carData.spr_MoneyType = Build.Child<UISprite>(carShow.btnPurchaseGold.transform, "moneyType");
         carData.labPurchaseCarPointNum = Build.Child<UILabel>(carShow.btnPurchaseCarPoint.transform, "price");
+        // The points held of an owned car show inside carPoint.
+        carData.carPoint = Build.Obj("carPoint", carData.transform);
+        carData.labCarPointNum = Build.Child<UILabel>(carData.carPoint.transform, "labCarPointNum");
         CarUpgradeDataShow upgrade = carShow.m_carUpgradeDataShow = Build.Child<CarUpgradeDataShow>(carShow.transform, "m_carUpgradeDataShow");
         carData.upgrade = upgrade.gameObject;
         upgrade.sprPower = Build.Child<UISpriteDynamic>(upgrade.transform, "sprPower");
@@ -84,6 +91,9 @@ public static partial class SceneTable
         upgrade.btnPower = UpgradeButton(upgrade.transform, "btnPower");
         upgrade.btnControl = UpgradeButton(upgrade.transform, "btnControl");
         upgrade.btnBrake = UpgradeButton(upgrade.transform, "btnBrake");
+        upgrade.moveArrowPower = Arrow(upgrade.transform, "moveArrowPower", out upgrade.alphaArrowPower);
+        upgrade.moveArrowControl = Arrow(upgrade.transform, "moveArrowControl", out upgrade.alphaArrowControl);
+        upgrade.moveArrowBrake = Arrow(upgrade.transform, "moveArrowBrake", out upgrade.alphaArrowBrake);
         GameObject cars = Build.Obj("ScrollViewShowCar", carShow.transform);
         Build.Add<UIPanel>(cars);
         Build.Add<UIScrollView>(cars);
@@ -119,6 +129,10 @@ public static partial class SceneTable
             ShopItem(shop.uiGold.transform, "Gold_0" + i, MoneyType.Gold, i);
             ShopItem(shop.uiDiamond.transform, "Diamond_0" + i, MoneyType.Diamond, i);
         }
+        UIFlashSale sale = uiControl.uiFlashSale;
+        sale.firstFlashSale = Offer(sale.transform, "firstFlashSale", "btnFirst", out sale.btnFirst);
+        sale.secondFlashSale = Offer(sale.transform, "secondFlashSale", "btnSecond", out sale.btnSecond);
+        sale.thirdFlashSale = Offer(sale.transform, "thirdFlashSale", "btnThird", out sale.btnThird);
 
         // The exit prompt's two halves slide in (its SpecialEffectControl runs their effects).
         UIExit exit = uiControl.uiExit;
@@ -176,6 +190,23 @@ public static partial class SceneTable
         Build.Child<UILabel>(button.transform, "infoLab");
         Build.Child<UILabel>(button.transform, "max");
         return button;
+    }
+
+    // An upgrade arrow: its sprite moves and fades in when its stat goes up (CarUpgradeDataShow.showArrowMove).
+    static SpecialEffectMove Arrow(Transform parent, string name, out SpecialEffectAlpha alpha)
+    {
+        SpecialEffectMove move = Build.Child<SpecialEffectMove>(parent, name);
+        Build.Add<UISprite>(move.gameObject);
+        alpha = Build.Add<SpecialEffectAlpha>(move.gameObject);
+        return move;
+    }
+
+    // A flash-sale offer with its buy button inside it (SetInfo shows the current offer alone).
+    static GameObject Offer(Transform sale, string name, string buttonName, out UIButton button)
+    {
+        GameObject offer = Build.Obj(name, sale);
+        button = Button(offer.transform, buttonName);
+        return offer;
     }
 
     static void ShopItem(Transform parent, string name, MoneyType moneyType, int moneyIndex)
