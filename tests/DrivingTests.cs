@@ -143,7 +143,7 @@ public class DrivingTests
     [Fact]
     public void DestructionIsWonByKnockingTheCratesDown()
     {
-        Drive("trigger Destruction/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4",
+        Drive("trigger Destruction/m_entrance " + Car, "click uiPlaySmallGame/normal/btnStart", "seconds 4",
             "collide " + Car + " Crate_1 10", "collide " + Car + " Crate_2 10", "collide " + Car + " Crate_3 10", "seconds 60",
             "show UISmallGameDecision", "click UISmallGameDecision/btnExit", "frames 2");
         Assert.Contains("labResult \"SUCCESS\"", output.ToString());
@@ -155,14 +155,14 @@ public class DrivingTests
     [Fact]
     public void DestructionIsLostWhenTimeRunsOut()
     {
-        Drive("trigger Destruction/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 65");
+        Drive("trigger Destruction/m_entrance " + Car, "click uiPlaySmallGame/normal/btnStart", "seconds 65");
         Assert.Equal("FAIL", Label("UISmallGameDecision/labResult"));
     }
 
     [Fact]
     public void TrialIsWonAtTheLastCheckpointAndKeepsItsTime()
     {
-        Drive("trigger Trial/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4",
+        Drive("trigger Trial/m_entrance " + Car, "click uiPlaySmallGame/normal/btnStart", "seconds 4",
             "trigger " + Car + " " + TrialPoints + "1", "trigger " + Car + " " + TrialPoints + "2", "trigger " + Car + " " + TrialPoints + "3", "frames 2",
             "show UISmallGameDecision", "click UISmallGameDecision/btnExit", "frames 2");
         Assert.Contains("labResult \"SUCCESS\"", output.ToString());
@@ -174,7 +174,7 @@ public class DrivingTests
     public void SafeDrivingIsWonAtTheLastCheckpointWithHitsToSpare()
     {
         string points = "SafeDriving/SmallGameEntity_SafeDriving/TrialPlayerPathPionts/Point_00";
-        Drive("trigger SafeDriving/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4", "collide " + Car + " Crate_1 10", "seconds 1",
+        Drive("trigger SafeDriving/m_entrance " + Car, "click uiPlaySmallGame/normal/btnStart", "seconds 4", "collide " + Car + " Crate_1 10", "seconds 1",
             "trigger " + Car + " " + points + "1", "trigger " + Car + " " + points + "2", "trigger " + Car + " " + points + "3", "frames 2");
         Assert.Equal("SUCCESS", Label("UISmallGameDecision/labResult"));
         Assert.Equal(1, PlayerPrefs.GetInt("COMPLETESAFEDRIVINGNUM"));
@@ -184,7 +184,7 @@ public class DrivingTests
     public void SafeDrivingIsLostAfterTooManyHits()
     {
         string[] hits = { "collide " + Car + " StreetProps/FireHydrant 10", "seconds 1", "collide " + Car + " StreetProps/StreetLight 10", "seconds 1" };
-        Drive("trigger SafeDriving/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4", hits[0], hits[1], hits[2], hits[3],
+        Drive("trigger SafeDriving/m_entrance " + Car, "click uiPlaySmallGame/normal/btnStart", "seconds 4", hits[0], hits[1], hits[2], hits[3],
             "show uiPlaySafeDriving", "collide " + Car + " Crate_1 10", "seconds 1", "collide " + Car + " Crate_2 10", "seconds 1", "collide " + Car + " Crate_3 10", "frames 2");
         Assert.Contains("labRemainToHit \"3\"", output.ToString());
         Assert.Equal("FAIL", Label("UISmallGameDecision/labResult"));
@@ -253,7 +253,7 @@ public class DrivingTests
     [Fact]
     public void RetryRestartsTheSmallGame()
     {
-        Drive("trigger Destruction/m_entrance " + Car, "click uiPlaySmallGame/btnStart", "seconds 4", "collide " + Car + " Crate_1 10", "seconds 62",
+        Drive("trigger Destruction/m_entrance " + Car, "click uiPlaySmallGame/normal/btnStart", "seconds 4", "collide " + Car + " Crate_1 10", "seconds 62",
             "click UISmallGameDecision/btnRetry", "frames 2", "show UISmallGameStart", "seconds 4",
             "collide " + Car + " Crate_1 10", "collide " + Car + " Crate_2 10", "collide " + Car + " Crate_3 10", "seconds 60");
         Assert.Contains("labCountDown \"3\"", output.ToString());

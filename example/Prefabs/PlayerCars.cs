@@ -29,8 +29,9 @@ public static partial class SceneTable
 
         Build.Add<CarExtremeInputUI>(car);
         Build.Add<CarSetting>(car);
-        Build.Add<CarDamage>(car).DeformMeshes = new MeshFilter[0];
-        Build.Add<CarTrigger>(car);
+        CarDamage damage = Build.Add<CarDamage>(car);
+        // A tow in the Trial puts the car at the checkpoint, which stands on the road.
+        Build.Add<CarTrigger>(car).offset = 1.5f;
         Build.Add<CarGearDetect>(car);
         Build.Add<CarAudio>(car);
 
@@ -49,7 +50,17 @@ public static partial class SceneTable
         Build.Add<CarCameraAround>(carCamera.cameraLockSelfAround.gameObject).target = carCamera.cameraLookPosition;
 
         Build.Obj("CarLights", car.transform).AddComponent<CarLights>();
-        Build.Obj("CarChassis", car.transform).AddComponent<CarChassis>();
+        // The body is a plain box of vertices (the art is missing) that a crash dents; the
+        // interior shows only in the inside view.
+        CarChassis chassis = Build.Obj("CarChassis", car.transform).AddComponent<CarChassis>();
+        chassis.interiorCar = Build.Obj("interiorCar", chassis.transform, false).transform;
+        MeshFilter body = Build.Child<MeshFilter>(chassis.transform, "exteriorCar");
+        chassis.exteriorCar = body.transform;
+        body.mesh.vertices = new[] {
+            new Vector3(-1f, -0.75f, -2.25f), new Vector3(1f, -0.75f, -2.25f), new Vector3(-1f, 0.75f, -2.25f), new Vector3(1f, 0.75f, -2.25f),
+            new Vector3(-1f, -0.75f, 2.25f), new Vector3(1f, -0.75f, 2.25f), new Vector3(-1f, 0.75f, 2.25f), new Vector3(1f, 0.75f, 2.25f),
+        };
+        damage.DeformMeshes = new[] { body };
         Build.Obj("CarChassisTigger", car.transform).AddComponent<CarChassisTigger>();
         Build.Obj("CarExhaust", car.transform).AddComponent<CarExhaust>();
         Build.Obj("CarTail", car.transform).AddComponent<CarTail>();

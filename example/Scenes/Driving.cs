@@ -57,6 +57,8 @@ public static partial class SceneTable
             Build.Add<BoxDetect>(box);
         }
         crates.GetBoxDetect();
+        // A tree by the road that sways in the wind (its art is a blank mesh).
+        Build.Child<MeshFilter>(props, "ShakingTree").gameObject.AddComponent<TreeShaking>().transform.localPosition = new Vector3(6f, 0f, 40f);
 
         if (sceneName == "Seaport")
         {
@@ -70,6 +72,9 @@ public static partial class SceneTable
             Build.Add<BoxCollider>(water).isTrigger = true;
             Build.Add<Sound_IntoSea>(water);
             Build.Add<IntoSeaDetect>(water);
+            // The harbour's boats: one rocks at its mooring, one sails out and back.
+            Build.Add<BoatControl>(Build.Obj("Boat_Moored")).transform.position = new Vector3(20f, 0f, -110f);
+            Build.Add<BoatMove>(Build.Obj("Boat_Sailing")).transform.position = new Vector3(-20f, 0f, -150f);
         }
 
         AddTraffic(Build.Obj("Traffic").transform);
@@ -104,11 +109,15 @@ public static partial class SceneTable
         uiPlay.uiPlayDestruction = Build.Add<UIPlayDestruction>(Build.Obj("uiPlayDestruction", play, false));
         uiPlay.uiPlayTrial = Build.Add<UIPlayTrial>(Build.Obj("uiPlayTrial", play, false));
         uiPlay.uiPlaySafeDriving = Build.Add<UIPlaySafeDriving>(Build.Obj("uiPlaySafeDriving", play, false));
+        // Shown at a small game's entrance; the tutorial hides normal, which holds the start.
+        UIPlaySmallGame smallGame = uiPlay.uiPlaySmallGame = Panel<UIPlaySmallGame>(play, "uiPlaySmallGame");
+        Under(smallGame, smallGame.normal = Build.Obj("normal", smallGame.transform), "btnStart");
         // The gear source comes with the car (setCarUIInteractive); until then a hidden stand-in.
         uiPlay.uiPlaySpeedShow = Build.Child<UIPlaySpeedShow>(play, "uiPlaySpeedShow");
         uiPlay.uiPlaySpeedShow.m_carGearDetect = Build.Add<CarGearDetect>(Build.Obj("m_carGearDetect", uiPlay.uiPlaySpeedShow.transform, false));
         Transform steer = Build.Obj("uiPlaySteer", play).transform;
         UIPlaySteer uiPlaySteer = uiPlay.uiPlaySteer = Build.Add<UIPlaySteer>(steer.gameObject);
+        Under(uiPlaySteer, uiPlaySteer.obj_UISteerButton = Build.Obj("obj_UISteerButton", steer), "btnLeft", "btnRight");
         uiPlaySteer.obj_UISteerWheel = Build.Obj("obj_UISteerWheel", steer);
         uiPlaySteer.obj_UISteerWheelInside = Build.Obj("obj_UISteerWheelInside", steer);
         uiPlaySteer.uiSteerWheel = Build.Child<UISteerWheel>(uiPlaySteer.obj_UISteerWheel.transform, "uiSteerWheel");
@@ -125,8 +134,12 @@ public static partial class SceneTable
         control.uiPause = Panel<UIPause>(ui, "UIPause");
         control.uiPause.btnBack = Build.Add<UIButton>(Build.Obj("btnBack", control.uiPause.transform));
         Build.Child<UILabel>(control.uiPause.btnBack.transform, "label");
-        control.uiPause.settingStateShowMusic = Build.Child<SettingStateShow>(control.uiPause.transform, "settingStateShowMusic");
-        control.uiPause.settingStateShowSound = Build.Child<SettingStateShow>(control.uiPause.transform, "settingStateShowSound");
+        control.uiPause.settingStateShowMusic = Toggle(control.uiPause.btnMusic = Button(control.uiPause.transform, "btnMusic"));
+        control.uiPause.settingStateShowSound = Toggle(control.uiPause.btnSound = Button(control.uiPause.transform, "btnSound"));
+        // The steering modes show the chosen one by their sprites.
+        control.uiPause.btnSteerButton = Button(control.uiPause.transform, "btnSteerButton");
+        control.uiPause.btnSteerWheel = Button(control.uiPause.transform, "btnSteerWheel");
+        control.uiPause.btnAcceleration = Button(control.uiPause.transform, "btnAcceleration");
         control.uiMap = Panel<UIMap>(ui, "UIMap");
         Build.Child<UITreasureBoxPoint>(control.uiMap.transform, "UITreasureBoxPoint").prefabTreasureBoxPoint =
             Build.Inert("TreasureBoxPoint", go => go.AddComponent<UISprite>()).GetComponent<UISprite>();
@@ -140,7 +153,10 @@ public static partial class SceneTable
             Build.Add<UIButton>(TreasureBoxSlot(slots, "TreasureBox_" + (i + 1)));
         }
         free.firstBtnTreasureBox = slots.GetChild(0).GetComponent<UIButton>();
-        GameObject skip = Build.Obj("UITreasureBoxFreeMovieAds", free.transform);
+        // The timer's buttons and labels show only while a box is on it.
+        free.treasureNoNull = Build.Obj("treasureNoNull", free.transform);
+        Under(free, free.treasureNoNull, "btnOpen", "btnUseDiamond", "lab_OpenBoxTime", "lab_TapToOpen", "lab_DiamondConsume", "textureTreasureFloor");
+        GameObject skip = Build.Obj("UITreasureBoxFreeMovieAds", free.treasureNoNull.transform);
         free.m_uiTreasureBoxFreeMovieAds = Build.Add<UITreasureBoxFreeMovieAds>(skip);
         free.m_uiTreasureBoxFreeMovieAds.btnSkipTime = Build.Add<UIButton>(skip);
         Build.Add<UISprite>(skip);
@@ -159,6 +175,7 @@ public static partial class SceneTable
         // One slot a row of DailyGiftData (8).
         for (int i = 0; i < 8; i++)
             Build.Child<SpecialEffectLuckDailyGift>(wheel, "Gift_" + (i + 1));
+        control.uiDailyGift.m_uiDailyReward = Panel<UIDailyReward>(control.uiDailyGift.transform, "m_uiDailyReward");
 
         control.uiRating = Panel<UIRating>(ui, "UIRating");
         control.uiSmallGameStart = Panel<UISmallGameStart>(ui, "UISmallGameStart");
@@ -168,6 +185,11 @@ public static partial class SceneTable
         UIEffect effect = Build.Add<UIEffect>(Build.Obj("UIEffect", ui));
         effect.uiEffectWater = Build.Child<UIEffectWater>(effect.transform, "uiEffectWater");
         effect.uiEffectWater.waterdrop = Build.Child<UISprite>(effect.uiEffectWater.transform, "waterdrop").gameObject;
+        // The other effects start hidden and show through their SpecialEffectControl; the white flash hides itself when shown.
+        Inactive(effect, "uiEffectWhite", "uiEffectBlack", "uiEffectMoneyShow", "uiEffectGetShow", "uiEffectAchievement", "uiEffectTip");
+        Build.Add<UIEffectWhite>(effect.uiEffectWhite);
+        foreach (GameObject go in Build.All(effect.gameObject))
+            if (go.GetComponent<UISpecialEffectUser>() != null) Build.Add<SpecialEffectControl>(go).obj_uiSpecialEffects = new GameObject[0];
         TutorialPanel(ui, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17);
     }
 
@@ -181,6 +203,9 @@ public static partial class SceneTable
         GameObject main = Build.Obj("Main Camera", follow.transform);
         main.tag = TagManage.MainCamera;
         cam.m_camSmoothFollow.camera = Build.Add<Camera>(main);
+        // Reset is what the editor runs when the script is added: every layer at the common distance.
+        Build.Add<CamLayerCullDistance>(main).Reset();
+        Build.Add<ShadowBlur>(main);
         GameObject watch = Build.Obj("CamWatchScene", rig.transform);
         cam.m_camWatchScene = Build.Add<CamWatchScene>(watch);
         cam.m_camWatchScene.list_aimPoints = new List<GameObject>();
@@ -272,6 +297,16 @@ public static partial class SceneTable
         GameObject go = Build.Obj(name, ui, false);
         Build.Add<SpecialEffectControl>(go).obj_uiSpecialEffects = new GameObject[0];
         return Build.Add<T>(go);
+    }
+
+    // For each named reference field of owner, a new child of parent named after it holding the field's component.
+    static void Under(Component owner, GameObject parent, params string[] fields)
+    {
+        foreach (string name in fields)
+        {
+            System.Reflection.FieldInfo f = owner.GetType().GetField(name);
+            f.SetValue(owner, Build.Obj(name, parent.transform).AddComponent(f.FieldType));
+        }
     }
 
     static UIButton StateButton(Transform parent, string name)
