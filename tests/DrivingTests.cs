@@ -49,6 +49,9 @@ public class DrivingTests
         Assert.Same(PlayerCar(), Singleton<UIPlay>.Instance.m_carControl);
         Assert.Same(PlayerCar(), Singleton<CamCarControl>.Instance.car_CarControl);
         Assert.Equal("0", Label("uiPlaySpeedShow/lab_maxSpeed"));
+        // No small game is offered away from an entrance; the outside view shows the body, not the interior.
+        Assert.DoesNotContain("uiPlaySmallGame", output);
+        Assert.DoesNotContain("interiorCar", output);
     }
 
     [Fact]
@@ -61,6 +64,7 @@ public class DrivingTests
         int kmh = int.Parse(Label("uiPlaySpeedShow/lab_maxSpeed"));
         Assert.Equal((int)(car.GetComponent<Rigidbody>().velocity.magnitude * 3.6f), kmh, 1f);
         Assert.Equal("1", Label("uiPlaySpeedShow/lab_gearNum"));
+        Assert.Equal("Drift for the first time", Label("uiEffectAchievement/lab_AchievementInfo"));
     }
 
     [Fact]
@@ -92,10 +96,21 @@ public class DrivingTests
     [Fact]
     public void TrailerLiftsAndRepairFollowsACollision()
     {
-        Drive("click btnTrailer", "collide " + Car + " StreetProps/FireHydrant 10", "collide " + Car + " StreetProps/StreetLight 10", "click btnRepair");
+        Drive("click btnTrailer", "collide " + Car + " StreetProps/FireHydrant 10", "collide " + Car + " StreetProps/StreetLight 10");
         Assert.True(PlayerCar().transform.position.y > 2f);
         Assert.Equal(1, PlayerPrefs.GetInt("HITFIREHYDRANTNUM"));
         Assert.Equal(1, PlayerPrefs.GetInt("HITTELEGRAPHPOLENUM"));
+        // A hit on the body's front right corner dents it; the repair takes the dent out in 20 s.
+        CarControl car = PlayerCar();
+        Mesh body = car.GetComponent<CarDamage>().DeformMeshes[0].mesh;
+        Vector3[] whole = body.vertices;
+        GameObject hydrant = TestEnv.Find("StreetProps/FireHydrant");
+        car.transform.position = hydrant.transform.position - new Vector3(2f, -1.5f, 4.5f);
+        EngineHost.SendCollision(car.gameObject, hydrant, 10f);
+        Assert.NotEqual(whole, body.vertices);
+        UICamera.Click(TestEnv.Find("btnRepair"));
+        for (int i = 0; i < 1050; i++) EngineHost.Frame();
+        Assert.Equal(whole, body.vertices);
     }
 
     [Fact]
@@ -104,6 +119,8 @@ public class DrivingTests
         Drive("press btnMoveForward", "seconds 1", "click btnPause", "frames 2", "show UIPause", "click UIPause/btnContinue", "frames 2",
             "click btnListener", "frames 2", "show UIMap", "key Escape", "frames 2");
         Assert.Contains("label \"BACK TO MENU\"", output.ToString());
+        Assert.Contains("btnMusic [6_on]", output.ToString());
+        Assert.Contains("btnSteerButton [6_zy2_96x80]", output.ToString());
         Assert.Contains("lvBaoXiang_Dian", output.ToString());
         Assert.True(PlayerCar().GetComponent<Rigidbody>().velocity.magnitude > 1f);
         Drive("click btnPause", "frames 2", "click UIPause/btnBack", "seconds 10");
@@ -122,8 +139,9 @@ public class DrivingTests
     [Fact]
     public void TreasureBoxIsPickedUpTimedSpedUpAndOpened()
     {
-        // The red box takes 8 h: the video skips 4 h, diamonds the rest.
-        Drive("trigger TreasureBox_Red(Clone) " + Car, "frames 60", "click btnTreasureBox", "frames 2", "click TreasureBox_1", "frames 2",
+        // The red box takes 8 h: the video skips 4 h, diamonds the rest. Before it is on the timer, neither is offered.
+        Drive("trigger TreasureBox_Red(Clone) " + Car, "frames 60", "click btnTreasureBox", "frames 2", "click btnUseDiamond", "click UITreasureBoxFreeMovieAds",
+            "click TreasureBox_1", "frames 2",
             "click UITreasureBoxFreeMovieAds", "frames 2", "click btnUseDiamond", "frames 2", "click btnOpen", "seconds 3", "show UITreasureBoxOpen");
         Assert.Equal(1, PlayerPrefs.GetInt("ACQUIRETREASUREBOXNUM"));
         // 4 h were left after the video: (3 whole hours + 1) x 12 diamonds; a gift may add some.
@@ -168,6 +186,11 @@ public class DrivingTests
         Assert.Contains("labResult \"SUCCESS\"", output.ToString());
         Assert.True(PlayerPrefs.GetFloat("Trial1") < 2f);
         Assert.True(Singleton<GameControl>.Instance.currentCarControl.gameObject.activeSelf);
+
+        // A tow puts the car back on the road at the last checkpoint, with a white flash that goes out.
+        Drive("trigger Trial/m_entrance " + Car, "click uiPlaySmallGame/normal/btnStart", "seconds 4", "trigger " + Car + " " + TrialPoints + "1", "click btnTrailer");
+        Assert.Equal(SmallGameControl.GetCurrentTrialPlayerPathPionts().list_Points[1].transform.position, PlayerCar().transform.position);
+        Assert.False(TestEnv.Find("uiEffectWhite").activeSelf);
     }
 
     [Fact]

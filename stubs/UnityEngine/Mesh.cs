@@ -10,6 +10,8 @@ namespace UnityEngine
         int[] m_Triangles = new int[0];
         Vector3[] m_Normals = new Vector3[0];
         Vector4[] m_Tangents = new Vector4[0];
+        // The filter whose own mesh this is (MeshFilter.mesh).
+        internal MeshFilter m_Owner;
 
         public Vector3[] vertices { get { return (Vector3[])m_Vertices.Clone(); } set { m_Vertices = (Vector3[])value.Clone(); } }
         public Vector2[] uv { get { return (Vector2[])m_Uv.Clone(); } set { m_Uv = (Vector2[])value.Clone(); } }
