@@ -188,8 +188,10 @@ public class DrivingTests
         Assert.True(Singleton<GameControl>.Instance.currentCarControl.gameObject.activeSelf);
 
         // A tow puts the car back on the road at the last checkpoint, with a white flash that goes out.
-        Drive("trigger Trial/m_entrance " + Car, "click uiPlaySmallGame/normal/btnStart", "seconds 4", "trigger " + Car + " " + TrialPoints + "1", "click btnTrailer");
+        Drive("trigger Trial/m_entrance " + Car, "click uiPlaySmallGame/normal/btnStart", "seconds 4", "trigger " + Car + " " + TrialPoints + "1", "click btnTrailer",
+            "show UIEffect", "seconds 1");
         Assert.Equal(SmallGameControl.GetCurrentTrialPlayerPathPionts().list_Points[1].transform.position, PlayerCar().transform.position);
+        Assert.Contains("uiEffectWhite", output);
         Assert.False(TestEnv.Find("uiEffectWhite").activeSelf);
     }
 

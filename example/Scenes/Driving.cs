@@ -1,6 +1,7 @@
 // The driving scenes named in GarageData (City, Seaport, Mountain): one builder, with the sea reset
-// in Seaport. GameControl spawns the chosen car from Prefabs/PlayerCars; the HUD, the panels (which
-// start inactive), the camera rig, the small games, the treasure boxes and the street furniture.
+// and the boats in Seaport. GameControl spawns the chosen car from Prefabs/PlayerCars; the HUD, the
+// panels (which start inactive), the camera rig, the small games, the treasure boxes and the street
+// furniture.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -185,11 +186,13 @@ public static partial class SceneTable
         UIEffect effect = Build.Add<UIEffect>(Build.Obj("UIEffect", ui));
         effect.uiEffectWater = Build.Child<UIEffectWater>(effect.transform, "uiEffectWater");
         effect.uiEffectWater.waterdrop = Build.Child<UISprite>(effect.uiEffectWater.transform, "waterdrop").gameObject;
-        // The other effects start hidden and show through their SpecialEffectControl; the white flash hides itself when shown.
+        // The other effects start hidden and show through their SpecialEffectControl, with the effects on
+        // their own objects; the white flash lasts its effect's time, then hides itself (UIEffectWhite).
         Inactive(effect, "uiEffectWhite", "uiEffectBlack", "uiEffectMoneyShow", "uiEffectGetShow", "uiEffectAchievement", "uiEffectTip");
         Build.Add<UIEffectWhite>(effect.uiEffectWhite);
+        Build.Add<UISpecialEffectPosition>(effect.uiEffectWhite);
         foreach (GameObject go in Build.All(effect.gameObject))
-            if (go.GetComponent<UISpecialEffectUser>() != null) Build.Add<SpecialEffectControl>(go).obj_uiSpecialEffects = new GameObject[0];
+            if (go.GetComponent<UISpecialEffectUser>() != null) Build.Add<SpecialEffectControl>(go).obj_uiSpecialEffects = new[] { go };
         TutorialPanel(ui, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17);
     }
 
