@@ -15,12 +15,16 @@ public static class Host
     // Command name → its number of arguments (show takes an optional PATH).
     static readonly Dictionary<string, int> Commands = new Dictionary<string, int> {
         { "scene", 1 }, { "frames", 1 }, { "seconds", 1 }, { "click", 1 }, { "press", 1 }, { "release", 1 },
-        { "drag", 3 }, { "swipe", 4 }, { "tilt", 1 }, { "key", 1 }, { "trigger", 2 }, { "collide", 3 },
+        { "drag", 3 }, { "swipe", 4 }, { "tilt", 1 }, { "key", 1 }, { "trigger", 2 }, { "leave", 2 }, { "collide", 3 },
         { "show", 0 }, { "prefs", 0 },
     };
 
+    // The objects held down by press until their release; a drag on one of them keeps it down.
+    static readonly HashSet<GameObject> Pressed = new HashSet<GameObject>();
+
     public static int Run(IList<string> commands, TextWriter output, TextWriter error = null)
     {
+        Pressed.Clear();
         error = error ?? Console.Error;
         EngineHost.SceneBuilder = SceneTable.BuildScene;
         SceneTable.RegisterPrefabs();
@@ -111,18 +115,19 @@ public static class Host
                 if ((a = Find(c[1], out why)) == null) return why;
                 if (c[0] == "click") UICamera.Click(a);
                 else UICamera.Press(a, c[0] == "press");
+                if (c[0] == "press") Pressed.Add(a);
+                if (c[0] == "release") Pressed.Remove(a);
                 Frames(1);
                 return null;
             case "drag":
                 float dx, dy;
                 if ((a = Find(c[1], out why)) == null) return why;
                 if (!Number(c[2], out dx) || !Number(c[3], out dy)) return "DX and DY must be numbers";
-                UICamera.Press(a, true);
-                Frames(1);
+                bool held = Pressed.Contains(a);
+                if (!held) { UICamera.Press(a, true); Frames(1); }
                 UICamera.Drag(a, new Vector2(dx, dy));
                 Frames(1);
-                UICamera.Press(a, false);
-                Frames(1);
+                if (!held) { UICamera.Press(a, false); Frames(1); }
                 return null;
             case "swipe":
                 float x1, y1, x2, y2;
@@ -143,9 +148,10 @@ public static class Host
                 Input.SetKeyUp(key);
                 return null;
             case "trigger":
+            case "leave":
             case "collide":
                 if ((a = Find(c[1], out why)) == null || (b = Find(c[2], out why)) == null) return why;
-                if (c[0] == "trigger") EngineHost.SendTrigger(a, b, true);
+                if (c[0] != "collide") EngineHost.SendTrigger(a, b, c[0] == "trigger");
                 else
                 {
                     float speed;

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 车轮控制类：把CarControl每一步给出的驱动滑动和刹车滑动，按摩擦力曲线换算成WheelCollider的力矩，
-/// 并记录着地状态和滑动信息(刹车痕、烟雾用)。
+/// 车轮控制类：把CarControl每一步给出的驱动滑动和刹车滑动换算成WheelCollider的力矩(驱动按摩擦力曲线，
+/// 刹车随刹车滑动增大)，并记录着地状态和滑动信息(刹车痕、烟雾用)。
 /// </summary>
 public class CarWheel : MonoBehaviour
 {
@@ -21,7 +21,9 @@ public class CarWheel : MonoBehaviour
     [HideInInspector]
     public float performancePeak = 5.0f;        //马达性能峰值(最佳滑动)
     [HideInInspector]
-    public float MaxStaticFriction = 2000f;     //轮胎静止摩擦力(轮胎能给出的最大力)
+    public float MaxStaticFriction = 2000f;     //轮胎静止摩擦力(滑动为BASE_SLIP时轮胎给出的力)
+
+    private const float BASE_SLIP = 5.0f;       //未升级时的最佳滑动(CarControl.motorPerformancePeak的最小值)
 
     [HideInInspector]
     public float inputMotorTorqueSlip;          //输入驱动滑动(CarControl每步设定)
@@ -45,9 +47,9 @@ public class CarWheel : MonoBehaviour
         WheelCollider _wheelCollider = getWheelCollider();
         m_onGround = _wheelCollider.GetGroundHit(out m_wheelHit);
 
-        // 驱动滑动和刹车滑动按前移曲线换算成力，再乘半径成力矩
+        // 驱动滑动按前移曲线换算成力，刹车滑动按grip成比例换算成力(刹车越强车轮越易抱死，由车轮与地面表现)，再乘半径成力矩
         float _motorForce = Evaluate(forwardFrictionCurve, Mathf.Abs(inputMotorTorqueSlip)) * MaxStaticFriction * motorForceFactor;
-        float _brakeForce = Evaluate(forwardFrictionCurve, Mathf.Abs(inputBrakeTorqueSlip)) * MaxStaticFriction * brakeForceFactor;
+        float _brakeForce = forwardFrictionCurve.grip * Mathf.Abs(inputBrakeTorqueSlip) / BASE_SLIP * MaxStaticFriction * brakeForceFactor;
         _wheelCollider.motorTorque = (inputMotorTorqueSlip < 0 ? -_motorForce : _motorForce) * _wheelCollider.radius;
         _wheelCollider.brakeTorque = _brakeForce * _wheelCollider.radius;
 
@@ -85,15 +87,17 @@ public class CarWheel : MonoBehaviour
     }
 
     /// <summary>
-    /// 摩擦力曲线：0到最佳滑动线性升到grip，之后在gripRange内降到drift，再按driftSlope下降(不低于0)
+    /// 摩擦力曲线(以BASE_SLIP的滑动为1)：滑动越大力越大，到最佳滑动为grip倍，之后在gripRange内降到drift倍，
+    /// 再按driftSlope下降(不低于0)；最佳滑动越高(动力升级)，轮胎能给出的力越大
     /// </summary>
     private float Evaluate(CarFrictionCurve curve, float slip)
     {
         if (slip <= m_forwardPeakSlip)
-            return m_forwardPeakSlip > 0 ? curve.grip * slip / m_forwardPeakSlip : curve.grip;
+            return curve.grip * slip / BASE_SLIP;
+        float _peak = m_forwardPeakSlip / BASE_SLIP;
         if (slip <= m_forwardMaxSlip)
-            return Mathf.Lerp(curve.grip, curve.drift, Mathf.InverseLerp(m_forwardPeakSlip, m_forwardMaxSlip, slip));
-        return Mathf.Max(0f, curve.drift - curve.driftSlope * (slip - m_forwardMaxSlip));
+            return Mathf.Lerp(curve.grip, curve.drift, Mathf.InverseLerp(m_forwardPeakSlip, m_forwardMaxSlip, slip)) * _peak;
+        return Mathf.Max(0f, curve.drift - curve.driftSlope * (slip - m_forwardMaxSlip)) * _peak;
     }
 
     public WheelCollider getWheelCollider()

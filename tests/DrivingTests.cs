@@ -66,9 +66,11 @@ public class DrivingTests
     [Fact]
     public void ReverseAndHandbrakeBrakeTheWheels()
     {
-        Drive("press btnMoveBack", "seconds 2", "show uiPlaySpeedShow");
+        // The held brake stops the car, then takes it back in reverse.
+        Drive("press btnMoveForward", "seconds 4", "release btnMoveForward", "press btnMoveBack", "seconds 4", "show uiPlaySpeedShow");
         Assert.Contains("lab_gearNum \"R\"", output.ToString());
         Assert.True(PlayerCar().carWheelFL.getWheelCollider().motorTorque < 0f);
+        Assert.True(Vector3.Dot(PlayerCar().GetComponent<Rigidbody>().velocity, PlayerCar().transform.forward) < -3f);
         Drive("press btnMoveForward", "seconds 2", "release btnMoveForward", "press btnHandBrake", "frames 5");
         Assert.True(PlayerCar().carWheelBL.getWheelCollider().brakeTorque > 0f);
     }

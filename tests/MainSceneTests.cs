@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -143,6 +144,21 @@ public class MainSceneTests
         Play(null, "click", "btnStart", "click", "btnPower");
         Assert.Equal(0, PlayerPrefs.GetInt("USERCARPOWERGRADE_1"));
         Assert.False(Find("btnPower").GetComponent<UIButton>().isEnabled);
+
+        // On the road a full power grade pulls harder and a full brake grade stops sooner.
+        int[] plain = Road(0), full = Road(10);
+        Assert.True(full[0] > plain[0] + 10, "speed after 2 s: " + full[0] + " against " + plain[0]);
+        Assert.True(full[0] - full[1] > plain[0] - plain[1] + 2, "speed lost in 0.5 s of brake");
+    }
+
+    // The km/h shown after 2 s of throttle in City, then after 0.5 s of brake, with power and brake at a grade.
+    static int[] Road(int grade)
+    {
+        var prefs = new Dictionary<string, int> { { "TUTORIALOPERATIONSTATE", 0 }, { "TUTORIALPURCHASESTATE", 1 }, { "USERCARPOWERGRADE_1", grade }, { "USERCARBRAKEGRADE_1", grade } };
+        string output = TestEnv.Play(prefs, "scene City", "frames 3", "press btnMoveForward", "seconds 2", "show uiPlaySpeedShow/lab_maxSpeed",
+            "release btnMoveForward", "press btnMoveBack", "seconds 0.5", "show uiPlaySpeedShow/lab_maxSpeed");
+        MatchCollection shown = Regex.Matches(output, "lab_maxSpeed \"([0-9]+)\"");
+        return new[] { int.Parse(shown[0].Groups[1].Value), int.Parse(shown[1].Groups[1].Value) };
     }
 
     static void PreviewSecondColor()

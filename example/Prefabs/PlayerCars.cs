@@ -26,9 +26,10 @@ public static partial class SceneTable
         control.backAntiRollBar = AntiRollBar(car.transform, "backAntiRollBar", control.carWheelBL, control.carWheelBR);
         control.forwardWheelFriction = new CarFrictionCurve { grip = 1f, gripRange = 2f, drift = 0.8f, driftSlope = 0.1f };
         control.sideswayWheelFriction = new CarFrictionCurve { grip = 1f, gripRange = 2f, drift = 0.8f, driftSlope = 0.1f };
+        control.brakeForceFactor = 0.5f;
 
         Build.Add<CarExtremeInputUI>(car);
-        Build.Add<CarSetting>(car);
+        Build.Add<CarSetting>(car).IsReadUpgradeData = true;
         Build.Add<CarDamage>(car).DeformMeshes = new MeshFilter[0];
         Build.Add<CarTrigger>(car);
         Build.Add<CarGearDetect>(car);
@@ -62,7 +63,7 @@ public static partial class SceneTable
     static CarWheel Wheel(Transform car, string name, float x, float z)
     {
         GameObject go = Build.Obj(name, car);
-        go.transform.localPosition = new Vector3(x, 0.4f, z);
+        go.transform.localPosition = new Vector3(x, -0.15f, z);
         go.AddComponent<WheelCollider>().radius = 0.35f;
         return go.AddComponent<CarWheel>();
     }

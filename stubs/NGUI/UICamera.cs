@@ -21,9 +21,9 @@ public class UICamera : MonoBehaviour
     {
         if (!CanTouch(go)) return;
         UIEventListener listener = go.GetComponent<UIEventListener>();
-        if (listener != null && listener.onClick != null) listener.onClick(go);
+        if (listener != null && listener.onClick != null) Handle(() => listener.onClick(go));
         UIButton button = go.GetComponent<UIButton>();
-        if (button != null && button.isEnabled) EventDelegate.Execute(button.onClick);
+        if (button != null && button.isEnabled) Handle(() => EventDelegate.Execute(button.onClick));
         go.SendMessage("OnClick");
     }
 
@@ -34,7 +34,7 @@ public class UICamera : MonoBehaviour
     {
         if (!CanTouch(go)) return;
         UIEventListener listener = go.GetComponent<UIEventListener>();
-        if (listener != null && listener.onPress != null) listener.onPress(go, pressed);
+        if (listener != null && listener.onPress != null) Handle(() => listener.onPress(go, pressed));
         go.SendMessage("OnPress", pressed);
     }
 
@@ -45,6 +45,13 @@ public class UICamera : MonoBehaviour
     {
         if (!CanTouch(go)) return;
         go.SendMessage("OnDrag", delta);
+    }
+
+    // A handler that throws is logged and the frame goes on, as with a message.
+    static void Handle(System.Action handler)
+    {
+        try { handler(); }
+        catch (System.Exception e) { EngineHost.Report(e); }
     }
 
     static bool CanTouch(GameObject go)

@@ -30,6 +30,7 @@
 //                           to the object of its collider's attached rigidbody if different.
 //   SendCollision(a, b, speed) OnCollisionEnter(Collision) to both, with a relative velocity of that
 //                           magnitude along the line between them and one contact point midway.
+//                           Neither contact happens while either object is inactive.
 //   Roots(includeInactive)  the root objects of the scene (active ones only by default).
 //   Exceptions              exceptions thrown by messages, coroutines and invokes (each is also
 //                           logged with Debug.LogError and does not stop the frame).
@@ -186,6 +187,7 @@ namespace UnityEngine
 
         public static void SendTrigger(GameObject a, GameObject b, bool enter)
         {
+            if (!a.activeInHierarchy || !b.activeInHierarchy) return;
             string msg = enter ? "OnTriggerEnter" : "OnTriggerExit";
             Collider ca = a.GetComponent<Collider>(), cb = b.GetComponent<Collider>();
             DeliverWithBody(a, ca, msg, cb);
@@ -194,6 +196,7 @@ namespace UnityEngine
 
         public static void SendCollision(GameObject a, GameObject b, float speed)
         {
+            if (!a.activeInHierarchy || !b.activeInHierarchy) return;
             Vector3 pa = a.transform.position, pb = b.transform.position;
             Vector3 dir = pb - pa;
             dir = dir.sqrMagnitude > 0f ? dir.normalized : Vector3.forward;
@@ -322,7 +325,7 @@ namespace UnityEngine
 
         internal static void SendMessageTo(MonoBehaviour mb, string name, object arg) { Send(mb, name, arg); }
 
-        static void Report(Exception e)
+        internal static void Report(Exception e)
         {
             Exceptions.Add(e);
             Debug.LogError(e.ToString());
