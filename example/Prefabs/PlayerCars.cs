@@ -26,7 +26,7 @@ public static partial class SceneTable
         control.backAntiRollBar = AntiRollBar(car.transform, "backAntiRollBar", control.carWheelBL, control.carWheelBR);
         control.forwardWheelFriction = new CarFrictionCurve { grip = 1f, gripRange = 2f, drift = 0.8f, driftSlope = 0.1f };
         control.sideswayWheelFriction = new CarFrictionCurve { grip = 1f, gripRange = 2f, drift = 0.8f, driftSlope = 0.1f };
-        control.brakeForceFactor = 0.5f;
+        control.brakeForceFactor = 0.5f; // only the top brake grade locks the wheels past their grip
 
         Build.Add<CarExtremeInputUI>(car);
         Build.Add<CarSetting>(car).IsReadUpgradeData = true;
