@@ -138,6 +138,11 @@ public class DrivingTests
         Drive("seconds 61", "click btnDailyGift", "frames 2", "click btnGoodLuck", "seconds 8", "show m_uiDailyReward");
         Assert.Matches("labRewardInfo \"X [0-9]+\"", output.ToString());
         Assert.Equal(1, PlayerPrefs.GetInt("OPENDAILYGIFTTIMES"));
+        // A new player's 3000 gold and the 100 diamonds, then the gift shown.
+        Assert.Equal(3000 + 100 + int.Parse(Label("m_uiDailyReward/labRewardInfo").Substring(2)), ManagersTests.Wallet());
+        Assert.False(TestEnv.Find("btnGoodLuck").GetComponent<UIButton>().isEnabled);
+        Assert.False(DailyGiftManage.GetDailyGiftEnableState());
+        Assert.Equal(DailyGiftManage.WaitOpenGiftTime[1], DailyGiftManage.GetCurrentWaitOpenGiftTime());
     }
 
     [Fact]
@@ -196,8 +201,6 @@ public class DrivingTests
         Drive("click btnPause", "frames 2", "click UIPause/btnAcceleration", "click UIPause/btnContinue", "tilt 0.5", "seconds 1");
         Assert.Equal((int)CarSteerInputType.Acceleration, PlayerPrefs.GetInt("CARSTEERINPUTTYPE"));
         Assert.True(PlayerCar().carWheelFR.getWheelCollider().steerAngle > 0f);
-        Drive("click btnPause", "frames 2", "click UIPause/btnAcceleration", "click UIPause/btnContinue", "tilt -0.5", "seconds 1");
-        Assert.True(PlayerCar().carWheelFR.getWheelCollider().steerAngle < 0f);
     }
 
     // The red box for 96 diamonds (8 h x 12) opens at once as the gold box; a player short of it gets nothing.

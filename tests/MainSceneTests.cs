@@ -138,6 +138,7 @@ public class MainSceneTests
         Assert.Equal(1, PlayerPrefs.GetInt("USERCARCONTROLGRADE_1"));
         Assert.Equal(1, PlayerPrefs.GetInt("USERCARBRAKEGRADE_1"));
         Assert.Equal(2400, PlayerPrefs.GetInt("GOLDNUM"));
+        Assert.Equal(0, PlayerPrefs.GetInt("TECHNOLOGYPOINTS_1"));
         Assert.Equal("X 400", Label("btnPower/infoLab"));
 
         Play(null, "click", "btnStart", "click", "btnPower");
@@ -246,7 +247,7 @@ public class MainSceneTests
         Assert.Equal(1, PlayerPrefs.GetInt("ACHIEVEMENTGETSTATE31"));
         Assert.Equal(5, PlayerPrefs.GetInt("CARTYPEPOINTS_2"));
         Assert.Equal("+ X 5", Label("uiEffectGetShow/labNumber"));
-        Play(new Dictionary<string, int> { { "ACHIEVEMENTCOMPLETESTATE31", 1 } }, "click", "btnAchievement", "click", "Achievement_31/btnReward", "click", "Achievement_31/btnReward");
-        Assert.Equal(5, PlayerPrefs.GetInt("CARTYPEPOINTS_2"));
+        Play(new Dictionary<string, int> { { "ACHIEVEMENTCOMPLETESTATE1", 1 } }, "click", "btnAchievement", "click", "Achievement_01/btnReward", "click", "Achievement_01/btnReward");
+        Assert.Equal(3500, PlayerPrefs.GetInt("GOLDNUM"));
     }
 }

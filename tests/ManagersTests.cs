@@ -12,7 +12,7 @@ public class ManagersTests
     static int Gold { get { return PlayerPossessData.GetMoneyNum(MoneyType.Gold); } }
 
     // Everything a gift can add, summed: gold, diamonds, car points and technology points.
-    static int Wallet()
+    internal static int Wallet()
     {
         int sum = Gold + Diamonds;
         for (int i = 1; i <= PlayerPossessData.CarTypeCount; i++) sum += PlayerPossessData.GetCarTypePoints(i);
@@ -240,29 +240,6 @@ public class ManagersTests
             Build.Wire(new[] { gift.gameObject }, new[] { root });
         });
         return gift;
-    }
-
-    [Fact]
-    public void ASpinOfTheDailyGiftWheelPaysTheGiftItStopsOn()
-    {
-        TestEnv.Fresh(); TestEnv.StartGame();
-        UIDailyGift gift = DailyGiftPanel();
-        DailyGiftManage.EnableDailyGiftState();   // UIPlayDailyGift, once the wait is over
-        gift.transform.parent.GetComponent<UIControl>().createDailyGift();
-        Assert.True(gift.btnGoodLuck.isEnabled);
-        int wallet = Wallet();
-
-        UICamera.Click(gift.btnGoodLuck.gameObject);
-        Assert.False(gift.btnGoodLuck.isEnabled);
-        Assert.False(DailyGiftManage.GetDailyGiftEnableState());
-        Assert.Equal(1, PlayerPrefs.GetInt("OPENDAILYGIFTTIMES"));
-        for (int i = 0; i < 600 && !gift.m_uiDailyReward.gameObject.activeSelf; i++) EngineHost.Frame();
-
-        Assert.True(gift.m_uiDailyReward.gameObject.activeSelf);
-        int shown = int.Parse(gift.m_uiDailyReward.labRewardInfo.text.Substring(2));
-        Assert.Equal(wallet + shown, Wallet());
-        Assert.Equal(DailyGiftManage.WaitOpenGiftTime[1], DailyGiftManage.GetCurrentWaitOpenGiftTime());
-        Assert.Empty(EngineHost.Exceptions);
     }
 
     [Fact]

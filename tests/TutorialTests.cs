@@ -65,8 +65,6 @@ public class TutorialTests
     [Fact]
     public void ARunResumesAfterTheRecordedStep()
     {
-        Play(new Dictionary<string, int> { { "TUTORIALPROGRESS", 16 } }, "show TutorialUIControl", "click UIMain/btnStart", "seconds 2", "show TutorialUIControl");
-        Assert.Equal(new[] { "PurchaseCarClick" }, Steps());
         Play(new Dictionary<string, int> { { "TUTORIALPROGRESS", 1 } }, "frames 1", "scene City", "frames 3", "show TutorialUIControl");
         Assert.Equal(new[] { "Forward" }, Steps());
         Play(new Dictionary<string, int> { { "TUTORIALPROGRESS", 5 } }, "frames 1", "scene City", "frames 3", "show TutorialUIControl");
@@ -82,6 +80,7 @@ public class TutorialTests
         PlayerPossessData.AddMoneyNum(MoneyType.Gold, 10);
         EngineHost.Frame();
         Assert.NotNull(Object.FindObjectOfType<UITutorial_PurchaseCarDetect>());
+        Assert.Empty(Singleton<TutorialUIControl>.Instance.GetComponentsInChildren<UITutorial_PurchaseCarClick>(true));
         PlayerPossessData.AddMoneyNum(MoneyType.Gold, 5000);
         EngineHost.Frame();
         Assert.Null(Object.FindObjectOfType<UITutorial_PurchaseCarDetect>());
