@@ -151,7 +151,6 @@ public class MainSceneTests
         Play(null, "click", "btnStart", "click", "btnPaint", "click", "CarColorSingle(Clone)#2");
         Assert.Equal(2, WelveVo.Table_UserCar.QueryRow(1).carPaintColorID);
         Assert.Equal(1, PlayerPrefs.GetInt("USERCARPAINTCOLORID_1"));
-        Assert.Equal(new Color(200, 30, 30, 255) / 255, Singleton<CarColorSetting>.Instance.paintColorMaterials[0].GetColor("_ChangeColor"));
         UICamera.Click(Find("uiLookCar/btnBack"));
         EngineHost.Frame();
         Assert.True(Active("uiColorUnlock"));

@@ -3,14 +3,6 @@ using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
 {
-    public enum Style
-    {
-        Once,
-        Loop,
-        PingPong,
-    }
-
-    public Style style = Style.Once;
     public float duration = 1f;
 
     protected float mFactor = 0f;
@@ -18,25 +10,14 @@ public abstract class UITweener : MonoBehaviour
     protected virtual void Update()
     {
         mFactor += duration > 0f ? Time.deltaTime / duration : 1f;
-        float sample = mFactor;
-        if (style == Style.Loop)
-        {
-            if (mFactor > 1f) mFactor -= (float)System.Math.Floor(mFactor);
-            sample = mFactor;
-        }
-        else if (style == Style.PingPong)
-        {
-            if (mFactor > 2f) mFactor -= 2f * (float)System.Math.Floor(mFactor * 0.5f);
-            sample = mFactor > 1f ? 2f - mFactor : mFactor;
-        }
-        else if (mFactor >= 1f)
+        if (mFactor >= 1f)
         {
             mFactor = 1f;
             OnUpdate(1f);
             enabled = false;
             return;
         }
-        OnUpdate(sample);
+        OnUpdate(mFactor);
     }
 
     /// <summary>

@@ -19,7 +19,6 @@ namespace UnityEngine
         public void SetInt(string propertyName, int value) { m_Floats[propertyName] = value; }
 
         public void SetColor(string propertyName, Color value) { m_Colors[propertyName] = value; }
-        public Color GetColor(string propertyName) { Color c; m_Colors.TryGetValue(propertyName, out c); return c; }
 
         public void SetTexture(string propertyName, Texture value) { m_Textures[propertyName] = value; }
     }

@@ -1,5 +1,5 @@
 // Stand-in for UnityEngine.ParticleEmitter (Unity's legacy particles): keeps the emitter's
-// settings and counts the particles emitted; it shows none.
+// settings; it shows no particles.
 namespace UnityEngine
 {
     public class ParticleEmitter : Component
@@ -18,12 +18,8 @@ namespace UnityEngine
         public float angularVelocity { get; set; }
         public float rndAngularVelocity { get; set; }
 
-        // How many particles Emit has made.
-        public int particleCount { get; private set; }
-
         public void Emit(Vector3 pos, Vector3 velocity, float size, float energy, Color color, float rotation, float angularVelocity)
         {
-            particleCount++;
         }
     }
 }

@@ -12,12 +12,11 @@ namespace UnityEngine
         public static float time { get { return (float)s_Time; } }
         public static float realtimeSinceStartup { get { return (float)s_RealTime; } }
         public static int frameCount { get; private set; }
-        public static float timeScale { get; set; } = 1f;
 
         internal static void Advance()
         {
             frameCount++;
-            deltaTime = Step * timeScale;
+            deltaTime = Step;
             s_Time += deltaTime;
             s_RealTime += Step;
         }
@@ -27,7 +26,6 @@ namespace UnityEngine
             s_Time = s_RealTime = 0;
             deltaTime = 0f;
             frameCount = 0;
-            timeScale = 1f;
         }
     }
 }
