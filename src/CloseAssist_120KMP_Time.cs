@@ -1,6 +1,6 @@
 using UnityEngine;
 
-//120KMP以上累计驾驶关闭辅助驾驶(ESP, TC, ABS, the aids the player switches in UIPlay)的持续时间(秒)
+//120KMP以上累计驾驶关闭辅助驾驶(ESP, TC, ABS, 玩家在UIPlay中开关)的持续时间(秒)
 public class CloseAssist_120KMP_Time : AchievementCheck
 {
     public CarControl m_carControl;

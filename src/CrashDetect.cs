@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 可撞物体的碰撞检测: raises the crash event once, the first time the player car hits this prop;
+/// 可撞物体的碰撞检测
+/// Raises the crash event once, the first time the player car hits this prop;
 /// a small game's start (or retry) makes the prop count again.
 /// </summary>
 public class CrashDetect : MonoBehaviour

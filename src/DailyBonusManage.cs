@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 每日登录奖励: on the first start of a new day (TimeManage.GetBonusCount() &gt; 0) the bonus of
+/// 每日登录奖励
+/// On the first start of a new day (TimeManage.GetBonusCount() &gt; 0) the bonus of
 /// the next login day of WelveVo.Table_DailyBonus is granted. Days in a row go on through the table
 /// and start again after it ends; a missed day starts again at day 1.
 /// </summary>
@@ -10,7 +11,7 @@ public static class DailyBonusManage
     private static int dailyBonusDay = 0;        //连续登录的第几天(1-based), 0 表示还没有领取过
     private static int remindRewardState = 0;    //今天是否已自动弹出奖励界面
 
-    //初始化 Init from GameData...
+    //初始化 (由 GameData.Init 调用)
     public static void Init()
     {
         dailyBonusDay = PlayerPrefs.GetInt("DAILYBONUSDAY", 0);
@@ -39,7 +40,7 @@ public static class DailyBonusManage
         return remindRewardState == 1;
     }
 
-    //记录今天已自动弹出奖励界面, and show the bonus granted today
+    //记录今天已自动弹出奖励界面, 并显示今天发放的奖励
     public static void RecordRemindRewardState()
     {
         PlayerPrefs.SetInt("REMINDREWARDSTATE", remindRewardState = 1);

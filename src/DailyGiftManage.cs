@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 每日奖励(幸运大转盘): each day the player gets WaitOpenGiftTime.Length spins; spin n becomes ready
+/// 每日奖励(幸运大转盘)
+/// Each day the player gets WaitOpenGiftTime.Length spins; spin n becomes ready
 /// after WaitOpenGiftTime[n] seconds of unpaused play (counted by UIPlayDailyGift). The wheel options
 /// are the rows of WelveVo.Table_DailyGift.
 /// </summary>
@@ -16,7 +17,7 @@ public static class DailyGiftManage
     private static int openDailyGiftTimes = 0;    //今天已领取的次数
     private static int dailyGiftEnableState = 0;  //1 可以转动转盘
 
-    //初始化 Init from GameData...
+    //初始化 (由 GameData.Init 调用)
     public static void Init()
     {
         dailyGiftDay = long.Parse(PlayerPrefs.GetString("DAILYGIFTDAY", "0"));

@@ -1,14 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// 限时特惠(LTO): three offers sold in turn through the store (Platform.Billing). Only the store's
+/// 限时特惠(LTO)
+/// Three offers sold in turn through the store (Platform.Billing). Only the store's
 /// success callback grants an offer and moves on to the next one; after the third the sale is over.
 /// </summary>
 public static class FlashSaleManage
 {
     private static System.Action OnRefreshFlashSale;
 
-    //三个特惠的商品ID及内容, index = 特惠 - 1
+    //三个特惠的商品ID及内容, 下标 = 特惠 - 1
     public static string[] flashSaleSkus = { "flash_sale_1", "flash_sale_2", "flash_sale_3" };
     public static int[] FlashSale_Diamond = { 100, 300, 600 };
     public static int[] FlashSale_Gold = { 20000, 60000, 150000 };
@@ -19,7 +20,7 @@ public static class FlashSaleManage
 
     private static int currentFlashSaleIndex = 1;    //当前特惠(1-based), 大于 FlashSaleCount 表示已结束
 
-    //初始化 Init from GameData...
+    //初始化 (由 GameData.Init 调用)
     public static void Init()
     {
         currentFlashSaleIndex = PlayerPrefs.GetInt("CURRENTFLASHSALEINDEX", 1);

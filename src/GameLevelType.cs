@@ -6,7 +6,10 @@ using UnityEngine;
 public enum GameLevelType
 {
     Normal = 0,     //三大模式主线
-    None = 0, NULL = 0, AmusementPark = 0, GameMode = 0,   // names the callers give free drive (Normal)
+    None = 0,       //同 Normal (自由驾驶)
+    NULL = 0,       //同 Normal (自由驾驶)
+    AmusementPark = 0,  //同 Normal (自由驾驶)
+    GameMode = 0,   //同 Normal (自由驾驶)
     Destruction = 1,  //解题:捣毁场景 
     Trial = 2,    //试炼             （1有教学关）
     SafeDriving = 3,  //安保押运

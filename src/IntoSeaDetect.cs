@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 掉进海里: on the sea trigger beside Sound_IntoSea. The player's car is put back on the nearest
+/// 掉进海里
+/// On the sea trigger beside Sound_IntoSea. The player's car is put back on the nearest
 /// reset point of IntoSeaResetPoint, with the water drops on the screen.
 /// </summary>
 public class IntoSeaDetect : MonoBehaviour

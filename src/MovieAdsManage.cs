@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 视频广告冷却管理: after a rewarded video has been watched, the next one waits MovieIntervalTime
+/// 视频广告冷却管理
+/// After a rewarded video has been watched, the next one waits MovieIntervalTime
 /// seconds of server time.
 /// </summary>
 public static class MovieAdsManage
@@ -10,7 +11,7 @@ public static class MovieAdsManage
 
     private static long lastPlayMovieTime = 0;         //上次看完视频广告的服务器时间(秒)
 
-    //初始化 Init from GameData...
+    //初始化 (由 GameData.Init 调用)
     public static void Init()
     {
         lastPlayMovieTime = long.Parse(PlayerPrefs.GetString("LASTPLAYMOVIETIME", "0"));

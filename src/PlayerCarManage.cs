@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 玩家车辆管理: 购买 与 升级. A refused purchase or upgrade changes nothing and returns false.
+/// 玩家车辆管理: 购买 与 升级.
+/// A refused purchase or upgrade changes nothing and returns false.
 /// </summary>
 public static class PlayerCarManage
 {
@@ -69,8 +70,8 @@ public static class PlayerCarManage
     }
 
     /// <summary>
-    /// 升级一个部件: 科技点 plus 金币, or 车辆点数 where the grade's gold price is 0 or less (the
-    /// same rule as CarUpgradeDataShow.UpgradeStatus). Only an owned car below HIGHEST_GRADE.
+    /// 升级一个部件: 科技点加金币; 该等级的金币价格不大于 0 时改用车辆点数 (同 CarUpgradeDataShow.UpgradeStatus).
+    /// 只能升级已拥有且低于 HIGHEST_GRADE 的车.
     /// </summary>
     public static bool UpgradeCar(TechnologyPointType part, int carID)
     {

@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// 玩家拥有的数据: 金币, 钻石, 各车的车辆点数, 科技点, 转向操作方式. Every change is written to
-/// PlayerPrefs at once; handlers run after the new value is stored.
+/// 玩家拥有的数据: 金币, 钻石, 各车的车辆点数, 科技点, 转向操作方式.
+/// Every change is written to PlayerPrefs at once; handlers run after the new value is stored.
 /// </summary>
 public static class PlayerPossessData
 {
@@ -109,7 +109,8 @@ public static class PlayerPossessData
     }
 
     /// <summary>
-    /// 车辆点数兑换钻石: only while the car is at max (GetCarTypePoints isMax) and has points; all
+    /// 车辆点数兑换钻石
+    /// Only while the car is at max (GetCarTypePoints isMax) and has points; all
     /// of its points become diamonds. False when nothing was exchanged.
     /// </summary>
     public static bool CarPointExchangeDiamond(int carID)
@@ -180,7 +181,7 @@ public static class PlayerPossessData
         return steerInputType;
     }
 
-    //设置转向操作方式 (the steer input type, whatever the name says)
+    //设置转向操作方式 (方法名中的 Extreme 与此无关)
     public static void SetCarExtremeInputType(CarSteerInputType type)
     {
         PlayerPrefs.SetInt("CARSTEERINPUTTYPE", (int)(steerInputType = type));

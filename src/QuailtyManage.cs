@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 设备画质等级: C = 内存, G = 显存. This phone answers Medium for both.
+/// 设备画质等级: C = 内存, G = 显存.
+/// This phone answers Medium for both.
 /// </summary>
 public static class QuailtyManage
 {

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public static class ResourcesManage
 {
-    //AI车, index = AI prefab id - 1
+    //AI车, 下标 = AI预置体ID - 1
     public static string[] path_PerfabAICars = new string[] {
         "Prefabs/AICars/AICar_01",
         "Prefabs/AICars/AICar_02",
@@ -13,7 +13,7 @@ public static class ResourcesManage
         "Prefabs/AICars/AICar_04",
     };
 
-    //车库展示车, index = carID - 1
+    //车库展示车, 下标 = carID - 1
     public static string[] path_PerfabShowCars = new string[] {
         "Prefabs/ShowCars/ShowCar_01",
         "Prefabs/ShowCars/ShowCar_02",
@@ -25,7 +25,7 @@ public static class ResourcesManage
         "Prefabs/ShowCars/ShowCar_08",
     };
 
-    //玩家驾驶的车, index = carID - 1
+    //玩家驾驶的车, 下标 = carID - 1
     public static string[] path_PerfabPlayerCars = new string[] {
         "Prefabs/PlayerCars/PlayerCar_01",
         "Prefabs/PlayerCars/PlayerCar_02",

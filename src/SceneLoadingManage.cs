@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 场景名称 (the driving scenes take their names from GameData/GarageData)
+/// 场景名称 (驾驶场景的名称取自 GameData/GarageData)
 /// </summary>
 public static class SceneLoadingManage
 {

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 统计类成就的完成条件 (AchievementManage.BoolDelegate): each rule says whether the recorded
-/// value has reached the achievement's target.
+/// 统计类成就的完成条件 (AchievementManage.BoolDelegate)
+/// Each rule says whether the recorded value has reached the achievement's target.
 /// </summary>
 public static class StatisticsType
 {
@@ -97,7 +97,8 @@ public static class StatisticsType
     }
 
     /// <summary>
-    /// 累计驾驶时间: the record is passed in seconds, the target is in whole hours, the unit that
+    /// 累计驾驶时间
+    /// The record is passed in seconds, the target is in whole hours, the unit that
     /// AchievementStatisicsRecord.GetDrivingTime shows.
     /// </summary>
     public static bool DrivingTime_CheckCompleteState(float targetValue, float currentValue)

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-//飞行时间: 四轮离地的累计时间(秒), 累计滞空时 as AchievementStatisticsType.StayAirTime says
+//飞行时间: 四轮离地的累计时间(秒), 即 AchievementStatisticsType.StayAirTime 的累计滞空时
 public class StayAirTime : AchievementCheck
 {
     public CarControl m_carControl;

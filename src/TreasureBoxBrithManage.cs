@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 场景宝箱出生管理: grade and picked-up state of each box point of the three maps, parallel to
+/// 场景宝箱出生管理
+/// Grade and picked-up state of each box point of the three maps, parallel to
 /// TreasureBoxPointsData. A picked box stays gone until the next day, when every point is refilled.
 /// </summary>
 public static class TreasureBoxBrithManage
@@ -16,7 +17,7 @@ public static class TreasureBoxBrithManage
     public static int[] seaport_TreasureBoxsState;
     public static int[] mountain_TreasureBoxsState;
 
-    //初始化 Init from GameData...
+    //初始化 (由 GameData.Init 调用)
     public static void Init()
     {
         //宝箱点数据已由 WelveVo.DataManager.Init 读取

@@ -36,7 +36,7 @@ public class TreasureBoxControl : MonoBehaviour
         }
     }
 
-    //回收捡到的宝箱 (TreasureBox calls it once, on pickup)
+    //回收捡到的宝箱 (TreasureBox 被捡到时调用一次)
     public void recycle(TreasureBox box)
     {
         Destroy(box.gameObject);

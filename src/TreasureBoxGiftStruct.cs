@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 宝箱开出的一件礼物 (one gift rolled from an opened treasure box)
+/// 宝箱开出的一件礼物
 /// </summary>
 public class TreasureBoxGiftStruct : WelveVo.DailyGiftStruct
 {

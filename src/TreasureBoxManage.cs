@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// 宝箱管理: the player's box slots, the box being unlocked (currentTreasureBox) and its timer.
+/// 宝箱管理
+/// The player's box slots, the box being unlocked (currentTreasureBox) and its timer.
 /// Timers run on TimeManage.GetServerTime() seconds; everything is kept in PlayerPrefs.
 /// </summary>
 public static class TreasureBoxManage
@@ -13,7 +14,7 @@ public static class TreasureBoxManage
     private static VoidDelegateGrade OnGetTreasureBox;       //捡到宝箱
     private static GradeDelegate OnOpenTreasureBox;          //打开宝箱
 
-    //宝箱位数目 ("You have 5 bonus boxes already...")
+    //宝箱位数目 (与 UIEffectTip.tipTreasureBox 的提示一致)
     public static int MaxTreasureBoxNum = 5;
 
     //开启时间(秒)
@@ -45,7 +46,7 @@ public static class TreasureBoxManage
     private static long currentTreasureBoxStartTime = 0;    //开始开启的时间
     private static long currentTreasureBoxReduceTime = 0;   //已加速的时间
 
-    //初始化 Init from GameData...
+    //初始化 (由 GameData.Init 调用)
     public static void Init()
     {
         for (int i = 0; i < MaxTreasureBoxNum; i++)

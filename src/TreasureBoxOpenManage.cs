@@ -2,7 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// 开宝箱: rolls the gifts of an opened box from GreenGiftData (Green) and YellowGiftData (Yellow,
+/// 开宝箱
+/// Rolls the gifts of an opened box from GreenGiftData (Green) and YellowGiftData (Yellow,
 /// and Red, which has no table of its own, so it uses the best one there is), and grants them.
 /// </summary>
 public static class TreasureBoxOpenManage

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// 捡箱子点 (one spawn point of a road treasure box, read by TreasureBoxPointsData)
+/// 捡箱子点 (路上宝箱的一个出生点, 由 TreasureBoxPointsData 读取)
 /// </summary>
 public class TreasureBoxPointStruct
 {

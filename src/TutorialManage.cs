@@ -11,7 +11,7 @@ public static class TutorialManage
     private static int tutorialOperationState = 1;    //1 驾驶教学进行中(首次运行), 0 已完成
     private static int tutorialPurchaseState = 0;     //1 购车教学已完成
 
-    //初始化 Init from GameData...
+    //初始化 (由 GameData.Init 调用)
     public static void Init()
     {
         tutorialProgress = PlayerPrefs.GetInt("TUTORIALPROGRESS", 0);

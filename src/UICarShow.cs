@@ -121,7 +121,7 @@ public class UICarShow : UISpecialEffectUser
     }
 
     /// <summary>
-    /// 购买成功：弹出获得新车 (the price taken has already refreshed the screen)
+    /// 购买成功：弹出获得新车 (扣款时界面已刷新)
     /// </summary>
     void ShowNewCar()
     {

@@ -3,7 +3,8 @@ using UnityEngine;
 namespace WelveVo
 {
     /// <summary>
-    /// 车漆颜色: the paint shader's values for one colour of one car (colours 0..255).
+    /// 车漆颜色
+    /// The paint shader's values for one colour of one car (colours 0..255).
     /// </summary>
     public class CarColorStruct
     {

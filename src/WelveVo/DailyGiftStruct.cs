@@ -3,7 +3,7 @@ using UnityEngine;
 namespace WelveVo
 {
     /// <summary>
-    /// 每日奖励(幸运大转盘)的一个奖品, a row of Table_DailyGift
+    /// 每日奖励(幸运大转盘)的一个奖品, Table_DailyGift 的一行
     /// </summary>
     public class DailyGiftStruct
     {

@@ -1,9 +1,10 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace WelveVo
 {
     /// <summary>
-    /// 数据表管理: loads every data table at start, before the managers that read them.
+    /// 数据表管理: 启动时读取全部数据表, 先于读取它们的各管理类.
     /// </summary>
     public static class DataManager
     {
@@ -27,9 +28,9 @@ namespace WelveVo
         /// Data lines of Resources/GameData/&lt;fileName&gt;, split on commas: the header line and
         /// empty lines are skipped, a trailing '\r' is dropped. A missing file gives no lines.
         /// </summary>
-        public static System.Collections.Generic.List<string[]> LoadRows(string fileName)
+        public static List<string[]> LoadRows(string fileName)
         {
-            System.Collections.Generic.List<string[]> rows = new System.Collections.Generic.List<string[]>();
+            List<string[]> rows = new List<string[]>();
             TextAsset t = Resources.Load("GameData/" + fileName) as TextAsset;
             if (null == t)
             {
@@ -51,9 +52,9 @@ namespace WelveVo
         /// <summary>
         /// Prize rows: id,giftType,moneyType,moneyNum,carPointType,carPointNum,technologyPointType,technologyPointNum
         /// </summary>
-        public static System.Collections.Generic.List<T> LoadGifts<T>(string fileName) where T : DailyGiftStruct, new()
+        public static List<T> LoadGifts<T>(string fileName) where T : DailyGiftStruct, new()
         {
-            System.Collections.Generic.List<T> gifts = new System.Collections.Generic.List<T>();
+            List<T> gifts = new List<T>();
             foreach (string[] row in LoadRows(fileName))
             {
                 T d = new T();

@@ -4,7 +4,8 @@ using UnityEngine;
 namespace WelveVo
 {
     /// <summary>
-    /// 车辆价格表: purchase prices per car (GameData/CarData) and upgrade prices per car and grade
+    /// 车辆价格表
+    /// Purchase prices per car (GameData/CarData) and upgrade prices per car and grade
     /// (GameData/CarUpgradeData).
     /// </summary>
     public static class Table_Car
@@ -66,8 +67,8 @@ namespace WelveVo
         }
 
         /// <summary>
-        /// 升级到 grade 所需金币; 0 means this grade is paid in car points. A grade past
-        /// HIGHEST_GRADE (asked for by the upgrade panel of a full car) costs nothing.
+        /// 升级到 grade 所需金币; 0 表示该等级用车辆点数支付.
+        /// 超过 HIGHEST_GRADE 的等级 (满级车的升级界面会查询) 不需要金币.
         /// </summary>
         public static int UpgradePriceGoldNum(int carID, int grade)
         {

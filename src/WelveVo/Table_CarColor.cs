@@ -4,7 +4,7 @@ using UnityEngine;
 namespace WelveVo
 {
     /// <summary>
-    /// 车漆颜色表 (GameData/CarColorData), rows grouped by car in paintColorID order.
+    /// 车漆颜色表 (GameData/CarColorData), 按车分组, 组内按 paintColorID 排列.
     /// </summary>
     public static class Table_CarColor
     {
@@ -55,7 +55,7 @@ namespace WelveVo
             return colors[paintColorID - 1];
         }
 
-        //一辆车的所有颜色, index i is paintColorID i+1
+        //一辆车的所有颜色, 下标 i 为 paintColorID i+1
         public static List<CarColorStruct> QueryRowAll(int carID)
         {
             if (carID <= 0 || carID > Data_CarColor.Length)

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace WelveVo
 {
     /// <summary>
-    /// 每日登录奖励表 (GameData/DailyBonusData), row n is the bonus of login day n.
+    /// 每日登录奖励表 (GameData/DailyBonusData), 第 n 行为连续登录第 n 天的奖励.
     /// </summary>
     public static class Table_DailyBonus
     {

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace WelveVo
 {
     /// <summary>
-    /// 幸运大转盘奖品表 (GameData/DailyGiftData), row n is wheel option n-1.
+    /// 幸运大转盘奖品表 (GameData/DailyGiftData), 第 n 行为转盘选项 n-1.
     /// </summary>
     public static class Table_DailyGift
     {

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace WelveVo
 {
     /// <summary>
-    /// 玩家车辆表, one row per car, kept in PlayerPrefs. The first car (小皮卡) is owned from the start.
+    /// 玩家车辆表, 每辆车一行, 保存在 PlayerPrefs 中. 第一辆车 (小皮卡) 开始时即已拥有.
     /// </summary>
     public static class Table_UserCar
     {
@@ -57,7 +57,8 @@ namespace WelveVo
         }
 
         /// <summary>
-        /// 记录车漆: the row takes the colour at once, so a locked colour can be previewed; only an
+        /// 记录车漆
+        /// The row takes the colour at once, so a locked colour can be previewed; only an
         /// unlocked one (isUnlocked) is saved as the car's paint.
         /// </summary>
         public static void RecordPaintColorID(int carID, int paintColorID, bool isUnlocked)

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace WelveVo
 {
     /// <summary>
-    /// 玩家车漆解锁表, kept in PlayerPrefs. The first colour of every car is unlocked from the start.
+    /// 玩家车漆解锁表, 保存在 PlayerPrefs 中. 每辆车的第一种颜色开始时即已解锁.
     /// </summary>
     public static class Table_UserCarColor
     {
@@ -33,7 +33,7 @@ namespace WelveVo
             return Data_UserCarColor[carID - 1][paintColorID - 1] != 0;
         }
 
-        //解锁颜色 (for the colour-unlock prompt, once it has been paid)
+        //解锁颜色 (解锁提示付款后调用)
         public static void UnlockCarColor(int carID, int paintColorID)
         {
             if (carID <= 0 || carID > Data_UserCarColor.Length || paintColorID <= 0 || paintColorID > Data_UserCarColor[carID - 1].Length)
