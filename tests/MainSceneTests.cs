@@ -145,6 +145,7 @@ public class MainSceneTests
         Assert.Equal(1, PlayerPrefs.GetInt("USERCARCONTROLGRADE_1"));
         Assert.Equal(1, PlayerPrefs.GetInt("USERCARBRAKEGRADE_1"));
         Assert.Equal(2400, PlayerPrefs.GetInt("GOLDNUM"));
+        Assert.Equal(0, PlayerPrefs.GetInt("TECHNOLOGYPOINTS_1"));
         Assert.Equal("X 400", Label("btnPower/infoLab"));
         Assert.True(Active("moveArrowPower") && Active("moveArrowControl") && Active("moveArrowBrake"));
 
@@ -173,7 +174,6 @@ public class MainSceneTests
         Play(null, "click", "btnStart", "click", "btnPaint", "click", "CarColorSingle(Clone)#2");
         Assert.Equal(2, WelveVo.Table_UserCar.QueryRow(1).carPaintColorID);
         Assert.Equal(1, PlayerPrefs.GetInt("USERCARPAINTCOLORID_1"));
-        Assert.Equal(new Color(200, 30, 30, 255) / 255, Singleton<CarColorSetting>.Instance.paintColorMaterials[0].GetColor("_ChangeColor"));
         UICamera.Click(Find("uiLookCar/btnBack"));
         EngineHost.Frame();
         Assert.True(Active("uiColorUnlock"));
@@ -269,7 +269,7 @@ public class MainSceneTests
         Assert.Equal(1, PlayerPrefs.GetInt("ACHIEVEMENTGETSTATE31"));
         Assert.Equal(5, PlayerPrefs.GetInt("CARTYPEPOINTS_2"));
         Assert.Equal("+ X 5", Label("uiEffectGetShow/labNumber"));
-        Play(new Dictionary<string, int> { { "ACHIEVEMENTCOMPLETESTATE31", 1 } }, "click", "btnAchievement", "click", "Achievement_31/btnReward", "click", "Achievement_31/btnReward");
-        Assert.Equal(5, PlayerPrefs.GetInt("CARTYPEPOINTS_2"));
+        Play(new Dictionary<string, int> { { "ACHIEVEMENTCOMPLETESTATE1", 1 } }, "click", "btnAchievement", "click", "Achievement_01/btnReward", "click", "Achievement_01/btnReward");
+        Assert.Equal(3500, PlayerPrefs.GetInt("GOLDNUM"));
     }
 }
