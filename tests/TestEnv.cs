@@ -37,7 +37,10 @@ static class TestEnv
     public static string Play(Dictionary<string, int> prefs, params string[] commands)
     {
         Fresh();
-        GameData.SetPlayerCarID(1); // GameData.Init keeps the last car as its default
+        // GameData.Init keeps the last car, music and sound as its defaults
+        GameData.SetPlayerCarID(1);
+        GameData.SetMusicState(true);
+        GameData.SetSoundState(true);
         if (prefs != null) foreach (var p in prefs) PlayerPrefs.SetInt(p.Key, p.Value);
         StartGame();
         GameDataSetting.ISGameDataSetting = true;
