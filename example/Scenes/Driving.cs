@@ -112,13 +112,13 @@ public static partial class SceneTable
         uiPlay.uiPlaySafeDriving = Build.Add<UIPlaySafeDriving>(Build.Obj("uiPlaySafeDriving", play, false));
         // Shown at a small game's entrance; the tutorial hides normal, which holds the start.
         UIPlaySmallGame smallGame = uiPlay.uiPlaySmallGame = Panel<UIPlaySmallGame>(play, "uiPlaySmallGame");
-        Under(smallGame, smallGame.normal = Build.Obj("normal", smallGame.transform), "btnStart");
+        Under(smallGame, smallGame.normal = Build.Obj("normal", smallGame.transform), true, "btnStart");
         // The gear source comes with the car (setCarUIInteractive); until then a hidden stand-in.
         uiPlay.uiPlaySpeedShow = Build.Child<UIPlaySpeedShow>(play, "uiPlaySpeedShow");
         uiPlay.uiPlaySpeedShow.m_carGearDetect = Build.Add<CarGearDetect>(Build.Obj("m_carGearDetect", uiPlay.uiPlaySpeedShow.transform, false));
         Transform steer = Build.Obj("uiPlaySteer", play).transform;
         UIPlaySteer uiPlaySteer = uiPlay.uiPlaySteer = Build.Add<UIPlaySteer>(steer.gameObject);
-        Under(uiPlaySteer, uiPlaySteer.obj_UISteerButton = Build.Obj("obj_UISteerButton", steer), "btnLeft", "btnRight");
+        Under(uiPlaySteer, uiPlaySteer.obj_UISteerButton = Build.Obj("obj_UISteerButton", steer), true, "btnLeft", "btnRight");
         uiPlaySteer.obj_UISteerWheel = Build.Obj("obj_UISteerWheel", steer);
         uiPlaySteer.obj_UISteerWheelInside = Build.Obj("obj_UISteerWheelInside", steer);
         uiPlaySteer.uiSteerWheel = Build.Child<UISteerWheel>(uiPlaySteer.obj_UISteerWheel.transform, "uiSteerWheel");
@@ -156,7 +156,7 @@ public static partial class SceneTable
         free.firstBtnTreasureBox = slots.GetChild(0).GetComponent<UIButton>();
         // The timer's buttons and labels show only while a box is on it.
         free.treasureNoNull = Build.Obj("treasureNoNull", free.transform);
-        Under(free, free.treasureNoNull, "btnOpen", "btnUseDiamond", "lab_OpenBoxTime", "lab_TapToOpen", "lab_DiamondConsume", "textureTreasureFloor");
+        Under(free, free.treasureNoNull, true, "btnOpen", "btnUseDiamond", "lab_OpenBoxTime", "lab_TapToOpen", "lab_DiamondConsume", "textureTreasureFloor");
         GameObject skip = Build.Obj("UITreasureBoxFreeMovieAds", free.treasureNoNull.transform);
         free.m_uiTreasureBoxFreeMovieAds = Build.Add<UITreasureBoxFreeMovieAds>(skip);
         free.m_uiTreasureBoxFreeMovieAds.btnSkipTime = Build.Add<UIButton>(skip);
@@ -191,8 +191,7 @@ public static partial class SceneTable
         Inactive(effect, "uiEffectWhite", "uiEffectBlack", "uiEffectMoneyShow", "uiEffectGetShow", "uiEffectAchievement", "uiEffectTip");
         Build.Add<UIEffectWhite>(effect.uiEffectWhite);
         Build.Add<UISpecialEffectPosition>(effect.uiEffectWhite);
-        foreach (GameObject go in Build.All(effect.gameObject))
-            if (go.GetComponent<UISpecialEffectUser>() != null) Build.Add<SpecialEffectControl>(go).obj_uiSpecialEffects = new[] { go };
+        EffectControls(effect.gameObject);
         TutorialPanel(ui, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17);
     }
 
@@ -300,16 +299,6 @@ public static partial class SceneTable
         GameObject go = Build.Obj(name, ui, false);
         Build.Add<SpecialEffectControl>(go).obj_uiSpecialEffects = new GameObject[0];
         return Build.Add<T>(go);
-    }
-
-    // For each named reference field of owner, a new child of parent named after it holding the field's component.
-    static void Under(Component owner, GameObject parent, params string[] fields)
-    {
-        foreach (string name in fields)
-        {
-            System.Reflection.FieldInfo f = owner.GetType().GetField(name);
-            f.SetValue(owner, Build.Obj(name, parent.transform).AddComponent(f.FieldType));
-        }
     }
 
     static UIButton StateButton(Transform parent, string name)

@@ -147,21 +147,33 @@ public static partial class SceneTable
         Build.Add<UISpecialEffectPosition>(effect.uiEffectGetShow.gameObject);
         TutorialPanel(uiRoot, 1, 2, 3, 18, 19, 20);
 
-        // Every panel shows and hides through its SpecialEffectControl, with the effects on its own object.
-        foreach (GameObject go in Build.All(uiRoot.gameObject))
+        EffectControls(uiRoot.gameObject);
+        exit.GetComponent<SpecialEffectControl>().obj_uiSpecialEffects = new[] { exit.uiSpecialEffectPositionUp.gameObject, exit.uiSpecialEffectPositionDown.gameObject };
+    }
+
+    // Every panel under root shows and hides through its SpecialEffectControl, with the effects on its own object.
+    static void EffectControls(GameObject root)
+    {
+        foreach (GameObject go in Build.All(root))
             if (go.GetComponent<UISpecialEffectUser>() != null)
                 Build.Add<SpecialEffectControl>(go).obj_uiSpecialEffects = new[] { go };
-        exit.GetComponent<SpecialEffectControl>().obj_uiSpecialEffects = new[] { exit.uiSpecialEffectPositionUp.gameObject, exit.uiSpecialEffectPositionDown.gameObject };
     }
 
     // For each named reference field of owner, a new inactive child named after it holding the
     // field's component (or the child itself for a GameObject field).
     static void Inactive(Component owner, params string[] fields)
     {
+        Under(owner, owner.gameObject, false, fields);
+    }
+
+    // For each named reference field of owner, a new child of parent named after it holding the
+    // field's component (or the child itself for a GameObject field).
+    static void Under(Component owner, GameObject parent, bool active, params string[] fields)
+    {
         foreach (string name in fields)
         {
             FieldInfo f = owner.GetType().GetField(name);
-            GameObject go = Build.Obj(name, owner.transform, false);
+            GameObject go = Build.Obj(name, parent.transform, active);
             f.SetValue(owner, f.FieldType == typeof(GameObject) ? (object)go : go.AddComponent(f.FieldType));
         }
     }
