@@ -102,14 +102,14 @@ public class DrivingTests
         Assert.True(PlayerCar().transform.position.y > 2f);
         Assert.Equal(1, PlayerPrefs.GetInt("HITFIREHYDRANTNUM"));
         Assert.Equal(1, PlayerPrefs.GetInt("HITTELEGRAPHPOLENUM"));
-        // A hit on the body's front right corner dents it; the repair takes the dent out in 20 s.
+        // A hit on the body's front right corner dents it inward; the repair takes the dent out in 20 s.
         CarControl car = PlayerCar();
         Mesh body = car.GetComponent<CarDamage>().DeformMeshes[0].mesh;
         Vector3[] whole = body.vertices;
         GameObject hydrant = TestEnv.Find("StreetProps/FireHydrant");
         car.transform.position = hydrant.transform.position - new Vector3(2f, -1.5f, 4.5f);
         EngineHost.SendCollision(car.gameObject, hydrant, 10f);
-        Assert.NotEqual(whole, body.vertices);
+        Assert.True(body.vertices[5].magnitude < whole[5].magnitude);
         UICamera.Click(TestEnv.Find("btnRepair"));
         for (int i = 0; i < 1050; i++) EngineHost.Frame();
         Assert.Equal(whole, body.vertices);

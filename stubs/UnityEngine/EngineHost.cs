@@ -28,8 +28,9 @@
 //   SendTrigger(a, b, enter)   OnTriggerEnter/Exit(Collider) to the scripts of each object with the
 //                           other's collider (nothing to a side whose partner has no collider), and
 //                           to the object of its collider's attached rigidbody if different.
-//   SendCollision(a, b, speed) OnCollisionEnter(Collision) to both, with a relative velocity of that
-//                           magnitude along the line between them and one contact point midway.
+//   SendCollision(a, b, speed) OnCollisionEnter(Collision) to both, as if a moved into b at speed:
+//                           each gets the other's velocity less its own (a's points from b back
+//                           to a, b's the reverse) and one contact point midway.
 //                           Neither contact happens while either object is inactive.
 //   Roots(includeInactive)  the root objects of the scene (active ones only by default).
 //   Exceptions              exceptions thrown by messages, coroutines and invokes (each is also
@@ -202,8 +203,8 @@ namespace UnityEngine
             dir = dir.sqrMagnitude > 0f ? dir.normalized : Vector3.forward;
             Vector3 point = (pa + pb) * 0.5f;
             Collider ca = a.GetComponent<Collider>(), cb = b.GetComponent<Collider>();
-            DeliverWithBody(a, ca, "OnCollisionEnter", new Collision(b, cb, dir * speed, new ContactPoint(point, -dir, ca, cb)));
-            DeliverWithBody(b, cb, "OnCollisionEnter", new Collision(a, ca, -dir * speed, new ContactPoint(point, dir, cb, ca)));
+            DeliverWithBody(a, ca, "OnCollisionEnter", new Collision(b, cb, -dir * speed, new ContactPoint(point, -dir, ca, cb)));
+            DeliverWithBody(b, cb, "OnCollisionEnter", new Collision(a, ca, dir * speed, new ContactPoint(point, dir, cb, ca)));
         }
 
         // ---- engine internals ----
