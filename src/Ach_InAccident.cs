@@ -9,6 +9,7 @@ public class Ach_InAccident : AchievementCheck
         {
             //任务已完成，直接回收此模块
             thisControl.recycle(this);
+            return;
         }
 
         if (null != GameControl.Instance)

@@ -95,7 +95,7 @@ public class CamCarControl : Singleton<CamCarControl>
 	
 	private void OnResumeGame()
 	{
-		if (m_camSmoothFollow.carCameraType == CarCameraType.FreeTurn) {
+		if (m_camSmoothFollow.carCameraType == CarCameraType.FreeTurn && !m_camSeeScene.enabled) {
 			m_camSmoothFollow.enabled = true;
 		}
 	}

@@ -727,10 +727,10 @@ public class CarControl : MonoBehaviour
                     // 若是3个及以上在地面则获取一个紧急的刹车受力来使车辆停止
                     if (onGroundCount >= 3)
                     {
-                        // The impulse is mass * strength * local velocity, reversed and applied in
-                        // local space. The resulting velocity change is brakeHelperStrength times
-                        // the current local velocity, sideways and vertical parts included.
-                        GetComponent<Rigidbody>().AddRelativeForce(GetComponent<Rigidbody>().mass * brakeHelperStrength * -localVelocity, ForceMode.Impulse);
+                        // The force is mass * strength * local velocity, reversed and applied in
+                        // local space each physics step, so the local velocity, sideways and
+                        // vertical parts included, falls by brakeHelperStrength times itself a second.
+                        GetComponent<Rigidbody>().AddRelativeForce(GetComponent<Rigidbody>().mass * brakeHelperStrength * -localVelocity, ForceMode.Force);
                     }
                 }
             }

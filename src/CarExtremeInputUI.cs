@@ -161,7 +161,7 @@ public class CarExtremeInputUI : CarExtremeInput<CarExtremeInputUI>
 		float speedGear = speedForward * speedForward;
 
 		//当车辆速度小于gearSpeedMin值，并且前方向速度小于0.1f且侧向速度小于0.1f时候，速度衰减到0时逐渐停止
-		if(speedGear < GEARSPEEDMIN && speedForward < SPEEDMIN && speedSideways < SPEEDMIN)
+		if(speedGear < GEARSPEEDMIN && speedForward < SPEEDMIN && Mathf.Abs(speedSideways) < SPEEDMIN)
 		{
 			// The car counts as stopped when forward speed is below 0.1 m/s (0.01 squared) and
 			// sideways speed is below 0.1. The gear goes to neutral and a new gear may be picked.

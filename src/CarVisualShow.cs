@@ -192,7 +192,7 @@ public class CarVisualShow : MonoBehaviour
 			totalSkidValue = weight;
 			detalValue = wheelHit.force / wheelCollider.suspensionSpring.spring;
 			if (PublicTools.IsFloatGreaterZero(weight))
-				carWheelData.lastIndex = m_skidmarks.AddSkidmarksPoint(wheelHit.point + carWheelData.wheelVelocity * deltaTime + carWheel.transform.right * carWheelData.colliderOffset, wheelHit.normal, weight *
+				carWheelData.lastIndex = m_skidmarks.AddSkidmarksPoint(wheelHit.point + carWheelData.wheelVelocity * deltaTime + carWheel.transform.right * carWheelData.skidmarkOffset, wheelHit.normal, weight *
 					Mathf.Clamp01(wheelHit.force / wheelCollider.suspensionSpring.spring), skidmarksWidth, carWheelData.lastIndex);
 			else // Reset the lastIndex.
 				carWheelData.lastIndex = -1;

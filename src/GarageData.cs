@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 
 
 
@@ -41,8 +42,8 @@ public static class GarageData
             Data_Garages[i].garageID = i + 1;
             Data_Garages[i].senceName = dataRow[0];
             Data_Garages[i].sceneType = (SceneType)(int.Parse(dataRow[1]));
-            Data_Garages[i].originPosition = new Vector3(float.Parse(dataRow[2]), float.Parse(dataRow[3]), float.Parse(dataRow[4]));
-            Data_Garages[i].originEulerAngles = new Vector3(float.Parse(dataRow[5]), float.Parse(dataRow[6]), float.Parse(dataRow[7]));
+            Data_Garages[i].originPosition = new Vector3(float.Parse(dataRow[2], CultureInfo.InvariantCulture), float.Parse(dataRow[3], CultureInfo.InvariantCulture), float.Parse(dataRow[4], CultureInfo.InvariantCulture));
+            Data_Garages[i].originEulerAngles = new Vector3(float.Parse(dataRow[5], CultureInfo.InvariantCulture), float.Parse(dataRow[6], CultureInfo.InvariantCulture), float.Parse(dataRow[7], CultureInfo.InvariantCulture));
         }
     }
     public static GarageStruct GetGarageData(int garageID)

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 using System.IO;
 using Object = UnityEngine.Object;
 
@@ -57,12 +58,12 @@ public class GarageSetUp : MonoBehaviour
             // Floats are written with two decimals, so 12.345 is stored as "12.35". Precision
             // beyond that is lost when the file is read back.
             aRow = Data_Garages[i].senceName + "," + (int)Data_Garages[i].sceneType + ","
-                                      + Data_Garages[i].originPosition.x.ToString("0.00") + ","
-                                      + Data_Garages[i].originPosition.y.ToString("0.00") + ","
-                                      + Data_Garages[i].originPosition.z.ToString("0.00") + ","
-                                      + Data_Garages[i].originEulerAngles.x.ToString("0.00") + ","
-                                      + Data_Garages[i].originEulerAngles.y.ToString("0.00") + ","
-                                      + Data_Garages[i].originEulerAngles.z.ToString("0.00");
+                                      + Data_Garages[i].originPosition.x.ToString("0.00", CultureInfo.InvariantCulture) + ","
+                                      + Data_Garages[i].originPosition.y.ToString("0.00", CultureInfo.InvariantCulture) + ","
+                                      + Data_Garages[i].originPosition.z.ToString("0.00", CultureInfo.InvariantCulture) + ","
+                                      + Data_Garages[i].originEulerAngles.x.ToString("0.00", CultureInfo.InvariantCulture) + ","
+                                      + Data_Garages[i].originEulerAngles.y.ToString("0.00", CultureInfo.InvariantCulture) + ","
+                                      + Data_Garages[i].originEulerAngles.z.ToString("0.00", CultureInfo.InvariantCulture);
             file.WriteLine(aRow);
         }
 

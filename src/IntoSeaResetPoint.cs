@@ -40,7 +40,7 @@ public class IntoSeaResetPoint : Singleton<IntoSeaResetPoint>
 
     /// <summary>
     /// Picks the nearest point by straight-line distance. On a tie, the earlier point wins. The
-    /// results are world position and world euler angles.
+    /// results are world position and world euler angles; with no point, this object's own.
     /// </summary>
     public void FindFixResetPoint(Vector3 carPosition, out Vector3 resetPosition, out Vector3 resetEulerAngle)
     {
@@ -62,8 +62,8 @@ public class IntoSeaResetPoint : Singleton<IntoSeaResetPoint>
         }
         else
         {
-            resetPosition = list_Points[0].position;
-            resetEulerAngle = list_Points[0].eulerAngles;
+            resetPosition = transform.position;
+            resetEulerAngle = transform.eulerAngles;
         }
     }
 }

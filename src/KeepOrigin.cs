@@ -16,7 +16,7 @@ public class KeepOrigin : MonoBehaviour {
 	void FixedUpdate () {
 		// Each fixed step covers speed*deltaTime of the remaining distance. With speed 10 and a
 		// 0.02 s step, that is 20% per step. A value above 1 snaps straight to the rest pose.
-		this.transform.localPosition=Vector3.Slerp(this.transform.localPosition,originPosition,speed*Time.deltaTime);
+		this.transform.localPosition=Vector3.Lerp(this.transform.localPosition,originPosition,speed*Time.deltaTime);
 		this.transform.localRotation=Quaternion.Slerp(this.transform.localRotation,originRotation,speed*Time.deltaTime);
 	}
 }

@@ -102,8 +102,8 @@ public class Skidmarks : MonoBehaviour
             if (lastSkidmarksPoint.lastIndex == -1)
             {
                 lastSkidmarksPoint.tangent = currSkidmarksPoint.tangent;
-                lastSkidmarksPoint.pointLeft = currSkidmarksPoint.point - tangent * rectangleWidth * 0.5f;
-                lastSkidmarksPoint.pointRight = currSkidmarksPoint.point + tangent * rectangleWidth * 0.5f;
+                lastSkidmarksPoint.pointLeft = lastSkidmarksPoint.point - tangent * rectangleWidth * 0.5f;
+                lastSkidmarksPoint.pointRight = lastSkidmarksPoint.point + tangent * rectangleWidth * 0.5f;
             }
 
             setMeshData(currSkidmarksPoint, list_Rectangle[currSkidmarksPoint.lastIndex]);

@@ -17,7 +17,7 @@ public class SmallGameIndivid : MonoBehaviour
     //主体安装
     public virtual void InstallEntity()
     {
-        if (object.ReferenceEquals(m_entity, null))
+        if (!m_entity)
         {
             m_entity = Instantiate(perfabEntity) as SmallGameEntity;
             m_entity.transform.SetParent(this.transform);
@@ -33,7 +33,7 @@ public class SmallGameIndivid : MonoBehaviour
     //主体卸载
     public virtual void UninstallEntity()
     {
-        if (!object.ReferenceEquals(m_entity, null))
+        if (m_entity)
         {
             Destroy(m_entity.gameObject);
             m_entity = null;

@@ -135,8 +135,9 @@ public class Sound_Scene : MonoBehaviour
         while (true)
         {
             tran_SoundFountain.position = fountainEffectCortrol.fountainEffectPositions[fountainEffectCortrol.currentIndex];
-            if (timeSoundFireHydrant <= 15f)
+            if (timeSoundFireHydrant < 15f)
             {
+                timeSoundFireHydrant += Time.deltaTime;
                 tran_SoundFireHydrant.position = fireHydrantPosition;
                 if (!sound_FireHydrant.isPlaying)
                     sound_FireHydrant.Play();

@@ -14,7 +14,7 @@ public class TreasureBox : MonoBehaviour {
         if (isHited) {
             return;
         }
-        if (TreasureBoxManage.IsFullMyreasureBox()) {
+        if (TreasureBoxManage.IsFullMyreasureBox() && other.gameObject.layer == LayerMask.NameToLayer("PlayerCar")) {
             Singleton<UIEffect>.Instance.uiEffectTip.Play(UIEffectTip.TipType.TreasureBox);
             return;
         }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.IO;
+using System.Globalization;
 using System.Collections.Generic;
 
 /// <summary>
@@ -141,8 +142,8 @@ public class TreasureBoxPoints : MonoBehaviour
 
         for (int i = 0; i < pointCount; i++)
         {
-            str = (int)list_TreasureBoxGrades[i] + "," + list_TreasureBoxPositions[i].x.ToString("0.00") + "," + list_TreasureBoxPositions[i].y.ToString("0.00") +
-                  "," + list_TreasureBoxPositions[i].z.ToString("0.00") + "," + list_TreasureBoxGroup[i];
+            str = (int)list_TreasureBoxGrades[i] + "," + list_TreasureBoxPositions[i].x.ToString("0.00", CultureInfo.InvariantCulture) + "," + list_TreasureBoxPositions[i].y.ToString("0.00", CultureInfo.InvariantCulture) +
+                  "," + list_TreasureBoxPositions[i].z.ToString("0.00", CultureInfo.InvariantCulture) + "," + list_TreasureBoxGroup[i];
             txtWriter.WriteLine(str);
         }
 

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 public static class TreasureBoxPointsData
 {
@@ -89,7 +90,7 @@ public static class TreasureBoxPointsData
 
                 Data_TreasureBoxPoints[i].treasureBoxGrade = (TreasureBoxGrade)int.Parse(subStrings[0]);           //Grade
 
-                Data_TreasureBoxPoints[i].position = new Vector3(float.Parse(subStrings[1]), float.Parse(subStrings[2]), float.Parse(subStrings[3]));     //Modify position
+                Data_TreasureBoxPoints[i].position = new Vector3(float.Parse(subStrings[1], CultureInfo.InvariantCulture), float.Parse(subStrings[2], CultureInfo.InvariantCulture), float.Parse(subStrings[3], CultureInfo.InvariantCulture));     //Modify position
 
                 Data_TreasureBoxPoints[i].groupID = int.Parse(subStrings[4]);                 //Group ID
             }

@@ -36,7 +36,7 @@ public class TreeEffect : MonoBehaviour
             meshFilter.mesh.RecalculateNormals();
             meshFilter.mesh.RecalculateBounds();
             treeLeaf.localEulerAngles = originEulerAngles;
-            treeTrunk.transform.localEulerAngles=originTrunkEulerAngles;
+            if( null != treeTrunk ) treeTrunk.transform.localEulerAngles=originTrunkEulerAngles;
             thisControl.RecoveryTree(originTreeEndAction, smapleTree);
         }
         
@@ -53,7 +53,7 @@ public class TreeEffect : MonoBehaviour
         if( null != treeTrunk )
             originTrunkEulerAngles = treeTrunk.transform.localEulerAngles;
 
-        leafDropEffect.transform.position = treeTrunk.position + Vector3.up * 6;
+        leafDropEffect.transform.position = (null != treeTrunk ? treeTrunk : smapleTree).position + Vector3.up * 6;
 
 
         //Attatch render target

@@ -49,6 +49,7 @@ public class DrivingTests
         Assert.Same(PlayerCar(), Singleton<UIPlay>.Instance.m_carControl);
         Assert.Same(PlayerCar(), Singleton<CamCarControl>.Instance.car_CarControl);
         Assert.Equal("0", Label("uiPlaySpeedShow/lab_maxSpeed"));
+        Assert.False(TestEnv.Find("Sound FireHydrant").GetComponent<AudioSource>().isPlaying);
         // No small game is offered away from an entrance; the outside view shows the body, not the interior.
         Assert.DoesNotContain("uiPlaySmallGame", output);
         Assert.DoesNotContain("interiorCar", output);
@@ -75,6 +76,9 @@ public class DrivingTests
         Assert.Contains("lab_gearNum \"R\"", output.ToString());
         Assert.True(PlayerCar().carWheelFL.getWheelCollider().motorTorque < 0f);
         Assert.True(Vector3.Dot(PlayerCar().GetComponent<Rigidbody>().velocity, PlayerCar().transform.forward) < -3f);
+        // Braking through the last half metre a second stops the car; it is not thrown back.
+        Drive("press btnMoveForward", "seconds 1", "release btnMoveForward", "press btnMoveBack");
+        for (int i = 0; i < 45; i++) { EngineHost.Frame(); Assert.True(Vector3.Dot(PlayerCar().GetComponent<Rigidbody>().velocity, PlayerCar().transform.forward) > -0.5f); }
         Drive("press btnMoveForward", "seconds 2", "release btnMoveForward", "press btnHandBrake", "frames 5");
         Assert.True(PlayerCar().carWheelBL.getWheelCollider().brakeTorque > 0f);
     }
@@ -102,6 +106,8 @@ public class DrivingTests
         Assert.True(PlayerCar().transform.position.y > 2f);
         Assert.Equal(1, PlayerPrefs.GetInt("HITFIREHYDRANTNUM"));
         Assert.Equal(1, PlayerPrefs.GetInt("HITTELEGRAPHPOLENUM"));
+        EngineHost.Frame();
+        Assert.True(TestEnv.Find("Sound FireHydrant").GetComponent<AudioSource>().isPlaying);
         // A hit on the body's front right corner dents it inward; the repair takes the dent out in 20 s.
         CarControl car = PlayerCar();
         Mesh body = car.GetComponent<CarDamage>().DeformMeshes[0].mesh;
@@ -113,6 +119,7 @@ public class DrivingTests
         UICamera.Click(TestEnv.Find("btnRepair"));
         for (int i = 0; i < 1050; i++) EngineHost.Frame();
         Assert.Equal(whole, body.vertices);
+        Assert.False(TestEnv.Find("Sound FireHydrant").GetComponent<AudioSource>().isPlaying);
     }
 
     [Fact]
@@ -136,6 +143,13 @@ public class DrivingTests
         CarControl car = PlayerCar();
         Assert.True(Vector3.Distance(new Vector3(0f, 0.5f, 0f), car.transform.position) < 0.1f);
         Assert.True(Singleton<UIEffect>.Instance.uiEffectWater.gameObject.activeSelf);
+        // With no point left, the car goes to the points' own place.
+        IntoSeaResetPoint reset = Singleton<IntoSeaResetPoint>.Instance;
+        foreach (Transform point in reset.list_Points) UnityEngine.Object.DestroyImmediate(point.gameObject);
+        reset.Refresh();
+        reset.transform.position = new Vector3(5f, 1f, 5f);
+        EngineHost.SendTrigger(TestEnv.Find("Sea"), car.gameObject, true);
+        Assert.True(Vector3.Distance(reset.transform.position, car.transform.position) < 0.1f);
     }
 
     [Fact]
@@ -277,6 +291,10 @@ public class DrivingTests
         Assert.True(tree.activeSelf);
         Assert.Null(box.GetComponent<Rigidbody>());
         Assert.True(box.GetComponent<Collider>().isTrigger);
+        // A sample tree without a trunk shakes its leaves alone.
+        UnityEngine.Object.FindObjectOfType<TreeEffectControl>().prefabTreeSamples[0].treeTrunk = null;
+        EngineHost.SendTrigger(tree, PlayerCar().gameObject, true);
+        Assert.False(tree.activeSelf);
     }
 
     // A retry starts the small game again from the countdown, with the crates knocked before counting again.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -202,7 +203,14 @@ public class MainSceneTests
     public void ChooseAZoneAndDrive()
     {
         TestEnv.Fresh();
+        // A phone whose numbers take a decimal comma reads the data files as any other does.
+        CultureInfo culture = CultureInfo.CurrentCulture, comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        CultureInfo.CurrentCulture = comma;
         TestEnv.StartGame();
+        CultureInfo.CurrentCulture = culture;
+        Assert.Equal(new Vector3(50f, 0.5f, 25f), TreasureBoxPointsData.GetTreasureBoxPoints_CityData()[0].position);
+        Assert.Equal(0.8f, WelveVo.Table_CarColor.QueryRow(1, 1).glossiness);
         GameDataSetting.ISGameDataSetting = true;
         List<string> loaded = new List<string>();
         var build = EngineHost.SceneBuilder;
@@ -214,6 +222,7 @@ public class MainSceneTests
         for (int i = 0; i < 600 && !loaded.Contains("Seaport"); i++) EngineHost.Frame();
         EngineHost.SceneBuilder = build;
         Assert.Equal(new[] { SceneLoadingManage.Loading, "Seaport" }, loaded.ToArray());
+        Assert.Equal(new Vector3(0f, 0.5f, 0f), GarageManage.CurrentGarage.originPosition);
         EngineHost.Frame(); EngineHost.Frame();
         Assert.True(AchievementManage.CheckDetectCompleteState(AchievementDetectType.FirstEnterSeaport));
     }

@@ -16,6 +16,7 @@ public static partial class SceneTable
         PlaySoundControl sound = Build.Add<PlaySoundControl>(Build.Obj("PlaySoundControl"));
         sound.clip_Sounds = Clips(typeof(SoundType));
         sound.clip_Musics = Clips(typeof(MusicType));
+        sound.clip_SceneSprayRe = new AudioClip { name = "SceneSprayRe", length = 1f };
         _DayNightControl dayNight = Build.Add<_DayNightControl>(Build.Obj("_DayNightControl"));
         dayNight.StayTimeDay = 120f;
         dayNight.StayTimeNight = 60f;

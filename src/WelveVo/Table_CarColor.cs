@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace WelveVo
@@ -24,17 +25,17 @@ namespace WelveVo
                 CarColorStruct c = new CarColorStruct();
                 c.carID = int.Parse(row[0]);
                 c.paintColorID = int.Parse(row[1]);
-                c.changeColorR = float.Parse(row[2]);
-                c.changeColorG = float.Parse(row[3]);
-                c.changeColorB = float.Parse(row[4]);
-                c.specularColorR = float.Parse(row[5]);
-                c.specularColorG = float.Parse(row[6]);
-                c.specularColorB = float.Parse(row[7]);
-                c.specular_Intensity = float.Parse(row[8]);
-                c.glossiness = float.Parse(row[9]);
-                c.reflection_Intensity = float.Parse(row[10]);
-                c.fresnel = float.Parse(row[11]);
-                c.fresnel_Intensity = float.Parse(row[12]);
+                c.changeColorR = float.Parse(row[2], CultureInfo.InvariantCulture);
+                c.changeColorG = float.Parse(row[3], CultureInfo.InvariantCulture);
+                c.changeColorB = float.Parse(row[4], CultureInfo.InvariantCulture);
+                c.specularColorR = float.Parse(row[5], CultureInfo.InvariantCulture);
+                c.specularColorG = float.Parse(row[6], CultureInfo.InvariantCulture);
+                c.specularColorB = float.Parse(row[7], CultureInfo.InvariantCulture);
+                c.specular_Intensity = float.Parse(row[8], CultureInfo.InvariantCulture);
+                c.glossiness = float.Parse(row[9], CultureInfo.InvariantCulture);
+                c.reflection_Intensity = float.Parse(row[10], CultureInfo.InvariantCulture);
+                c.fresnel = float.Parse(row[11], CultureInfo.InvariantCulture);
+                c.fresnel_Intensity = float.Parse(row[12], CultureInfo.InvariantCulture);
                 c.useGarageCubemap = int.Parse(row[13]);
                 c.cubemapName = row[14];
                 c.mainTexName = row[15];
