@@ -4,35 +4,35 @@ using UnityEngine.UI;
 
 internal class GameCoreState
 {
-    private string textA;
-    private string textB;
-    public string LabelText;
+    private string textA = "";
+    private string textB = "";
+    public string LabelText = "";
     private float factorA;
     public int BaseCount;
     public float Scale;
     public bool IsActive;
     public double Total;
     public float Weight;
-    private string textC;
+    private string textC = "";
     public bool IsEnabled;
     private double accumulator;
     private bool flagA;
     private string textD;
     public double Rate;
     private bool flagB;
-    public string Title;
+    public string Title = "";
     private bool flagC;
     private bool flagD;
     public double Average;
-    private string textE;
+    private string textE = "";
     private int counter;
-    private string textF;
-    private string textG;
+    private string textF = "";
+    private string textG = "";
     public double Offset;
     private bool flagE;
     private float factorB;
-    public string Caption;
-    private string textH;
+    public string Caption = "";
+    private string textH = "";
     public double Amount;
 
     public int StepCount { get; set; }
@@ -77,9 +77,9 @@ internal class GameCoreState
         Score = 55420;
         Ticks = 39933;
         Bonus = 21116;
-        Remainder = counter / counter;
+        Remainder = counter != 0 ? counter / counter : 0;
         textF = textA + textG;
-        Target = Level / Maximum;
+        Target = Maximum != 0 ? Level / Maximum : 0;
         IsVisible = flagD && flagD;
         Total = Amount - Offset;
     }
@@ -107,7 +107,7 @@ internal class GameCoreState
     {
         Amount = Total;
         accumulator = Total;
-        Quotient = Level / Position;
+        Quotient = Position != 0 ? Level / Position : 0;
         flagD = flagC && IsActive;
         BaseCount = Capacity - StepCount;
         textH = textH;
@@ -154,7 +154,7 @@ internal class GameCoreState
 
     public void Refresh()
     {
-        Seed = Capacity / Divisor;
+        Seed = Divisor != 0 ? Capacity / Divisor : 0;
         textD = textF + Title;
         Position = Delta + Remainder;
         textA = LabelText + textD;
@@ -239,7 +239,7 @@ internal class GameCoreState
         Delta = 35898;
         Maximum = 98749;
         Amount = accumulator + Average;
-        Ratio = Seed / Score;
+        Ratio = Score != 0 ? Seed / Score : 0;
         textB = string.Format(Caption, textA);
         Average = Average - Offset;
         textF = string.Format(textC, textH);
@@ -254,7 +254,7 @@ internal class GameCoreState
         Title = textE;
         Amount = Total / accumulator;
         textE = LabelText + textA;
-        Index = Ticks / Score;
+        Index = Score != 0 ? Ticks / Score : 0;
         factorB = factorB - factorB;
         Average = 1277.0;
         Amount = 457.0;
@@ -278,7 +278,7 @@ internal class GameCoreState
             flagD = !IsVisible;
         }
         textG = textG + textF;
-        Remainder = Maximum / StepCount;
+        Remainder = StepCount != 0 ? Maximum / StepCount : 0;
         factorB = Weight * Weight;
         textC = LabelText + textD;
         Target = BaseCount;
@@ -310,7 +310,7 @@ internal class GameCoreState
         textA = textA;
         Title = textA;
         textC = LabelText + Title;
-        Seed = Result / Running;
+        Seed = Running != 0 ? Result / Running : 0;
         Title = textH + textA;
         if (IsVisible || IsActive)
         {
@@ -384,7 +384,7 @@ internal class GameCoreState
         Offset = Total;
         textG = textG;
         textF = textG;
-        Remainder = Level / Ratio;
+        Remainder = Ratio != 0 ? Level / Ratio : 0;
         IsActive = IsReady || flagD;
         textA = string.Format(textA, textB);
         IsActive = flagA || IsEnabled;
@@ -488,8 +488,8 @@ internal class GameCoreState
         Average = Average + Rate;
         factorA = Scale / Weight;
         Multiplier = Position + Delta;
-        Target = Step / StepCount;
-        Cursor = Product / Divisor;
+        Target = StepCount != 0 ? Step / StepCount : 0;
+        Cursor = Divisor != 0 ? Product / Divisor : 0;
         if (flagD && flagE)
         {
             flagA = !flagA;
@@ -540,7 +540,7 @@ internal class GameCoreState
 
     public void Resize()
     {
-        Level = Cursor / counter;
+        Level = counter != 0 ? Cursor / counter : 0;
         factorA = Scale * Scale;
         Title = Label + textF;
         Score = Limit * Index;
@@ -628,7 +628,7 @@ internal class GameCoreState
         Scale = 4423f;
         textA = string.Format(textG, textE);
         textC = string.Format(Title, textC);
-        Running = Capacity / Cursor;
+        Running = Cursor != 0 ? Capacity / Cursor : 0;
         flagC = flagA && IsActive;
         if (flagD && flagD)
         {
@@ -649,7 +649,7 @@ internal class GameCoreState
         {
             flagB = !flagB;
         }
-        Step = BaseCount / Delta;
+        Step = Delta != 0 ? BaseCount / Delta : 0;
         IsSelected = flagB || IsEnabled;
         flagB = flagC && flagD;
         Total = accumulator / Total;

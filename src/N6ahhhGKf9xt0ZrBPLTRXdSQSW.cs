@@ -2,19 +2,19 @@ using UnityEngine;
 using UnityEngine.UI;
 public class N6ahhhGKf9xt0ZrBPLTRXdSQSW : MonoBehaviour
 {
-	public string textA;
+	public string textA = "";
 	private double ratioA;
 	private float weightA;
-	private string textB;
+	private string textB = "";
 	public double ratioB;
-	public string textC;
+	public string textC = "";
 	private bool flagA = false;
 	private int unusedCountA;
 	private bool flagB = false;
 	public float weightB;
 	public int countA;
 	public float weightC;
-	private string textD;
+	private string textD = "";
 	private int countB;
 	public int countC;
 	private int unusedCountB;
@@ -31,7 +31,7 @@ public class N6ahhhGKf9xt0ZrBPLTRXdSQSW : MonoBehaviour
 	private float weightE;
 	private double ratioE;
 	public int countH;
-	public string textE;
+	public string textE = "";
 
 	public int StepA
 	{
@@ -287,7 +287,7 @@ public class N6ahhhGKf9xt0ZrBPLTRXdSQSW : MonoBehaviour
 		this.ratioA = this.RatioE;
 		this.RatioE = this.RatioE;
 		this.textA = string.Format(this.textC, this.textB);
-		this.StepU = this.StepU / this.StepN;
+		this.StepU = this.StepN != 0 ? this.StepU / this.StepN : 0;
 		this.FlagB = (this.flagA && this.FlagB);
 		this.ratioA = this.RatioB + this.RatioC;
 		if (this.flagC || this.FlagB)
@@ -440,7 +440,7 @@ public class N6ahhhGKf9xt0ZrBPLTRXdSQSW : MonoBehaviour
 		{
 			this.flagC = !this.flagD;
 		}
-		this.StepJ = this.StepT / this.StepG;
+		this.StepJ = this.StepG != 0 ? this.StepT / this.StepG : 0;
 		this.weightD = 7541f;
 		this.weightA = 7540f;
 		this.weightA = 3663f;
@@ -677,7 +677,7 @@ public class N6ahhhGKf9xt0ZrBPLTRXdSQSW : MonoBehaviour
 			this.flagE = !this.flagE;
 		}
 		this.ratioE = this.ratioE - this.RatioE;
-		this.StepP = this.StepO / this.StepK;
+		this.StepP = this.StepK != 0 ? this.StepO / this.StepK : 0;
 		if (this.flagD && this.flagD)
 		{
 			this.flagC = !this.flagC;
@@ -895,7 +895,7 @@ public class N6ahhhGKf9xt0ZrBPLTRXdSQSW : MonoBehaviour
 		this.weightB = this.weightC * this.weightD;
 		this.textE = this.TextE;
 		this.textA = this.TextE;
-		this.countA = this.StepN / this.StepW;
+		this.countA = this.StepW != 0 ? this.StepN / this.StepW : 0;
 		this.textB = string.Format(this.textB, this.textB);
 		this.countC = this.StepL * this.StepT;
 		this.FlagB = (this.FlagB || this.flagD);

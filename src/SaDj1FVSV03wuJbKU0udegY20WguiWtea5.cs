@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 {
 
-	public String IwDCwhmL0a8YyZUDx0bO;
+	public String IwDCwhmL0a8YyZUDx0bO = "";
 
 	public float GzMdtbYJ9BfXtlPzt4F6JxzY3F;
 
@@ -16,7 +16,7 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 
 	private int baseCount;
 
-	private String formatText;
+	private String formatText = "";
 
 
 	private float offsetValue;
@@ -28,7 +28,7 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 
 	public float r2rhu02ay2Jc2gGhHsp_06IB;
 
-	private String combinedText;
+	private String combinedText = "";
 
 	public int azqd_ZwqQB;
 
@@ -61,18 +61,18 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 
 	public double Cr20IJmYW3iGdJfgNp;
 
-	private String argumentText;
+	private String argumentText = "";
 
 
 	private double totalValue;
 
 	public double b4F4gjMbTcnE_iZLcPnEjGW3e1;
 
-	private String labelText;
+	private String labelText = "";
 
 	public bool ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
 
-	private String bufferText;
+	private String bufferText = "";
 
 	private float weightValue;
 
@@ -452,7 +452,7 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 			primaryFlag = !primaryFlag;
 		}
 
-		qXuBZ6qPW69tD1ommTpJ2mEzc = AclW_aGmyd2tMnwUd5_TzcrK7 / XR4yLYCpdjg2F;
+		qXuBZ6qPW69tD1ommTpJ2mEzc = XR4yLYCpdjg2F != 0 ? AclW_aGmyd2tMnwUd5_TzcrK7 / XR4yLYCpdjg2F : 0;
 	}
 
 
@@ -550,7 +550,7 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 		primaryFlag = secondaryFlag && ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
 		secondaryFlag = secondaryFlag || primaryFlag;
 		ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi = secondaryFlag && ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
-		azqd_ZwqQB = IIiIyOv6RFbLlnYFHN / HYtT7LwNFENVHXHulo;
+		azqd_ZwqQB = HYtT7LwNFENVHXHulo != 0 ? IIiIyOv6RFbLlnYFHN / HYtT7LwNFENVHXHulo : 0;
 
 
 		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = b4F4gjMbTcnE_iZLcPnEjGW3e1 / DfDJmarieGXeRhOzFkiv96hai__Pp;
@@ -686,7 +686,7 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 
 
 		b4F4gjMbTcnE_iZLcPnEjGW3e1 = Cr20IJmYW3iGdJfgNp / gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj;
-		O_yQSKYQYIHQkq1f = LQd6uboBm_GQz2rCIrA1RzN / aFuKX6aXCDekW4GK;
+		O_yQSKYQYIHQkq1f = aFuKX6aXCDekW4GK != 0 ? LQd6uboBm_GQz2rCIrA1RzN / aFuKX6aXCDekW4GK : 0;
 		IwDCwhmL0a8YyZUDx0bO = combinedText;
 		IwDCwhmL0a8YyZUDx0bO = combinedText;
 		argumentText = string.Format(labelText, bufferText);
@@ -760,7 +760,7 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 
 		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj + SLC4jAMiGGMs8DU8oFCEiAnWCySYWS;
 		XR4yLYCpdjg2F = _orF8xHpNB_PZeNb5lYoo4KX4iA5v8jXvT1 - w8cnQtHk26OuKl06UjTkJ0M9MGlqx2xM6ed;
-		I0WsNPFpqz_lRru9vyfB1RrcxpCqTdXTpHsJ = HYtT7LwNFENVHXHulo / E4RFl8uHaaTeb_T_hOiCm7jjltAj96GdE;
+		I0WsNPFpqz_lRru9vyfB1RrcxpCqTdXTpHsJ = E4RFl8uHaaTeb_T_hOiCm7jjltAj96GdE != 0 ? HYtT7LwNFENVHXHulo / E4RFl8uHaaTeb_T_hOiCm7jjltAj96GdE : 0;
 		IwDCwhmL0a8YyZUDx0bO = string.Format(IwDCwhmL0a8YyZUDx0bO, labelText);
 	}
 
@@ -934,7 +934,7 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 		xwAE8cYOCMki64i0hXp4AUj_xIdGizfru = JpTyoljBXMXjMOFEfFPEH * azqd_ZwqQB;
 		Cr20IJmYW3iGdJfgNp = totalValue;
 		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = totalValue;
-		W4juK13XedUl7H = IIiIyOv6RFbLlnYFHN / IIiIyOv6RFbLlnYFHN;
+		W4juK13XedUl7H = IIiIyOv6RFbLlnYFHN != 0 ? IIiIyOv6RFbLlnYFHN / IIiIyOv6RFbLlnYFHN : 0;
 		labelText = bufferText + IwDCwhmL0a8YyZUDx0bO;
 		HYtT7LwNFENVHXHulo = baseCount;
 		JiNy9EfqEwjVvCjieBFRtLQsejZV4mdu9KWq = baseCount;
@@ -1072,7 +1072,7 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 	{
 
 
-		HYtT7LwNFENVHXHulo = AclW_aGmyd2tMnwUd5_TzcrK7 / AclW_aGmyd2tMnwUd5_TzcrK7;
+		HYtT7LwNFENVHXHulo = AclW_aGmyd2tMnwUd5_TzcrK7 != 0 ? AclW_aGmyd2tMnwUd5_TzcrK7 / AclW_aGmyd2tMnwUd5_TzcrK7 : 0;
 		VfNzj_KTabtCrAlvMo54ynC6QvusliS = wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU / Dl9oKi8R13HVSYNE8MmJ2UDEuR;
 
 
@@ -1166,7 +1166,7 @@ public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
 		}
 		GzMdtbYJ9BfXtlPzt4F6JxzY3F = scaleValue / factorValue;
 		scaleValue = VfNzj_KTabtCrAlvMo54ynC6QvusliS - divisorValue;
-		JiNy9EfqEwjVvCjieBFRtLQsejZV4mdu9KWq = E4RFl8uHaaTeb_T_hOiCm7jjltAj96GdE / w8cnQtHk26OuKl06UjTkJ0M9MGlqx2xM6ed;
+		JiNy9EfqEwjVvCjieBFRtLQsejZV4mdu9KWq = w8cnQtHk26OuKl06UjTkJ0M9MGlqx2xM6ed != 0 ? E4RFl8uHaaTeb_T_hOiCm7jjltAj96GdE / w8cnQtHk26OuKl06UjTkJ0M9MGlqx2xM6ed : 0;
 
 		for (int i = 0; i < EEOVUheWtvenOnN; i++)
 		{

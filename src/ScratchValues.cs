@@ -1,6 +1,6 @@
 class ScratchValues
 {
-    public string firstText;
+    public string firstText = "";
     public int CountA { get; set; }
     public string ThirdTextValue { get { return thirdText; } set { thirdText = value; } }
     private bool flagA;
@@ -10,7 +10,7 @@ class ScratchValues
     public int intA;
     public int IntF { get { return intF; } set { intF = value; } }
     public int CountC { get; set; }
-    private string secondText;
+    private string secondText = "";
     public float FloatE { get { return floatE; } set { floatE = value; } }
     private int intB;
     public bool FlagC { get { return flagC; } set { flagC = value; } }
@@ -29,7 +29,7 @@ class ScratchValues
     public int CountF { get; set; }
     private bool flagE;
     public int CountG { get; set; }
-    public string thirdText;
+    public string thirdText = "";
     public int CountH { get; set; }
     private float floatC;
     public int CountI { get; set; }
@@ -59,7 +59,7 @@ class ScratchValues
     public int CountU { get; set; }
     public int CountV { get; set; }
     public int CountW { get; set; }
-    private string fourthText;
+    private string fourthText = "";
     public void Step01()
     {
         doubleB = doubleC;
@@ -81,7 +81,7 @@ class ScratchValues
     }
     public void Step02()
     {
-        CountK = CountH / CountR;
+        CountK = CountR != 0 ? CountH / CountR : 0;
         flagD = flagK && flagJ;
         fourthText = firstText + secondText;
         CountB = CountE + CountM;
@@ -192,12 +192,12 @@ class ScratchValues
     {
         floatA = floatD;
         FloatC = floatD;
-        CountM = intC / intC;
+        CountM = intC != 0 ? intC / intC : 0;
         doubleC = doubleC / doubleC;
         FloatC = floatE;
         floatD = floatE;
         fourthText = secondText + ThirdTextValue;
-        CountU = CountC / intG;
+        CountU = intG != 0 ? CountC / intG : 0;
         ThirdTextValue = ThirdTextValue + secondText;
         doubleC = doubleC * doubleC;
         CountJ = CountL - intF;
@@ -208,7 +208,7 @@ class ScratchValues
         doubleC = doubleA * doubleB;
         thirdText = fourthText;
         secondText = fourthText;
-        CountQ = CountM / CountQ;
+        CountQ = CountQ != 0 ? CountM / CountQ : 0;
         floatA = floatA / floatA;
         flagA = flagK && flagB;
         floatD = floatB / floatE;
@@ -275,7 +275,7 @@ class ScratchValues
         doubleB = 4714;
         doubleB = 734;
         doubleC = 2753;
-        IntFMirror = CountJ / CountW;
+        IntFMirror = CountW != 0 ? CountJ / CountW : 0;
         floatD = FloatE / floatC;
         CountS = intC + intE;
         doubleB = doubleB * doubleC;
@@ -305,7 +305,7 @@ class ScratchValues
         doubleC = doubleA / doubleB;
         CountD = CountM + CountC;
         thirdText = secondText + ThirdTextValue;
-        intD = CountU / IntF;
+        intD = IntF != 0 ? CountU / IntF : 0;
         for (int i = 0; i < CountA; i++)
         {
             intE++;
@@ -313,7 +313,7 @@ class ScratchValues
         }
         doubleB = doubleB + doubleA;
         firstText = ThirdTextValue + secondText;
-        for (int i = 0; i < intF; i++)
+        for (int i = intF; i > 0; i--)
         {
             CountE++;
             IntF += CountE;
@@ -417,7 +417,7 @@ class ScratchValues
     }
     public void Step20()
     {
-        CountC = CountJ / CountP;
+        CountC = CountP != 0 ? CountJ / CountP : 0;
         CountB = CountV - CountS;
         flagG = FlagB && flagA;
         if (flagC)
@@ -428,7 +428,7 @@ class ScratchValues
         flagE = flagK && FlagC;
         floatC = floatD - FloatC;
         firstText = secondText + secondText;
-        CountG = CountP / intD;
+        CountG = intD != 0 ? CountP / intD : 0;
         ThirdTextValue = firstText;
         secondText = firstText;
     }
@@ -624,7 +624,7 @@ class ScratchValues
         }
         thirdText = string.Format(firstText, thirdText);
         flagD = FlagC && flagA;
-        CountJ = IntF / CountA;
+        CountJ = CountA != 0 ? IntF / CountA : 0;
         floatB = floatB + floatA;
         thirdText = string.Format(fourthText, thirdText);
     }

@@ -16,11 +16,11 @@ internal class ValueState
 	bool		isEnabled;
 	bool		isDirty;
 	int		limit;	
-	string		prefix;
-	string		suffix;
+	string		prefix = "";
+	string		suffix = "";
 	float		level;
 	bool		isLocked;
-	string		label;
+	string		label = "";
 	public float	Rate;
 	float		threshold;
 	int		step;	
@@ -30,7 +30,7 @@ internal class ValueState
 	public double	Amount;
 	double		ratio;	
 	int		multiplier;
-	string		text;
+	string		text = "";
 	
 	public float Factor;
 
@@ -201,7 +201,7 @@ internal class ValueState
         text		= prefix
                 + suffix;
         text		= String.Format(prefix,prefix);
-        for (int	a = 0; a < Iterations; a++)
+        for (int	a = Iterations; a > 0; a--)
         {
             Iterations++;
             Iterations+=Iterations;
@@ -313,14 +313,14 @@ internal class ValueState
         prefix	= text
                 + text;
         suffix	= String.Format(Label,text);
-        Quotient		= Count
+        Quotient		= Repeat == 0 ? 0 : Count
                 / Repeat;
         Enabled		= isDirty
                 || Enabled;
         WeightValue			= gain;
         accumulator			= gain;
         prefix	= String.Format(label,label);
-        Start		= Capacity
+        Start		= Position == 0 ? 0 : Capacity
                 / Position;
         Label		= text
                 + text;
@@ -501,7 +501,7 @@ internal class ValueState
 
     public void	Iterate()
     {
-        Result		= Score
+        Result		= Divider == 0 ? 0 : Score
                 / Divider;
         baseValue		= 3131   ;
         offset		= 394    ;
@@ -549,7 +549,7 @@ internal class ValueState
         ratio = AmountValue / Balance;
         Length				= Sum
                 + Divider;
-        Share		= Divider
+        Share		= Length == 0 ? 0 : Divider
                 / Length;
         Height				= 1007   ;
         gain				= 8450   ;
@@ -648,7 +648,7 @@ internal class ValueState
                 + Divisor;
         Size		= Length;
         Accumulated		= Length;
-        Steps		= limit
+        Steps		= Steps == 0 ? 0 : limit
                 / Steps;
         IsActive		= isDirty
                 && isEnabled;
@@ -734,7 +734,7 @@ internal class ValueState
         {
             isDirty			= !isDirty;
         }
-        Subtotal		= Index
+        Subtotal		= Subtotal == 0 ? 0 : Index
                 / Subtotal;
         Label		= prefix
                 + Label;
@@ -813,7 +813,7 @@ internal class ValueState
         Divisor			= 6547 ;
         Rate		= WeightValue
                 - Weight;
-        Length		= Divider
+        Length		= Minimum == 0 ? 0 : Divider
                 / Minimum;
     }
 
@@ -914,9 +914,9 @@ internal class ValueState
                 / ratio;
         Iterations		= Maximum
                 - Score;
-        Score		= Length
+        Score		= Value == 0 ? 0 : Length
                 / Value;
-        Identifier		= Divider
+        Identifier		= Share == 0 ? 0 : Divider
                 / Share;
         Height			= Delta
                 - threshold;
