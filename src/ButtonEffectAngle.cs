@@ -39,7 +39,7 @@ public class ButtonEffectAngle : UIButtonEffect
 		isRunning = true;
         enabled = true;
         if (statePress) {	
-			time = Mathf.InverseLerp(toEulerAngles.z, fromEulerAngles.z, transform.localEulerAngles.z);
+			time = Mathf.InverseLerp(fromEulerAngles.z, toEulerAngles.z, transform.localEulerAngles.z);
 		}
 		else {
 			time = Mathf.InverseLerp(toEulerAngles.z, fromEulerAngles.z, transform.localEulerAngles.z);

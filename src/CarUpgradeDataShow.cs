@@ -206,9 +206,9 @@ public class CarUpgradeDataShow : MonoBehaviour
                 labBrakePrice.text = "X " + WelveVo.Table_Car.UpgradePriceGoldNum(userCarInfo.carID, userCarInfo.brakeGrade + 1);
             }
 
-            btnPower.isEnabled = UpgradeStatus(userCarInfo.carID, TechnologyPointType.Power);
-            btnControl.isEnabled = UpgradeStatus(userCarInfo.carID, TechnologyPointType.Control);
-            btnBrake.isEnabled = UpgradeStatus(userCarInfo.carID, TechnologyPointType.Brake);
+            btnPower.isEnabled = UpgradeStatus(playerCarID, TechnologyPointType.Power);
+            btnControl.isEnabled = UpgradeStatus(playerCarID, TechnologyPointType.Control);
+            btnBrake.isEnabled = UpgradeStatus(playerCarID, TechnologyPointType.Brake);
 
             MaxDetect(playerCarID);
         }

@@ -97,6 +97,6 @@ public static class GameData
     //设置緑色按钮的显示与不显示   
     public static void SetMoreGameState(bool state = false)
     {
-        PlayerPrefs.SetInt("MOREGAMESTATE", moreGameState = 0);
+        PlayerPrefs.SetInt("MOREGAMESTATE", moreGameState = (state ? 1 : 0));
     }
 }

@@ -78,7 +78,7 @@ public class ScrollViewShowTreasure : ScrollViewControl
             btnItems[currentItem].normalSprite = "GetBonus_BoxBgSelected";
             m_uiTreasureBoxFree.OnClickTreasureBox(currentItem);
             labels[lastItem].color = Color.white;
-            labels[currentItem].color = new Color(255, 252, 0, 255);
+            labels[currentItem].color = new Color(255, 252, 0, 255) / 255;
             return true;
         }
         return false;

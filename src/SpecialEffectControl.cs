@@ -37,8 +37,8 @@ public class SpecialEffectControl : MonoBehaviour
 
     void OnShowFinish()
     {
-        countHideFinish++;
-        if (countHideFinish >= list_uiSpecialEffects.Count)
+        countShowFinish++;
+        if (countShowFinish >= list_uiSpecialEffects.Count)
         {
             if (uiSpecialEffectUser)
                 uiSpecialEffectUser.HelpShowBack();
@@ -59,7 +59,7 @@ public class SpecialEffectControl : MonoBehaviour
 
     public void OnShow()
     {
-        countHideFinish = 0;
+        countShowFinish = 0;
         NGUITools.SetActive(this.gameObject, true);
         if (uiSpecialEffectUser)
             uiSpecialEffectUser.HelpShowFront();

@@ -41,7 +41,8 @@ public class SpecialEffectMove : MonoBehaviour {
 			gameObject.SetActive(true);
 		}
         time = 0;
-        StartCoroutine(Move());
+        StopCoroutine("Move");
+        StartCoroutine("Move");
     }
 
     IEnumerator Move()

@@ -48,7 +48,7 @@ public class SpecialEffectScale : SpecialEffect {
 		timeSpeed = 1/durationTime;
 
 		if(OnAwake)
-		    StartCoroutine(EffectScale());
+		    StartCoroutine("EffectScale");
 
 	}
 	

@@ -69,6 +69,7 @@ public class SpecialEffectScattering : MonoBehaviour {
             if (using_LigtPoints[i].liftTime >= startLifeTime)
             {
                 recycleParticle(using_LigtPoints[i]);
+                i--;
             }
 
         }

@@ -58,6 +58,7 @@ public class UIEffectWater : MonoBehaviour {
                 using_Waterdrops[i].waterdrop.gameObject.SetActive(false);
                 usable_Waterdrops.Add(using_Waterdrops[i]);
                 using_Waterdrops.RemoveAt(i);
+                i--;
             }
         }
 	}

@@ -86,7 +86,7 @@ public class UIPlayDailyGift : MonoBehaviour
 		{
 			if (lastPastTime != (int)pastTime)
 			{
-				labCountDownTime.text = string.Format("{0:00}:{1:00}", (int)num / 60, num % 60f);
+				labCountDownTime.text = string.Format("{0:00}:{1:00}", (int)num / 60, (int)num % 60);
 				if (specialEffectFrameAnimation.Enable)
 				{
 					specialEffectFrameAnimation.Enable = false;

@@ -6,7 +6,7 @@ using Xunit;
 
 // The Main scene's jobs through the host, as a player taps them: menu popovers, settings, the car
 // show (select, buy, upgrade, paint), the zone choice, the shop, the exit prompt, more games and
-// the achievements.
+// the achievements; and two menu effects that the scene table places nowhere.
 public class MainSceneTests
 {
     // A new player (with the given prefs) in the Main scene, then the commands; no script may throw.
@@ -256,6 +256,29 @@ public class MainSceneTests
         Play(null, "click", "UIMoreGame");
         Assert.False(Active("UIMoreGame/sgin"));
         Assert.Equal(0, PlayerPrefs.GetInt("MOREGAMESTATE"));
+    }
+
+    // A menu button's swing starts from its rest angle on a press; a looping scale effect, once
+    // stopped, keeps its end scale.
+    [Fact]
+    public void ButtonSwingAndScaleEffectStartAndStop()
+    {
+        TestEnv.Fresh();
+        ButtonEffectAngle swing = null; SpecialEffectScale scale = null;
+        EngineHost.BuildScene(() =>
+        {
+            swing = Build.Add<ButtonEffectAngle>(Build.Add<UISprite>(Build.Obj("btnSwing")).gameObject);
+            scale = Build.Add<SpecialEffectScale>(Build.Obj("scale"));
+        });
+        swing.toEulerAngles = new Vector3(0, 0, 30);
+        scale.effectType = SpecialEffectScale.EffectType.Loop;
+        scale.toScale = Vector3.one;
+        for (int i = 0; i < 5; i++) EngineHost.Frame();
+        UICamera.Press(swing.gameObject, true);
+        scale.StopEffect();
+        for (int i = 0; i < 5; i++) EngineHost.Frame();
+        Assert.InRange(swing.transform.localEulerAngles.z, 1f, 15f);
+        Assert.Equal(Vector3.one, scale.transform.localScale);
     }
 
     [Fact]
