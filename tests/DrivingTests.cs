@@ -41,6 +41,18 @@ public class DrivingTests
         return UnityEngine.Object.FindObjectOfType<CarControl>();
     }
 
+    // The player's car's speed along its heading (negative while it goes back).
+    static float ForwardSpeed()
+    {
+        return Vector3.Dot(PlayerCar().GetComponent<Rigidbody>().velocity, PlayerCar().transform.forward);
+    }
+
+    // Whether the spray of a hit fire hydrant is heard.
+    static bool HydrantSoundPlays()
+    {
+        return TestEnv.Find("Sound FireHydrant").GetComponent<AudioSource>().isPlaying;
+    }
+
     [Fact]
     public void CityShowsTheHudForTheChosenCar()
     {
@@ -49,7 +61,7 @@ public class DrivingTests
         Assert.Same(PlayerCar(), Singleton<UIPlay>.Instance.m_carControl);
         Assert.Same(PlayerCar(), Singleton<CamCarControl>.Instance.car_CarControl);
         Assert.Equal("0", Label("uiPlaySpeedShow/lab_maxSpeed"));
-        Assert.False(TestEnv.Find("Sound FireHydrant").GetComponent<AudioSource>().isPlaying);
+        Assert.False(HydrantSoundPlays());
         // No small game is offered away from an entrance; the outside view shows the body, not the interior.
         Assert.DoesNotContain("uiPlaySmallGame", output);
         Assert.DoesNotContain("interiorCar", output);
@@ -75,10 +87,10 @@ public class DrivingTests
         Drive("press btnMoveForward", "seconds 4", "release btnMoveForward", "press btnMoveBack", "seconds 4", "show uiPlaySpeedShow");
         Assert.Contains("lab_gearNum \"R\"", output.ToString());
         Assert.True(PlayerCar().carWheelFL.getWheelCollider().motorTorque < 0f);
-        Assert.True(Vector3.Dot(PlayerCar().GetComponent<Rigidbody>().velocity, PlayerCar().transform.forward) < -3f);
+        Assert.True(ForwardSpeed() < -3f);
         // Braking through the last half metre a second stops the car; it is not thrown back.
         Drive("press btnMoveForward", "seconds 1", "release btnMoveForward", "press btnMoveBack");
-        for (int i = 0; i < 45; i++) { EngineHost.Frame(); Assert.True(Vector3.Dot(PlayerCar().GetComponent<Rigidbody>().velocity, PlayerCar().transform.forward) > -0.5f); }
+        for (int i = 0; i < 45; i++) { EngineHost.Frame(); Assert.True(ForwardSpeed() > -0.5f); }
         Drive("press btnMoveForward", "seconds 2", "release btnMoveForward", "press btnHandBrake", "frames 5");
         Assert.True(PlayerCar().carWheelBL.getWheelCollider().brakeTorque > 0f);
     }
@@ -107,7 +119,7 @@ public class DrivingTests
         Assert.Equal(1, PlayerPrefs.GetInt("HITFIREHYDRANTNUM"));
         Assert.Equal(1, PlayerPrefs.GetInt("HITTELEGRAPHPOLENUM"));
         EngineHost.Frame();
-        Assert.True(TestEnv.Find("Sound FireHydrant").GetComponent<AudioSource>().isPlaying);
+        Assert.True(HydrantSoundPlays());
         // A hit on the body's front right corner dents it inward; the repair takes the dent out in 20 s.
         CarControl car = PlayerCar();
         Mesh body = car.GetComponent<CarDamage>().DeformMeshes[0].mesh;
@@ -119,7 +131,7 @@ public class DrivingTests
         UICamera.Click(TestEnv.Find("btnRepair"));
         for (int i = 0; i < 1050; i++) EngineHost.Frame();
         Assert.Equal(whole, body.vertices);
-        Assert.False(TestEnv.Find("Sound FireHydrant").GetComponent<AudioSource>().isPlaying);
+        Assert.False(HydrantSoundPlays());
     }
 
     [Fact]
