@@ -11,13 +11,13 @@ public class AcquireTreasureBox : AchievementCheck
     protected override void InitAwake()
     {
         TreasureBoxManage.RegisterOnGetTreasureBoxListener(
-            new TreasureBoxManage.VoidDelegateGrade(OnGetTreasureBoxListener));
+            OnGetTreasureBoxListener);
     }
 
     private void OnDestroy()
     {
         TreasureBoxManage.UnRegisterOnGetTreasureBoxListener(
-            new TreasureBoxManage.VoidDelegateGrade(OnGetTreasureBoxListener));
+            OnGetTreasureBoxListener);
     }
 
     /// <summary>

@@ -50,7 +50,7 @@ public class CamThroughWall : MonoBehaviour
 			ray.origin = _target.position + Vector3.up * targetHeightRatio * heightTarget;
 			ray.direction = cameraDirToPlayer;
 			
-			if (Physics.Raycast(ray, out hitInfo, maxRayDistance, (int)detectLayer)) {
+			if (Physics.Raycast(ray, out hitInfo, maxRayDistance, detectLayer)) {
 				float rayLength = Vector3.Distance(hitInfo.point, ray.origin);
 				wallPos = ray.origin + rayLength * cameraDirToPlayer;
 				

@@ -16,7 +16,7 @@ public class CarInsideAdapter : MonoBehaviour
 
 	private void Awake()
 	{
-		configurableJoint = gameObject.gameObject.GetComponent<ConfigurableJoint>();
+		configurableJoint = gameObject.GetComponent<ConfigurableJoint>();
 		keepOrigin = gameObject.GetComponent<KeepOrigin>();
 
 		float screentWidth = 1.6666666f;

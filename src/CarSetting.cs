@@ -60,7 +60,7 @@ public class CarSetting : MonoBehaviour
 	/// <summary>
 	/// The detect layer.
 	/// </summary>
-	public LayerMask detectLayer = (LayerMask)(-1);
+	public LayerMask detectLayer = -1;
 
     /// <summary>
     /// The m_auto steer level. 
@@ -322,7 +322,7 @@ public class CarSetting : MonoBehaviour
         endPosition.y += 3;
         RaycastHit hit;
         //射线检测当前Terrain的高度.
-        if (Physics.Raycast(transform.position, Vector3.up, out hit, 5, (int)detectLayer))
+        if (Physics.Raycast(transform.position, Vector3.up, out hit, 5, detectLayer))
         {
             endPosition.y = hit.point.y - 0.5f;
         }

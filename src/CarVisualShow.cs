@@ -132,7 +132,7 @@ public class CarVisualShow : MonoBehaviour
 			carWheelData.wheelVelocity = this.GetComponent<Rigidbody>().GetPointVelocity(wheelHit.point);
 			// Velocity is taken relative to a moving ground body, so riding on it does not spin
 			// the wheels.
-			if ((bool)wheelHit.collider.attachedRigidbody)
+			if (wheelHit.collider.attachedRigidbody)
 				carWheelData.wheelVelocity -= wheelHit.collider.attachedRigidbody.GetPointVelocity(wheelHit.point);
 			float forwardPeakSlip = carWheel.getForwardPeakSlip(),
 				  forwardMaxSlip = carWheel.getForwardMaxSlip(),

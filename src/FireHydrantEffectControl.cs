@@ -27,12 +27,12 @@ public class FireHydrantEffectControl : MonoBehaviour
             fireHydrantEffects[i].transform.SetParent(transform);
             fireHydrantEffects[i].SetActive(false);
         }
-        CrashDetect.RegisterCrashListener(new CrashDetect.CrashDelegate(OnCrashFireHydrant));
+        CrashDetect.RegisterCrashListener(OnCrashFireHydrant);
     }
 
     void OnDestroy()
     {
-        CrashDetect.UnRegisterCrashListener(new CrashDetect.CrashDelegate(OnCrashFireHydrant));
+        CrashDetect.UnRegisterCrashListener(OnCrashFireHydrant);
     }
 
     private void OnCrashFireHydrant(CrashType crashType, Vector3 position)

@@ -17,13 +17,13 @@ public class Sound_Scene : MonoBehaviour
     void Start()
     {
         sceneType = GlobalData.SceneType;
-        CrashDetect.RegisterCrashListener(new CrashDetect.CrashDelegate(OnCrashFireHydrant));
+        CrashDetect.RegisterCrashListener(OnCrashFireHydrant);
         GameData.OnChangeSoundState += OnChangeSoundState;
         OnChangeSoundState();
     }
     void OnDestroy()
     {
-        CrashDetect.UnRegisterCrashListener(new CrashDetect.CrashDelegate(OnCrashFireHydrant));
+        CrashDetect.UnRegisterCrashListener(OnCrashFireHydrant);
         GameData.OnChangeSoundState -= OnChangeSoundState;
     }
     
@@ -123,14 +123,14 @@ public class Sound_Scene : MonoBehaviour
             sound_Fountain = CarAudio.NewAudioSource(transform, "Sound Fountain", 1.5f, 6f, 1f, SingletonDontDestroy<PlaySoundControl>.Instance.clip_SceneSprayRe, true, true, false);
         }
         sound_Fountain.Play();
-        Transform tran_SoundFountain = (sound_Fountain as AudioSource).transform;
+        Transform tran_SoundFountain = sound_Fountain.transform;
         FountainEffectCortrol fountainEffectCortrol = Singleton<SenceEffectControl>.Instance.m_fountainEffectCortrol;
 
         if (null == sound_FireHydrant)
         {
             sound_FireHydrant = CarAudio.NewAudioSource(transform, "Sound FireHydrant", 1.5f, 6f, 1f, SingletonDontDestroy<PlaySoundControl>.Instance.clip_SceneSprayRe, true, true, false);
         }
-        Transform tran_SoundFireHydrant = (sound_FireHydrant as AudioSource).transform;
+        Transform tran_SoundFireHydrant = sound_FireHydrant.transform;
 
         while (true)
         {

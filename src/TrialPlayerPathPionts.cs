@@ -18,7 +18,7 @@ public class TrialPlayerPathPionts : MonoBehaviour
     {
         indexPathPoint = Mathf.Clamp(indexPathPoint, 0, pathPointCount);
 
-        GameObject go = GameObject.CreatePrimitive(PrimitiveType.Cube) as GameObject;
+        GameObject go = GameObject.CreatePrimitive(PrimitiveType.Cube);
         DestroyImmediate(go.GetComponent<MeshFilter>());
         DestroyImmediate(go.GetComponent<MeshRenderer>());
 
