@@ -136,7 +136,7 @@ public class CarDamage : MonoBehaviour
         }
 
         // 若是当前手机模式较高则显示破坏形状
-        if ((int)MemoryQuality >= 3)
+        if (MemoryQuality >= Quality.Medium)
         {
             // Example: 10 m/s of relative speed with multiplier 0.1 gives a displacement of 0.1
             // units at the contact.
