@@ -19,14 +19,14 @@ public class CarInsideAdapter : MonoBehaviour
 		configurableJoint = gameObject.GetComponent<ConfigurableJoint>();
 		keepOrigin = gameObject.GetComponent<KeepOrigin>();
 
-		float screentWidth = 1.6666666f;
-		float clientWidth = (float)Screen.width/Screen.height;
+		float designAspect = 1.6666666f;
+		float screenAspect = (float)Screen.width/Screen.height;
 
 		originPosition = transform.localPosition;
 		
 		// For example, 16:9 (1.778) gives (1.778/1.667 - 1) * 0.5 ≈ 0.033. Exactly 5:3 gives no
 		// shift, and narrower screens shift negative.
-		transform.localPosition = originPosition + new Vector3((clientWidth/screentWidth - 1) * scaleLength,0,0);
+		transform.localPosition = originPosition + new Vector3((screenAspect/designAspect - 1) * scaleLength,0,0);
 
 		// Set after the move, so the joint holds the shifted position instead of pulling back.
 		configurableJoint.connectedAnchor = transform.localPosition;

@@ -44,10 +44,10 @@ public class CarTrigger : MonoBehaviour
     }
     void OnEnable()
     {
-        CarExtremeInputUI CarExtremeInputUI = gameObject.GetComponent<CarExtremeInputUI>();
-        if (null != CarExtremeInputUI)
+        CarExtremeInputUI carExtremeInputUI = gameObject.GetComponent<CarExtremeInputUI>();
+        if (null != carExtremeInputUI)
         {
-            CarExtremeInputUI.UseRepair();
+            carExtremeInputUI.UseRepair();
         }
     }
     /// <summary>

@@ -81,9 +81,9 @@ public class CarVisualShow : MonoBehaviour
 			this.m_skidmarks = CarCommonSetting.Instance.m_skidmarks;
 			this.m_skidSmoke = CarCommonSetting.Instance.m_skidSmoke;
 		}
-		int num = 4;
-		this.m_carWheelData = new CarWheelData[num];
-		for(int i = 0; i < num; i++)
+		int wheelCount = 4;
+		this.m_carWheelData = new CarWheelData[wheelCount];
+		for(int i = 0; i < wheelCount; i++)
 		{
 			this.m_carWheelData[i] = new CarWheelData();
 		}

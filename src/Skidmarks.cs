@@ -118,12 +118,12 @@ public class Skidmarks : MonoBehaviour
         list_Vertices[4 * currentPointCount + 2] = currSkidmarksPoint.pointLeft;
         list_Vertices[4 * currentPointCount + 3] = currSkidmarksPoint.pointRight;
 
-        float hiker = Mathf.InverseLerp(numIndex - MaxPointCount, numIndex - MaxPointCount * 0.5f, currSkidmarksPoint.lastIndex);
+        float fade = Mathf.InverseLerp(numIndex - MaxPointCount, numIndex - MaxPointCount * 0.5f, currSkidmarksPoint.lastIndex);
 
-        list_Color[4 * currentPointCount]     = new Color(0, 0, 0, lastSkidmarksPoint.intensity * hiker);
-        list_Color[4 * currentPointCount + 1] = new Color(0, 0, 0, lastSkidmarksPoint.intensity * hiker);
-        list_Color[4 * currentPointCount + 2] = new Color(0, 0, 0, currSkidmarksPoint.intensity * hiker);
-        list_Color[4 * currentPointCount + 3] = new Color(0, 0, 0, currSkidmarksPoint.intensity * hiker);
+        list_Color[4 * currentPointCount]     = new Color(0, 0, 0, lastSkidmarksPoint.intensity * fade);
+        list_Color[4 * currentPointCount + 1] = new Color(0, 0, 0, lastSkidmarksPoint.intensity * fade);
+        list_Color[4 * currentPointCount + 2] = new Color(0, 0, 0, currSkidmarksPoint.intensity * fade);
+        list_Color[4 * currentPointCount + 3] = new Color(0, 0, 0, currSkidmarksPoint.intensity * fade);
 
         list_Normals[4 * currentPointCount]     = lastSkidmarksPoint.normal;
         list_Normals[4 * currentPointCount + 1] = lastSkidmarksPoint.normal;

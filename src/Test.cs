@@ -6,7 +6,7 @@ public class Test : MonoBehaviour {
 	/// Four-way flood fill from (x,y) over cells equal to targetValue. Each matched cell is logged
 	/// after its neighbours.
 	/// </summary>
-	void F1(int[][] array, int[][] arraySign, int x, int y, int targetValue) {
+	void FloodFillCell(int[][] array, int[][] arraySign, int x, int y, int targetValue) {
 		if(null == array || null == arraySign) {
 			return;
 		}
@@ -25,14 +25,14 @@ public class Test : MonoBehaviour {
 			return;
 		}
 
-		F1(array, arraySign, x+1, y, targetValue);
-		F1(array, arraySign, x-1, y, targetValue);
-		F1(array, arraySign, x, y-1, targetValue);
-		F1(array, arraySign, x, y+1, targetValue);
+		FloodFillCell(array, arraySign, x+1, y, targetValue);
+		FloodFillCell(array, arraySign, x-1, y, targetValue);
+		FloodFillCell(array, arraySign, x, y-1, targetValue);
+		FloodFillCell(array, arraySign, x, y+1, targetValue);
 		Debug.Log(x + " " + y);
 	}
 
-	void F(int[][] array, int x, int y) {
+	void FloodFill(int[][] array, int x, int y) {
 		if(null == array) {
 			return;
 		}
@@ -48,7 +48,7 @@ public class Test : MonoBehaviour {
 				arraySign[i][j] = 0;
 			}
 		}
-		F1(array, arraySign, x, y, array[x][y]);
+		FloodFillCell(array, arraySign, x, y, array[x][y]);
 	}
 
 	void Start() {
@@ -60,6 +60,6 @@ public class Test : MonoBehaviour {
 			new int[] {5, 4, 2, 1, 1, 3},
 		};
 		// The start cell holds 4. Ten connected 4s are logged; the lone 4 at (2,0) is not.
-		F(grid, 3, 2);
+		FloodFill(grid, 3, 2);
 	}
 }
