@@ -435,7 +435,7 @@ public class CarControl : MonoBehaviour
                 else
                 {
                     // 可以有最大速度的限制
-                    float fMipMap;
+                    float fadedPeakSlip;
                     // Only gear -1 uses the reversing limit; any other negative gear falls through
                     // to the forward limit.
                     if (-1 == this.inputGear)
@@ -443,23 +443,23 @@ public class CarControl : MonoBehaviour
                         // Above the threshold, available torque falls linearly from peakSlip at
                         // speed MaxMotorTorque - peakSlip to zero at MaxSpeedReversing.
                         // InverseLerp clamps, so past that speed no drive torque is produced.
-                        fMipMap = Mathf.Lerp(peakSlip, 0, Mathf.InverseLerp(MaxMotorTorque - peakSlip, this.MaxSpeedReversing, carWheelVelForward));
+                        fadedPeakSlip = Mathf.Lerp(peakSlip, 0, Mathf.InverseLerp(MaxMotorTorque - peakSlip, this.MaxSpeedReversing, carWheelVelForward));
                     }
                     else if (this.isMaxSpeedLimit)
                     {
                         // Example: peakSlip 2, MaxMotorTorque 15, MaxSpeed 60 and speed 35.5 give
-                        // InverseLerp(13, 60, 35.5) ≈ 0.48 and fMipMap ≈ 1.04. The speed used is
+                        // InverseLerp(13, 60, 35.5) ≈ 0.48 and fadedPeakSlip ≈ 1.04. The speed used is
                         // the raw contact-point speed along the wheel.
-                        fMipMap = Mathf.Lerp(peakSlip, 0, Mathf.InverseLerp(MaxMotorTorque - peakSlip, this.MaxSpeed, carWheelVelForward));
+                        fadedPeakSlip = Mathf.Lerp(peakSlip, 0, Mathf.InverseLerp(MaxMotorTorque - peakSlip, this.MaxSpeed, carWheelVelForward));
                     }
                     else
                     {
-                        fMipMap = peakSlip;
+                        fadedPeakSlip = peakSlip;
                     }
 
                     // Scales by the fraction of maximum motor torque requested, so half throttle
                     // gets half of the faded peak.
-                    motortorque = fMipMap * absMotorTorqueSlip / MaxMotorTorque;
+                    motortorque = fadedPeakSlip * absMotorTorqueSlip / MaxMotorTorque;
                 }
 
                 // 输入马达力矩方向是反转则也反转
@@ -524,11 +524,11 @@ public class CarControl : MonoBehaviour
 
             // These are sums of the two sideways slips, not means, so the threshold is compared
             // against the combined slip of the axle.
-            float FLandFRSlipAverage = hitFL.sidewaysSlip + hitFR.sidewaysSlip;
-            float BLandBRSlipAverage = hitBL.sidewaysSlip + hitBR.sidewaysSlip;
+            float FLandFRSlipSum = hitFL.sidewaysSlip + hitFR.sidewaysSlip;
+            float BLandBRSlipSum = hitBL.sidewaysSlip + hitBR.sidewaysSlip;
 
             // 判断过度驾驶
-            if (Mathf.Abs(FLandFRSlipAverage) >= ESPThreshold)
+            if (Mathf.Abs(FLandFRSlipSum) >= ESPThreshold)
             {
                 this.overSteering = true;
             }
@@ -538,7 +538,7 @@ public class CarControl : MonoBehaviour
             }
 
             // 判断不过度驾驶
-            if (Mathf.Abs(BLandBRSlipAverage) >= ESPThreshold && !this.overSteering)
+            if (Mathf.Abs(BLandBRSlipSum) >= ESPThreshold && !this.overSteering)
             {
                 this.underSteering = true;
             }
@@ -563,8 +563,8 @@ public class CarControl : MonoBehaviour
                 // Rear brakes are driven by the front-axle slip sum, and its sign picks which rear
                 // wheel brakes. Example: MaxBrakeTorque 7, sum 20 and ESPStrength 100 give 1.4 on
                 // one wheel and 0 on the other.
-                m_backLeftBrakeTorqueSlip = MaxBrakeTorque * (Mathf.Clamp(FLandFRSlipAverage, 0f, Mathf.Infinity) / ESPStrength);
-                m_backRightBrakeTorqueSlip = MaxBrakeTorque * (Mathf.Clamp(-FLandFRSlipAverage, 0f, Mathf.Infinity) / ESPStrength);
+                m_backLeftBrakeTorqueSlip = MaxBrakeTorque * (Mathf.Clamp(FLandFRSlipSum, 0f, Mathf.Infinity) / ESPStrength);
+                m_backRightBrakeTorqueSlip = MaxBrakeTorque * (Mathf.Clamp(-FLandFRSlipSum, 0f, Mathf.Infinity) / ESPStrength);
                 // A wheel that receives ESP brake loses its drive torque for this step.
                 m_backLeftMotorTorqueSlip = (m_backLeftBrakeTorqueSlip > 0 ? 0 : m_backLeftMotorTorqueSlip);
                 m_backRightMotorTorqueSlip = (m_backRightBrakeTorqueSlip > 0 ? 0 : m_backRightMotorTorqueSlip);
@@ -574,8 +574,8 @@ public class CarControl : MonoBehaviour
             {
                 // Front brakes are driven by the rear-axle slip sum, with the sign mapping
                 // opposite to the rear case.
-                m_frontLeftBrakeTorqueSlip = MaxBrakeTorque * (Mathf.Clamp(-BLandBRSlipAverage, 0f, Mathf.Infinity) / ESPStrength);
-                m_frontRightBrakeTorqueSlip = MaxBrakeTorque * (Mathf.Clamp(BLandBRSlipAverage, 0f, Mathf.Infinity) / ESPStrength);
+                m_frontLeftBrakeTorqueSlip = MaxBrakeTorque * (Mathf.Clamp(-BLandBRSlipSum, 0f, Mathf.Infinity) / ESPStrength);
+                m_frontRightBrakeTorqueSlip = MaxBrakeTorque * (Mathf.Clamp(BLandBRSlipSum, 0f, Mathf.Infinity) / ESPStrength);
                 m_frontLeftMotorTorqueSlip = (m_frontLeftBrakeTorqueSlip > 0 ? 0 : m_frontLeftMotorTorqueSlip);
                 m_frontRightMotorTorqueSlip = (m_frontRightBrakeTorqueSlip > 0 ? 0 : m_frontRightMotorTorqueSlip);
             }

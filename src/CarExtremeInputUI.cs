@@ -214,17 +214,17 @@ public class CarExtremeInputUI : CarExtremeInput<CarExtremeInputUI>
 		}
 
 		//判断是前进还是后退
-		float motorTor, breakTor;
+		float motorTor, brakeTor;
 		// In reverse the pedals swap: forward torque brakes and reverse torque drives.
 		if(m_carControl.inputGear < 0)
 		{
 			motorTor = currentBackMotorTorque;
-			breakTor = currentForwardMotorTorque;
+			brakeTor = currentForwardMotorTorque;
 		}
 		else
 		{
 			motorTor = currentForwardMotorTorque;
-			breakTor = currentBackMotorTorque;
+			brakeTor = currentBackMotorTorque;
 		}
 
 		//调节gear转速时不需要调节远离轮胎转速值
@@ -236,7 +236,7 @@ public class CarExtremeInputUI : CarExtremeInput<CarExtremeInputUI>
 
 		//设置extremecarcontrol输入值
 		m_carControl.inputMotorTorque     = motorTor;
-		m_carControl.inputBrakeTorque     = breakTor;
+		m_carControl.inputBrakeTorque     = brakeTor;
 		m_carControl.inputSteerAngle      = currentSteerAngle;
 		m_carControl.inputHandBrakeTorque = inputHandBrakeTorque;
 	}
