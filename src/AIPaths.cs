@@ -21,10 +21,10 @@ public class AIPaths : Singleton<AIPaths>
         {
             if (_randomCrossingIndex >= length) _randomCrossingIndex = 0;
             AIPathPoints[] _leavePath = list_AICrossings[_randomCrossingIndex].leavePath;
-            int _outSideLaneCount = _leavePath.Length;
-            for (int pathPointIndex = 0; pathPointIndex < _outSideLaneCount; pathPointIndex++)
+            int _leavePathCount = _leavePath.Length;
+            for (int pathIndex = 0; pathIndex < _leavePathCount; pathIndex++)
             {
-                System.Collections.Generic.List<GameObject> _list_tmpPathPoint = _leavePath[pathPointIndex].list_Points;
+                System.Collections.Generic.List<GameObject> _list_tmpPathPoint = _leavePath[pathIndex].list_Points;
                 for (int j = 0; j < _list_tmpPathPoint.Count - 4; j++)
                 {
                     Vector2 _playerPos = new Vector2(_playerTrans.position.x, _playerTrans.position.z);
@@ -32,7 +32,7 @@ public class AIPaths : Singleton<AIPaths>
                     float _distance = (_playerPos - _pathpointPos).sqrMagnitude;
                     if (_distance > minDistanceToPlayer && _distance < maxDistanceToPlayer)
                     {
-                        aiPathPoints = _leavePath[pathPointIndex];
+                        aiPathPoints = _leavePath[pathIndex];
                         currentIndex = j;
                         return true;
                     }
