@@ -16,7 +16,7 @@ public static partial class SceneTable
 
     // Called once per engine reset (Host.Run).
     public static readonly List<Action> Prefabs = new List<Action> {
-        PlayerCars,
+        RegisterPlayerCars,
         RegisterAICars,
         RegisterShowCars, RegisterMainUI,
         RegisterTutorial,

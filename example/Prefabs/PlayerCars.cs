@@ -5,7 +5,7 @@ using UnityEngine;
 
 public static partial class SceneTable
 {
-    static void PlayerCars()
+    static void RegisterPlayerCars()
     {
         foreach (string path in ResourcesManage.path_PerfabPlayerCars)
             Build.Prefab(path, PlayerCar);
