@@ -141,8 +141,7 @@ public static class Host
                 return null;
             case "key":
                 KeyCode key;
-                int dummy;
-                if (int.TryParse(c[1], out dummy) || !Enum.TryParse(c[1], true, out key)) return "unknown key '" + c[1] + "'";
+                if (int.TryParse(c[1], out _) || !Enum.TryParse(c[1], true, out key)) return "unknown key '" + c[1] + "'";
                 Input.SetKeyDown(key);
                 Frames(1);
                 Input.SetKeyUp(key);

@@ -127,8 +127,7 @@ public static partial class SceneTable
         uiPlay.uiPlaySmallMap = Build.Add<UIPlaySmallMap>(map.gameObject);
         Build.Child<MiniMapRect>(map, "MiniMapRect");
         Build.Child<MiniMapCircle>(map, "MiniMapCircle");
-        Transform dailyGift = Build.Obj("uiPlayDailyGift", play).transform;
-        Build.Add<UIPlayDailyGift>(dailyGift.gameObject);
+        Build.Add<UIPlayDailyGift>(Build.Obj("uiPlayDailyGift", play));
         Build.Add<UIEffectTreasureBox>(Build.Obj("UIEffectTreasureBox", play));
 
         // ---- the panels, hidden until opened ----
