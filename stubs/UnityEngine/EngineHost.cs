@@ -289,7 +289,7 @@ namespace UnityEngine
             }
             if (c.m_Destroyed) return;
             bool active = c.m_GameObject.activeInHierarchy;
-            if (!active && c is MonoBehaviour) s_Coroutines.RemoveAll(co => (object)co.m_Owner == c && Done(co));
+            if (!active && c is MonoBehaviour) s_Coroutines.RemoveAll(co => (object)co.m_Owner == c && MarkDone(co));
             bool want = active && c.m_Awoken && (!(c is Behaviour) || ((Behaviour)c).m_Enabled);
             if (want == c.m_OnState) return;
             c.m_OnState = want;
@@ -368,7 +368,7 @@ namespace UnityEngine
             return true;
         }
 
-        static bool Done(Coroutine co) { co.m_Done = true; return true; }
+        static bool MarkDone(Coroutine co) { co.m_Done = true; return true; }
 
         static void Stop(Coroutine co)
         {
@@ -378,7 +378,7 @@ namespace UnityEngine
 
         internal static void StopCoroutines(MonoBehaviour owner, string name)
         {
-            s_Coroutines.RemoveAll(co => co.m_Owner == (object)owner && co.m_Name == name && Done(co));
+            s_Coroutines.RemoveAll(co => co.m_Owner == (object)owner && co.m_Name == name && MarkDone(co));
         }
 
         internal static void AddInvoke(MonoBehaviour target, string name, float time, float repeat)
