@@ -28,8 +28,7 @@ public class ScrollViewCarColor : ScrollViewControl
             carColorSingle.paintColorID = i + 1;
             m_carColorSingles[i] = carColorSingle;
             btnItems[i] = carColorSingle.thisButton;
-            UIEventListener listenerEventTreasureBoxItem = UIEventListener.Get(btnItems[i].gameObject);
-            listenerEventTreasureBoxItem.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(listenerEventTreasureBoxItem.onClick, new UIEventListener.VoidDelegate(OnClickItems)); ;
+            UIEventListener.Get(btnItems[i].gameObject).onClick += OnClickItems;
             m_uiGrid.AddChild(carColorSingle.transform);
             carColorSingle.transform.localPosition = Vector3.zero;
             carColorSingle.transform.localScale = Vector3.one;

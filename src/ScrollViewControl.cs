@@ -17,8 +17,7 @@ public class ScrollViewControl : MonoBehaviour
             lengthItem = btnItems.Length;
             for (int i = 0; i < lengthItem; i++)
             {
-                UIEventListener listenerEventTreasureBoxItem = UIEventListener.Get(btnItems[i].gameObject);
-                listenerEventTreasureBoxItem.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(listenerEventTreasureBoxItem.onClick, new UIEventListener.VoidDelegate(OnClickItems));
+                UIEventListener.Get(btnItems[i].gameObject).onClick += OnClickItems;
             }
         }
         InitAwake();

@@ -27,18 +27,12 @@ public class UIMainSetting : UISpecialEffectUser
 
 	private void Awake()
 	{
-		UIEventListener expr_06 = UIEventListener.Get(this.btnMusic.gameObject);
-		expr_06.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_06.onClick, new UIEventListener.VoidDelegate(this.OnClickMusic));
-		UIEventListener expr_2F = UIEventListener.Get(this.btnSound.gameObject);
-		expr_2F.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_2F.onClick, new UIEventListener.VoidDelegate(this.OnClickSound));
-		UIEventListener expr_58 = UIEventListener.Get(this.btnNotily.gameObject);
-		expr_58.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_58.onClick, new UIEventListener.VoidDelegate(this.OnClickNotily));
-		UIEventListener expr_81 = UIEventListener.Get(this.btnSteering.gameObject);
-		expr_81.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_81.onClick, new UIEventListener.VoidDelegate(this.OnClickSteerButton));
-		UIEventListener expr_AA = UIEventListener.Get(this.btnWheel.gameObject);
-		expr_AA.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_AA.onClick, new UIEventListener.VoidDelegate(this.OnClickWheelButton));
-		UIEventListener expr_D3 = UIEventListener.Get(this.btnButton.gameObject);
-		expr_D3.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_D3.onClick, new UIEventListener.VoidDelegate(this.OnClickButtonButton));
+		UIEventListener.Get(this.btnMusic.gameObject).onClick += this.OnClickMusic;
+		UIEventListener.Get(this.btnSound.gameObject).onClick += this.OnClickSound;
+		UIEventListener.Get(this.btnNotily.gameObject).onClick += this.OnClickNotily;
+		UIEventListener.Get(this.btnSteering.gameObject).onClick += this.OnClickSteerButton;
+		UIEventListener.Get(this.btnWheel.gameObject).onClick += this.OnClickWheelButton;
+		UIEventListener.Get(this.btnButton.gameObject).onClick += this.OnClickButtonButton;
 		UIEventListener.Get(this.btnCredits.gameObject).onClick += this.OnClickCredits;
 	}
 

@@ -16,8 +16,7 @@ public class UIMap : UISpecialEffectUser
 	private void Awake()
 	{
 		this.m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
-		UIEventListener expr_2E = UIEventListener.Get(this.btnScreen.gameObject);
-		expr_2E.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_2E.onClick, new UIEventListener.VoidDelegate(this.OnClickScreen));
+		UIEventListener.Get(this.btnScreen.gameObject).onClick += this.OnClickScreen;
 	}
 
 	private void OnEnable()

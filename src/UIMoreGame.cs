@@ -32,11 +32,11 @@ public class UIMoreGame : MonoBehaviour
 
 	public static void RegisterOnMoreGameClickAction(System.Action action)
 	{
-		UIMoreGame.OnMoreGameClick = (System.Action)System.Delegate.Combine(UIMoreGame.OnMoreGameClick, action);
+		UIMoreGame.OnMoreGameClick += action;
 	}
 
 	public static void UnRegisterOnMoreGameClickAction(System.Action action)
 	{
-		UIMoreGame.OnMoreGameClick = (System.Action)System.Delegate.Remove(UIMoreGame.OnMoreGameClick, action);
+		UIMoreGame.OnMoreGameClick -= action;
 	}
 }

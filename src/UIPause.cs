@@ -39,22 +39,14 @@ public class UIPause : UISpecialEffectUser
 	private void Awake()
 	{
 		this.m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
-		UIEventListener expr_4A = UIEventListener.Get(this.btnContinue.gameObject);
-		expr_4A.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_4A.onClick, new UIEventListener.VoidDelegate(this.OnClickContinue));
-		UIEventListener expr_73 = UIEventListener.Get(this.btnBack.gameObject);
-		expr_73.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_73.onClick, new UIEventListener.VoidDelegate(this.OnClickBack));
-		UIEventListener expr_9C = UIEventListener.Get(this.btnScreen.gameObject);
-		expr_9C.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_9C.onClick, new UIEventListener.VoidDelegate(this.OnClickContinue));
-		UIEventListener expr_C5 = UIEventListener.Get(this.btnMusic.gameObject);
-		expr_C5.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_C5.onClick, new UIEventListener.VoidDelegate(this.OnClickMusic));
-		UIEventListener expr_EE = UIEventListener.Get(this.btnSound.gameObject);
-		expr_EE.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_EE.onClick, new UIEventListener.VoidDelegate(this.OnClickSound));
-		UIEventListener expr_117 = UIEventListener.Get(this.btnSteerButton.gameObject);
-		expr_117.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_117.onClick, new UIEventListener.VoidDelegate(this.OnClickSteerButton));
-		UIEventListener expr_140 = UIEventListener.Get(this.btnSteerWheel.gameObject);
-		expr_140.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_140.onClick, new UIEventListener.VoidDelegate(this.OnClickSteerWheel));
-		UIEventListener expr_169 = UIEventListener.Get(this.btnAcceleration.gameObject);
-		expr_169.onClick = (UIEventListener.VoidDelegate)System.Delegate.Combine(expr_169.onClick, new UIEventListener.VoidDelegate(this.OnClickAcceleration));
+		UIEventListener.Get(this.btnContinue.gameObject).onClick += this.OnClickContinue;
+		UIEventListener.Get(this.btnBack.gameObject).onClick += this.OnClickBack;
+		UIEventListener.Get(this.btnScreen.gameObject).onClick += this.OnClickContinue;
+		UIEventListener.Get(this.btnMusic.gameObject).onClick += this.OnClickMusic;
+		UIEventListener.Get(this.btnSound.gameObject).onClick += this.OnClickSound;
+		UIEventListener.Get(this.btnSteerButton.gameObject).onClick += this.OnClickSteerButton;
+		UIEventListener.Get(this.btnSteerWheel.gameObject).onClick += this.OnClickSteerWheel;
+		UIEventListener.Get(this.btnAcceleration.gameObject).onClick += this.OnClickAcceleration;
 		this.labBackInfo = this.btnBack.gameObject.GetComponentInChildren<UILabel>();
 	}
 

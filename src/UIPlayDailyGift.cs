@@ -23,8 +23,7 @@ public class UIPlayDailyGift : MonoBehaviour
 
 	private void Awake()
 	{
-		UIEventListener uIEventListener = UIEventListener.Get(btnDailyGift.gameObject);
-		uIEventListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener.onClick, new UIEventListener.VoidDelegate(OnClickDailyGift));
+		UIEventListener.Get(btnDailyGift.gameObject).onClick += OnClickDailyGift;
 		GameControl.RegisterOnPauseListener(OnGamePause);
 		GameControl.RegisterOnResumeListener(OnGameResume);
 	}

@@ -15,8 +15,7 @@ public class UIPlaySmallGame : UISpecialEffectUser
 
 	private void Awake()
 	{
-		UIEventListener uIEventListener = UIEventListener.Get(btnStart.gameObject);
-		uIEventListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener.onClick, new UIEventListener.VoidDelegate(OnClickStart));
+		UIEventListener.Get(btnStart.gameObject).onClick += OnClickStart;
 	}
 
 	private void OnClickStart(GameObject button)

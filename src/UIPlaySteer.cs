@@ -33,10 +33,8 @@ public class UIPlaySteer : MonoBehaviour
 
 	private void Awake()
 	{
-		UIEventListener uIEventListener = UIEventListener.Get(btnRight.gameObject);
-		uIEventListener.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(uIEventListener.onPress, new UIEventListener.BoolDelegate(OnPressDirectionRight));
-		UIEventListener uIEventListener2 = UIEventListener.Get(btnLeft.gameObject);
-		uIEventListener2.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(uIEventListener2.onPress, new UIEventListener.BoolDelegate(OnPressDirectionLeft));
+		UIEventListener.Get(btnRight.gameObject).onPress += OnPressDirectionRight;
+		UIEventListener.Get(btnLeft.gameObject).onPress += OnPressDirectionLeft;
 		PlayerPossessData.RegisterOnChangeCarSteerInputTypeListener(OnChangeCarSteerInputType);
 	}
 

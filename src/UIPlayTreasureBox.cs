@@ -15,8 +15,7 @@ public class UIPlayTreasureBox : MonoBehaviour
 
 	private void Start()
 	{
-		UIEventListener uIEventListener = UIEventListener.Get(btnTreasureBox.gameObject);
-		uIEventListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener.onClick, new UIEventListener.VoidDelegate(OnClickTreasureBox));
+		UIEventListener.Get(btnTreasureBox.gameObject).onClick += OnClickTreasureBox;
 		TreasureBoxManage.RegisterChangeTreasureBoxNumListener(SetTrasureBoxInfo);
 		SetTrasureBoxInfo();
 		InvokeRepeating("CheckIsCurrentTreasureBoxState", intervalTime, intervalTime);

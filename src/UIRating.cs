@@ -30,10 +30,8 @@ public class UIRating : UISpecialEffectUser
 	private void Awake()
 	{
 		m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
-		UIEventListener uIEventListener = UIEventListener.Get(btnExit.gameObject);
-		uIEventListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener.onClick, new UIEventListener.VoidDelegate(OnClickExit));
-		UIEventListener uIEventListener2 = UIEventListener.Get(btnRate.gameObject);
-		uIEventListener2.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener2.onClick, new UIEventListener.VoidDelegate(OnClickRate));
+		UIEventListener.Get(btnExit.gameObject).onClick += OnClickExit;
+		UIEventListener.Get(btnRate.gameObject).onClick += OnClickRate;
 	}
 
 	private void OnClickExit(GameObject button)

@@ -8,8 +8,7 @@ public class UIRewardPop : MonoBehaviour
 	private void Start()
 	{
 		specialEffectPop = base.gameObject.GetComponent<SpecialEffectPop>();
-		SpecialEffectPop specialEffectPop2 = specialEffectPop;
-		specialEffectPop2.OnStartPop = (SpecialEffectPop.VoidDelegateGame)Delegate.Combine(specialEffectPop2.OnStartPop, new SpecialEffectPop.VoidDelegateGame(OnStartPop));
+		specialEffectPop.OnStartPop += OnStartPop;
 	}
 
 	private void OnStartPop(GameObject gameObject)

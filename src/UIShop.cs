@@ -22,12 +22,9 @@ public class UIShop : UISpecialEffectUser
 	private void Awake()
 	{
 		m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
-		UIEventListener uIEventListener = UIEventListener.Get(btnExit.gameObject);
-		uIEventListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener.onClick, new UIEventListener.VoidDelegate(OnClickExit));
-		UIEventListener uIEventListener2 = UIEventListener.Get(btnGoldTab.gameObject);
-		uIEventListener2.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener2.onClick, new UIEventListener.VoidDelegate(OnClickGoldTab));
-		UIEventListener uIEventListener3 = UIEventListener.Get(btnDiamondTab.gameObject);
-		uIEventListener3.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener3.onClick, new UIEventListener.VoidDelegate(OnClickDiamondTab));
+		UIEventListener.Get(btnExit.gameObject).onClick += OnClickExit;
+		UIEventListener.Get(btnGoldTab.gameObject).onClick += OnClickGoldTab;
+		UIEventListener.Get(btnDiamondTab.gameObject).onClick += OnClickDiamondTab;
 	}
 
 	private void OnEnable()

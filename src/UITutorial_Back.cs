@@ -13,8 +13,7 @@ public class UITutorial_Back : UITutorial
         if (iplay != null)
         {
             this.play_Back = iplay.btnMoveBack.GetComponent<UISprite>();
-            UIEventListener listener = UIEventListener.Get(iplay.btnMoveBack.gameObject);
-            listener.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(listener.onPress, new UIEventListener.BoolDelegate(this.OnPressBack));
+            UIEventListener.Get(iplay.btnMoveBack.gameObject).onPress += this.OnPressBack;
         }
     }
 

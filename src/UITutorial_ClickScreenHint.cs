@@ -7,8 +7,7 @@ public class UITutorial_ClickScreenHint : UITutorial
 
     private void Start()
     {
-        UIEventListener listener = UIEventListener.Get(this.btnScreen.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickScreen));
+        UIEventListener.Get(this.btnScreen.gameObject).onClick += this.OnClickScreen;
     }
 
     public override void InitOnDisable()

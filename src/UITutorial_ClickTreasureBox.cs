@@ -27,8 +27,7 @@ public class UITutorial_ClickTreasureBox : UITutorial
         if (iTreasureBox != null)
         {
             GameObject gameObject = iTreasureBox.m_uiTreasureBoxFree.firstBtnTreasureBox.gameObject;
-            UIEventListener listener = UIEventListener.Get(gameObject);
-            listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickFirstTreasureBox));
+            UIEventListener.Get(gameObject).onClick += this.OnClickFirstTreasureBox;
             this.textures = gameObject.transform.FindChild("Texture").gameObject.GetComponent<UISprite>();
             this.hintTimes = gameObject.transform.FindChild("hintTime");
             this.labels = this.hintTimes.gameObject.GetComponentInChildren<UILabel>();

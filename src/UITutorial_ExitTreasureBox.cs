@@ -13,8 +13,7 @@ public class UITutorial_ExitTreasureBox : UITutorial
         if (null != iTBox)
         {
             this.treasureBox_Exit = iTBox.btnExit.GetComponent<UISprite>();
-            UIEventListener listener = UIEventListener.Get(iTBox.btnExit.gameObject);
-            listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickExit));
+            UIEventListener.Get(iTBox.btnExit.gameObject).onClick += this.OnClickExit;
         }
     }
 

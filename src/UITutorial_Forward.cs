@@ -13,8 +13,7 @@ public class UITutorial_Forward : UITutorial
         if (!object.ReferenceEquals(iplay, null))
         {
             this.play_Forward = iplay.btnMoveForward.GetComponent<UISprite>();
-            UIEventListener listener = UIEventListener.Get(iplay.btnMoveForward.gameObject);
-            listener.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(listener.onPress, new UIEventListener.BoolDelegate(this.OnPressMoveForward));
+            UIEventListener.Get(iplay.btnMoveForward.gameObject).onPress += this.OnPressMoveForward;
         }
     }
 

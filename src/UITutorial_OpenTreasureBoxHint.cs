@@ -8,13 +8,11 @@ public class UITutorial_OpenTreasureBoxHint : UITutorial
 
     private void Start()
     {
-        UIEventListener confirmListener = UIEventListener.Get(this.btnConfirm.gameObject);
-        confirmListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(confirmListener.onClick, new UIEventListener.VoidDelegate(this.OnClickConfirm));
+        UIEventListener.Get(this.btnConfirm.gameObject).onClick += this.OnClickConfirm;
         UITreasureBoxOpen iOpen = UnityEngine.Object.FindObjectOfType<UITreasureBoxOpen>();
         if (iOpen != null)
         {
-            UIEventListener continueListener = UIEventListener.Get(iOpen.btnContinue.gameObject);
-            continueListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(continueListener.onClick, new UIEventListener.VoidDelegate(this.OnClickContinue));
+            UIEventListener.Get(iOpen.btnContinue.gameObject).onClick += this.OnClickContinue;
         }
     }
 

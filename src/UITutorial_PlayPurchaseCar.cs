@@ -16,8 +16,7 @@ public class UITutorial_PlayPurchaseCar : UITutorial
         {
             component.depth = 1;
         }
-        UIEventListener listener = UIEventListener.Get(this.btnPurchaseCar.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickPurchaseCar));
+        UIEventListener.Get(this.btnPurchaseCar.gameObject).onClick += this.OnClickPurchaseCar;
     }
 
     private void OnClickPurchaseCar(GameObject button)

@@ -13,8 +13,7 @@ public class UITutorial_PlayTreasureBox : UITutorial
         if (!object.ReferenceEquals(iplay, null))
         {
             this.play_TreasureBox = iplay.uiPlayTreasureBox.btnTreasureBox.GetComponent<UISprite>();
-            UIEventListener listener = UIEventListener.Get(iplay.uiPlayTreasureBox.btnTreasureBox.gameObject);
-            listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickTreasureBox));
+            UIEventListener.Get(iplay.uiPlayTreasureBox.btnTreasureBox.gameObject).onClick += this.OnClickTreasureBox;
         }
     }
 

@@ -29,12 +29,9 @@ public class UITutorial_PurchaseCar : UITutorial
             this.lab_PurchaseCarPoint.text = iCarShow.btnPurchaseCarPoint.GetComponentInChildren<UILabel>().text;
             this.carShow_PurchaseGold = iCarShow.btnPurchaseGold.GetComponent<UISprite>();
             this.carShow_PurchaseCarPoint = iCarShow.btnPurchaseCarPoint.GetComponent<UISprite>();
-            UIEventListener goldListener = UIEventListener.Get(iCarShow.btnPurchaseGold.gameObject);
-            goldListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(goldListener.onClick, new UIEventListener.VoidDelegate(this.OnClickPurchase));
-            UIEventListener carPointListener = UIEventListener.Get(iCarShow.btnPurchaseCarPoint.gameObject);
-            carPointListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(carPointListener.onClick, new UIEventListener.VoidDelegate(this.OnClickPurchase));
-            UIEventListener confirmListener = UIEventListener.Get(iCarShow.m_uiGetNewCar.btnConfirm.gameObject);
-            confirmListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(confirmListener.onClick, new UIEventListener.VoidDelegate(this.OnClickRecycle));
+            UIEventListener.Get(iCarShow.btnPurchaseGold.gameObject).onClick += this.OnClickPurchase;
+            UIEventListener.Get(iCarShow.btnPurchaseCarPoint.gameObject).onClick += this.OnClickPurchase;
+            UIEventListener.Get(iCarShow.m_uiGetNewCar.btnConfirm.gameObject).onClick += this.OnClickRecycle;
         }
     }
 

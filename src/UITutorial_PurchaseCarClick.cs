@@ -18,8 +18,7 @@ public class UITutorial_PurchaseCarClick : UITutorial
             UIButton btnCar_02 = iControl.uiCarShow.GetComponent<UICarShow>().btnCar_02;
             if (null != btnCar_02)
             {
-                UIEventListener listener = UIEventListener.Get(btnCar_02.gameObject);
-                listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickBtnCar));
+                UIEventListener.Get(btnCar_02.gameObject).onClick += this.OnClickBtnCar;
                 this.carShow_Luck = btnCar_02.transform;
             }
             this.tranLuck.SetParent(this.carShow_Luck);

@@ -13,8 +13,7 @@ public class UITutorial_Repair : UITutorial
         if (!object.ReferenceEquals(iplay, null))
         {
             this.play_Repair = iplay.btnRepair.GetComponent<UISprite>();
-            UIEventListener listener = UIEventListener.Get(iplay.btnRepair.gameObject);
-            listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickRepair));
+            UIEventListener.Get(iplay.btnRepair.gameObject).onClick += this.OnClickRepair;
         }
     }
 
