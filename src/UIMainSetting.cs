@@ -38,13 +38,13 @@ public class UIMainSetting : UISpecialEffectUser
 
 	private void OnEnable()
 	{
-		this.m_uiMain.m_uiControl.RegisterOnEscListener(new System.Action(this.OnClickEsc));
+		this.m_uiMain.m_uiControl.RegisterOnEscListener(this.OnClickEsc);
 		this.SetJiaShiFangshi();
 	}
 
 	private void OnDisable()
 	{
-		this.m_uiMain.m_uiControl.UnRegisterOnEscListener(new System.Action(this.OnClickEsc));
+		this.m_uiMain.m_uiControl.UnRegisterOnEscListener(this.OnClickEsc);
 	}
 
 	private void OnClickEsc()

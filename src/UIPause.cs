@@ -143,12 +143,12 @@ public class UIPause : UISpecialEffectUser
 
 	private void OnEnable()
 	{
-		this.m_uiControl.RegisterOnEscListener(new System.Action(this.OnClickEsc));
+		this.m_uiControl.RegisterOnEscListener(this.OnClickEsc);
 	}
 
 	private void OnDisable()
 	{
-		this.m_uiControl.UnRegisterOnEscListener(new System.Action(this.OnClickEsc));
+		this.m_uiControl.UnRegisterOnEscListener(this.OnClickEsc);
 	}
 
 	private void OnClickEsc()

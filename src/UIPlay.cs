@@ -92,12 +92,12 @@ public class UIPlay : Singleton<UIPlay>
 
 	private void OnEnable()
 	{
-		this.m_uiControl.RegisterOnEscListener(new System.Action(this.OnClickEsc));
+		this.m_uiControl.RegisterOnEscListener(this.OnClickEsc);
 	}
 
 	private void OnDisable()
 	{
-		this.m_uiControl.UnRegisterOnEscListener(new System.Action(this.OnClickEsc));
+		this.m_uiControl.UnRegisterOnEscListener(this.OnClickEsc);
 	}
 
 	private void OnClickEsc()

@@ -37,8 +37,7 @@ public class UITutorial_Back : UITutorial
     {
         if (press)
         {
-            UIEventListener listener = UIEventListener.Get(button.gameObject);
-            listener.onPress = (UIEventListener.BoolDelegate)Delegate.Remove(listener.onPress, new UIEventListener.BoolDelegate(this.OnPressBack));
+            UIEventListener.Get(button.gameObject).onPress -= this.OnPressBack;
             base.thisControl.Recycle(this);
         }
     }

@@ -37,8 +37,7 @@ public class UITutorial_ClickTreasureBox : UITutorial
 
     private void OnClickFirstTreasureBox(GameObject button)
     {
-        UIEventListener listener = UIEventListener.Get(button.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickFirstTreasureBox));
+        UIEventListener.Get(button.gameObject).onClick -= this.OnClickFirstTreasureBox;
         base.thisControl.Recycle(this);
     }
 

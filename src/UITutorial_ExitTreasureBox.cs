@@ -19,8 +19,7 @@ public class UITutorial_ExitTreasureBox : UITutorial
 
     private void OnClickExit(GameObject button)
     {
-        UIEventListener listener = UIEventListener.Get(button.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickExit));
+        UIEventListener.Get(button.gameObject).onClick -= this.OnClickExit;
         NGUITools.SetActive(base.gameObject, false);
         base.Invoke("OnRecycle", 0.3f);
     }

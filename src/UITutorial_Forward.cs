@@ -21,8 +21,7 @@ public class UITutorial_Forward : UITutorial
     {
         if (press)
         {
-            UIEventListener listener = UIEventListener.Get(button.gameObject);
-            listener.onPress = (UIEventListener.BoolDelegate)Delegate.Remove(listener.onPress, new UIEventListener.BoolDelegate(this.OnPressMoveForward));
+            UIEventListener.Get(button.gameObject).onPress -= this.OnPressMoveForward;
             base.thisControl.Recycle(this);
         }
     }

@@ -19,7 +19,7 @@ public class UITutorial_OpenTreasureBox : UITutorial
         UITreasureBox iTreasureBox = UnityEngine.Object.FindObjectOfType<UITreasureBox>();
         if (iTreasureBox != null)
         {
-            TreasureBoxManage.RegisterOnOpenTreasureBoxListener(new TreasureBoxManage.GradeDelegate(this.OnOpenTreasureBox));
+            TreasureBoxManage.RegisterOnOpenTreasureBoxListener(this.OnOpenTreasureBox);
             this.openTime = iTreasureBox.m_uiTreasureBoxFree.lab_OpenBoxTime;
             this.tapOpen = iTreasureBox.m_uiTreasureBoxFree.lab_TapToOpen;
             this.treasure = iTreasureBox.m_uiTreasureBoxFree.btnOpen.transform;
@@ -42,7 +42,7 @@ public class UITutorial_OpenTreasureBox : UITutorial
 
     private void OnOpenTreasureBox(TreasureBoxGrade grade)
     {
-        TreasureBoxManage.UnRegisterOnOpenTreasureBoxListener(new TreasureBoxManage.GradeDelegate(this.OnOpenTreasureBox));
+        TreasureBoxManage.UnRegisterOnOpenTreasureBoxListener(this.OnOpenTreasureBox);
         base.thisControl.Recycle(this);
     }
 

@@ -23,8 +23,7 @@ public class UITutorial_OpenTreasureBoxHint : UITutorial
 
     private void OnClickContinue(GameObject button)
     {
-        UIEventListener listener = UIEventListener.Get(button.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickContinue));
+        UIEventListener.Get(button.gameObject).onClick -= this.OnClickContinue;
         base.thisControl.Recycle(this);
     }
 }

@@ -5,12 +5,12 @@ public class UITutorial_OpenTreasureBoxListener : UITutorial
 {
     private void Start()
     {
-        UITreasureBoxOpen.RegisterOnFinishPopListener(new Action(this.FinishOpenTreasureBox));
+        UITreasureBoxOpen.RegisterOnFinishPopListener(this.FinishOpenTreasureBox);
     }
 
     private void FinishOpenTreasureBox()
     {
-        UITreasureBoxOpen.UnRegisterOnFinishPopListener(new Action(this.FinishOpenTreasureBox));
+        UITreasureBoxOpen.UnRegisterOnFinishPopListener(this.FinishOpenTreasureBox);
         base.thisControl.Recycle(this);
     }
 }

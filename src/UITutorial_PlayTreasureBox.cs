@@ -19,8 +19,7 @@ public class UITutorial_PlayTreasureBox : UITutorial
 
     private void OnClickTreasureBox(GameObject button)
     {
-        UIEventListener listener = UIEventListener.Get(button.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickTreasureBox));
+        UIEventListener.Get(button.gameObject).onClick -= this.OnClickTreasureBox;
         base.thisControl.Recycle(this);
     }
 

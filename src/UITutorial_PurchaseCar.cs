@@ -40,10 +40,8 @@ public class UITutorial_PurchaseCar : UITutorial
         UICarShow iCarShow = UnityEngine.Object.FindObjectOfType<UICarShow>();
         if (null != iCarShow)
         {
-            UIEventListener goldListener = UIEventListener.Get(iCarShow.btnPurchaseGold.gameObject);
-            goldListener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(goldListener.onClick, new UIEventListener.VoidDelegate(this.OnClickPurchase));
-            UIEventListener carPointListener = UIEventListener.Get(iCarShow.btnPurchaseCarPoint.gameObject);
-            carPointListener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(carPointListener.onClick, new UIEventListener.VoidDelegate(this.OnClickPurchase));
+            UIEventListener.Get(iCarShow.btnPurchaseGold.gameObject).onClick -= this.OnClickPurchase;
+            UIEventListener.Get(iCarShow.btnPurchaseCarPoint.gameObject).onClick -= this.OnClickPurchase;
         }
         TutorialManage.RecordTutorialPurchaseState();
         SpecialEffectControl.SetActive(base.gameObject, false, false);
@@ -51,8 +49,7 @@ public class UITutorial_PurchaseCar : UITutorial
 
     private void OnClickRecycle(GameObject button)
     {
-        UIEventListener listener = UIEventListener.Get(button);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickRecycle));
+        UIEventListener.Get(button).onClick -= this.OnClickRecycle;
         base.thisControl.Recycle(this);
     }
 

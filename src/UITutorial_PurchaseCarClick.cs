@@ -29,16 +29,15 @@ public class UITutorial_PurchaseCarClick : UITutorial
         {
             Debug.LogWarning("UIControl !!!");
         }
-        PlayerPossessData.RegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
-        PlayerPossessData.RegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+        PlayerPossessData.RegisterOnMoneyChangeListener(this.OnMoneyAndCarPointChange);
+        PlayerPossessData.RegisterOnCarPointChangeListener(this.OnMoneyAndCarPointChange);
     }
 
     private void OnDestroy()
     {
-        PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
-        PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
-        UIEventListener listener = UIEventListener.Get(this.btnCar.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickBtnCar));
+        PlayerPossessData.UnRegisterOnMoneyChangeListener(this.OnMoneyAndCarPointChange);
+        PlayerPossessData.UnRegisterOnCarPointChangeListener(this.OnMoneyAndCarPointChange);
+        UIEventListener.Get(this.btnCar.gameObject).onClick -= this.OnClickBtnCar;
     }
 
     private void OnMoneyAndCarPointChange()

@@ -7,15 +7,15 @@ public class UITutorial_PurchaseCarDetect : UITutorial
 
     private void Start()
     {
-        PlayerPossessData.RegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
-        PlayerPossessData.RegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+        PlayerPossessData.RegisterOnMoneyChangeListener(this.OnMoneyAndCarPointChange);
+        PlayerPossessData.RegisterOnCarPointChangeListener(this.OnMoneyAndCarPointChange);
         this.OnMoneyAndCarPointChange();
     }
 
     private void OnDestroy()
     {
-        PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
-        PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+        PlayerPossessData.UnRegisterOnMoneyChangeListener(this.OnMoneyAndCarPointChange);
+        PlayerPossessData.UnRegisterOnCarPointChangeListener(this.OnMoneyAndCarPointChange);
     }
 
     private void OnMoneyAndCarPointChange()
@@ -24,8 +24,8 @@ public class UITutorial_PurchaseCarDetect : UITutorial
         {
             if (WelveVo.Table_UserCar.QueryRow(index + 1).purchaseState == 1)
             {
-                PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
-                PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+                PlayerPossessData.UnRegisterOnMoneyChangeListener(this.OnMoneyAndCarPointChange);
+                PlayerPossessData.UnRegisterOnCarPointChangeListener(this.OnMoneyAndCarPointChange);
                 NGUITools.SetActive(base.gameObject, false);
                 TutorialManage.RecordTutorialPurchaseState();
                 return;
@@ -35,15 +35,15 @@ public class UITutorial_PurchaseCarDetect : UITutorial
         {
             if (WelveVo.Table_Car.PurchasePriceMoneyNum(this.carType) <= PlayerPossessData.GetMoneyNum(MoneyType.Gold) || WelveVo.Table_Car.PurchasePriceCarPoint(this.carType) <= PlayerPossessData.GetCarTypePoints(this.carType))
             {
-                PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
-                PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+                PlayerPossessData.UnRegisterOnMoneyChangeListener(this.OnMoneyAndCarPointChange);
+                PlayerPossessData.UnRegisterOnCarPointChangeListener(this.OnMoneyAndCarPointChange);
                 base.thisControl.Recycle(this);
             }
         }
         else
         {
-            PlayerPossessData.UnRegisterOnMoneyChangeListener(new Action(this.OnMoneyAndCarPointChange));
-            PlayerPossessData.UnRegisterOnCarPointChangeListener(new Action(this.OnMoneyAndCarPointChange));
+            PlayerPossessData.UnRegisterOnMoneyChangeListener(this.OnMoneyAndCarPointChange);
+            PlayerPossessData.UnRegisterOnCarPointChangeListener(this.OnMoneyAndCarPointChange);
             NGUITools.SetActive(base.gameObject, false);
         }
     }

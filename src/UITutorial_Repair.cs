@@ -19,8 +19,7 @@ public class UITutorial_Repair : UITutorial
 
     private void OnClickRepair(GameObject button)
     {
-        UIEventListener listener = UIEventListener.Get(button.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickRepair));
+        UIEventListener.Get(button.gameObject).onClick -= this.OnClickRepair;
         base.thisControl.Recycle(this);
     }
 
