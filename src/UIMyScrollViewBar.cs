@@ -21,9 +21,9 @@ public class UIMyScrollViewBar : MonoBehaviour
 	{
 		this.grid = this.scrollView.gameObject.GetComponentInChildren<UIGrid>();
 		this.scrollViewLength = this.scrollView.gameObject.GetComponent<UIPanel>().GetViewSize().x;
-		this.progressBarToFloorRatio = this.scrollViewLength / (this.grid.cellWidth * (float)this.grid.transform.childCount);
+		this.progressBarToFloorRatio = this.scrollViewLength / (this.grid.cellWidth * this.grid.transform.childCount);
 		this.progressBarToFloorRatio = Mathf.Clamp01(this.progressBarToFloorRatio);
-		this.progressBarFloorLength = (float)this.sprFloor.width;
+		this.progressBarFloorLength = this.sprFloor.width;
 		this.progressBarLength = this.progressBarToFloorRatio * this.progressBarFloorLength;
 		this.sprProgressBar.width = (int)this.progressBarLength;
 	}

@@ -42,7 +42,7 @@ public class UIPlayDestruction : UISpecialEffectUser
 		}
 		if (remainTime > 0f)
 		{
-			labTime.text = string.Format("{0:0} : {1:00} : {2:000}", (int)remainTime / 60, (int)remainTime % 60, (int)((remainTime - (float)(int)remainTime) * 1000f));
+			labTime.text = string.Format("{0:0} : {1:00} : {2:000}", (int)remainTime / 60, (int)remainTime % 60, (int)((remainTime - (int)remainTime) * 1000f));
 			labTotal.text = "Total : " + SmallGameControl.GetCurrentScore() + " / " + SmallGameControl.GetCurrentSmallGameInfo().requirementCount;
 		}
 		else

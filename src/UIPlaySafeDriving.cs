@@ -19,7 +19,7 @@ public class UIPlaySafeDriving : MonoBehaviour
 		if (isRunning)
 		{
 			pastTime += Time.deltaTime;
-			labTime.text = string.Format("{0:0}:{1:00}:{2:000}", (int)pastTime / 60, (int)pastTime % 60, (int)((pastTime - (float)(int)pastTime) * 1000f));
+			labTime.text = string.Format("{0:0}:{1:00}:{2:000}", (int)pastTime / 60, (int)pastTime % 60, (int)((pastTime - (int)pastTime) * 1000f));
 			int remainToHitTimes = SmallGameControl.GetRemainToHitTimes();
 			labRemainToHit.text = string.Empty + remainToHitTimes;
 			if (remainToHitTimes <= 3 && labRemainToHit.color != Color.red)

@@ -22,12 +22,12 @@ public class UIPlaySmallMap : MonoBehaviour
 
 	public void InitInfo(CarControl carControl)
 	{
-		if ((bool)m_miniMapCircle)
+		if (m_miniMapCircle)
 		{
 			m_miniMapCircle.target = carControl.transform;
 			m_miniMapCircle.offsetPosition = offsetPosition;
 		}
-		if ((bool)m_miniMapRect)
+		if (m_miniMapRect)
 		{
 			m_miniMapRect.target = carControl.transform;
 			m_miniMapRect.offsetPosition = offsetPosition;

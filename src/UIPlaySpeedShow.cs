@@ -38,7 +38,7 @@ public class UIPlaySpeedShow : MonoBehaviour
 
 	private void LateUpdate()
 	{
-		if ((Object)null != (Object)m_carGearDetect)
+		if (null != m_carGearDetect)
 		{
 			currentGearNum = m_carGearDetect.currentGearNum;
 			speedKMP = m_carGearDetect.speedKMP;

@@ -40,7 +40,7 @@ public class UIPlaySteer : MonoBehaviour
 
 	public void InitInfo(CarControl carControl)
 	{
-		if (!(null == carControl))
+		if (null != carControl)
 		{
 			m_carExtremeInputUI = carControl.gameObject.GetComponent<CarExtremeInputUI>();
 			m_carCamera = carControl.gameObject.GetComponent<CarCamera>();

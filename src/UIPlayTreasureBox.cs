@@ -28,7 +28,7 @@ public class UIPlayTreasureBox : MonoBehaviour
 
 	private void CheckIsCurrentTreasureBoxState()
 	{
-		if (TreasureBoxManage.currentTreasureBox.grade != TreasureBoxGrade.None && (float)TreasureBoxManage.GetTreasureBoxRemainTime() <= 0f && m_SpecialEffectShake.isActiveAndEnabled && !m_uiPlay.m_uiControl.uiTreasureBox.activeSelf)
+		if (TreasureBoxManage.currentTreasureBox.grade != TreasureBoxGrade.None && TreasureBoxManage.GetTreasureBoxRemainTime() <= 0f && m_SpecialEffectShake.isActiveAndEnabled && !m_uiPlay.m_uiControl.uiTreasureBox.activeSelf)
 		{
 			m_SpecialEffectShake.StartEffect();
 		}
@@ -38,7 +38,7 @@ public class UIPlayTreasureBox : MonoBehaviour
 	{
 		Singleton<GameControl>.Instance.setPause();
 		UITreasureBox.uiTreasureBoxType = UITreasureBox.UITreasureBoxType.Free;
-		if ((bool)m_uiPlay)
+		if (m_uiPlay)
 		{
 			m_uiPlay.m_uiControl.createTreasureBox();
 		}

@@ -14,7 +14,7 @@ public class UIPlayTrial : MonoBehaviour
 	{
 		if (isRunning)
 		{
-			lab_time.text = string.Format("{0:0}:{1:00}:{2:000}", (int)pastTime / 60, (int)pastTime % 60, (int)((pastTime - (float)(int)pastTime) * 1000f));
+			lab_time.text = string.Format("{0:0}:{1:00}:{2:000}", (int)pastTime / 60, (int)pastTime % 60, (int)((pastTime - (int)pastTime) * 1000f));
 			pastTime += Time.deltaTime;
 		}
 	}

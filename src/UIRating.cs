@@ -11,7 +11,7 @@ public class UIRating : UISpecialEffectUser
 
 	private void OnEnable()
 	{
-		if ((bool)Singleton<GameControl>.Instance)
+		if (Singleton<GameControl>.Instance)
 		{
 			Singleton<GameControl>.Instance.setPause();
 		}
@@ -37,7 +37,7 @@ public class UIRating : UISpecialEffectUser
 	private void OnClickExit(GameObject button)
 	{
 		SpecialEffectControl.SetActive(base.gameObject, state: false, dynamic: false);
-		if ((bool)Singleton<GameControl>.Instance)
+		if (Singleton<GameControl>.Instance)
 		{
 			Singleton<GameControl>.Instance.setResume();
 		}
@@ -47,7 +47,7 @@ public class UIRating : UISpecialEffectUser
 	{
 		Platform.Rating();
 		SpecialEffectControl.SetActive(base.gameObject, state: false, dynamic: false);
-		if ((bool)Singleton<GameControl>.Instance)
+		if (Singleton<GameControl>.Instance)
 		{
 			Singleton<GameControl>.Instance.setResume();
 		}

@@ -13,7 +13,7 @@ public class UIRewardPop : MonoBehaviour
 
 	private void OnStartPop(GameObject gameObject)
 	{
-		if ((bool)SingletonDontDestroy<PlaySoundControl>.Instance)
+		if (SingletonDontDestroy<PlaySoundControl>.Instance)
 		{
 			SingletonDontDestroy<PlaySoundControl>.Instance.Play(SoundType.UI_RewardPop);
 		}

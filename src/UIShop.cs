@@ -29,7 +29,7 @@ public class UIShop : UISpecialEffectUser
 
 	private void OnEnable()
 	{
-		if ((bool)m_uiControl)
+		if (m_uiControl)
 		{
 			m_uiControl.RegisterOnEscListener(OnClickEsc);
 		}
@@ -39,7 +39,7 @@ public class UIShop : UISpecialEffectUser
 
 	private void OnDisable()
 	{
-		if ((bool)m_uiControl)
+		if (m_uiControl)
 		{
 			m_uiControl.UnRegisterOnEscListener(OnClickEsc);
 		}

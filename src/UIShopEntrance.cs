@@ -41,7 +41,7 @@ public class UIShopEntrance : MonoBehaviour
 	private void OnClickGold(GameObject button)
 	{
 		UIShop.moneyType = MoneyType.Gold;
-		if ((UnityEngine.Object)null != (UnityEngine.Object)m_uiControl)
+		if (null != m_uiControl)
 		{
 			m_uiControl.createShop();
 		}
@@ -50,7 +50,7 @@ public class UIShopEntrance : MonoBehaviour
 	private void OnClickDiamond(GameObject button)
 	{
 		UIShop.moneyType = MoneyType.Diamond;
-		if ((UnityEngine.Object)null != (UnityEngine.Object)m_uiControl)
+		if (null != m_uiControl)
 		{
 			m_uiControl.createShop();
 		}
