@@ -42,24 +42,24 @@ public class UIMap : UISpecialEffectUser
 
 	private void SetPosition()
 	{
-		Vector3 zero = Vector3.zero;
-		Vector3 up = Vector3.up;
+		Vector3 position = Vector3.zero;
+		Vector3 eulerAngles = Vector3.up;
 		if (Singleton<GameControl>.Instance.currentCarControl && Singleton<GameControl>.Instance.currentCarControl.gameObject.activeSelf)
 		{
-			zero = Singleton<GameControl>.Instance.currentCarControl.transform.position;
-			up = Singleton<GameControl>.Instance.currentCarControl.transform.eulerAngles;
+			position = Singleton<GameControl>.Instance.currentCarControl.transform.position;
+			eulerAngles = Singleton<GameControl>.Instance.currentCarControl.transform.eulerAngles;
 		}
 		if (Singleton<GameControl>.Instance.smallGameCar && Singleton<GameControl>.Instance.smallGameCar.gameObject.activeSelf)
 		{
-			zero = Singleton<GameControl>.Instance.smallGameCar.transform.position;
-			up = Singleton<GameControl>.Instance.smallGameCar.transform.eulerAngles;
+			position = Singleton<GameControl>.Instance.smallGameCar.transform.position;
+			eulerAngles = Singleton<GameControl>.Instance.smallGameCar.transform.eulerAngles;
 		}
-		zero.y = 0f;
-		zero.x -= this.offsetPosition.x;
-		zero.z -= this.offsetPosition.y;
-		zero *= this.MapSize / this.mapLength;
-		this.playerPoint.localPosition = new Vector3(zero.x, zero.z, 0f);
-		this.playerPoint.localEulerAngles = new Vector3(0f, 0f, -up.y);
+		position.y = 0f;
+		position.x -= this.offsetPosition.x;
+		position.z -= this.offsetPosition.y;
+		position *= this.MapSize / this.mapLength;
+		this.playerPoint.localPosition = new Vector3(position.x, position.z, 0f);
+		this.playerPoint.localEulerAngles = new Vector3(0f, 0f, -eulerAngles.y);
 	}
 
 	public override void HelpShowFront()

@@ -108,8 +108,8 @@ public class UIPlay : Singleton<UIPlay>
 	private void Start()
 	{
 		this.vision_JoyStick = this.btnJoyStick.GetComponent<UIJoyStick>();
-		UISprite component = this.btnJoyStick.GetComponent<UISprite>();
-		component.spriteName = "NULL";
+		UISprite sprite = this.btnJoyStick.GetComponent<UISprite>();
+		sprite.spriteName = "NULL";
 		this.vision_JoyStick.enabled = false;
 		this.fullScreenAdsConditions = new DoodleAds.FullScreenAdsConditions();
 	}
@@ -162,12 +162,12 @@ public class UIPlay : Singleton<UIPlay>
 
 	private void OnPressJoyStick(GameObject button, bool onPress)
 	{
-		UISprite component = button.GetComponent<UISprite>();
+		UISprite sprite = button.GetComponent<UISprite>();
 		if (onPress)
 		{
 			this.vision_JoyStick.enabled = true;
 			this.vision_JoyStick.OnPress(onPress);
-			component.spriteName = "Icon_eye02";
+			sprite.spriteName = "Icon_eye02";
 			this.m_carCamera.OpenLockSelf();
 		}
 		else
@@ -176,7 +176,7 @@ public class UIPlay : Singleton<UIPlay>
 			this.vision_JoyStick.joyStickPosY = 0f;
 			this.vision_JoyStick.OnPress(onPress);
 			this.vision_JoyStick.enabled = false;
-			component.spriteName = "NULL";
+			sprite.spriteName = "NULL";
 			this.m_carCamera.CloseLockSelf();
 		}
 	}

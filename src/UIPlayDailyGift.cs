@@ -80,12 +80,12 @@ public class UIPlayDailyGift : MonoBehaviour
 		}
 		pastTime += Time.deltaTime;
 		float currentWaitOpenGiftTime = DailyGiftManage.GetCurrentWaitOpenGiftTime();
-		float num = currentWaitOpenGiftTime - pastTime;
-		if (num >= 0f)
+		float remainTime = currentWaitOpenGiftTime - pastTime;
+		if (remainTime >= 0f)
 		{
 			if (lastPastTime != (int)pastTime)
 			{
-				labCountDownTime.text = string.Format("{0:00}:{1:00}", (int)num / 60, (int)num % 60);
+				labCountDownTime.text = string.Format("{0:00}:{1:00}", (int)remainTime / 60, (int)remainTime % 60);
 				if (specialEffectFrameAnimation.Enable)
 				{
 					specialEffectFrameAnimation.Enable = false;

@@ -46,13 +46,13 @@ public class UIPlaySpeedShow : MonoBehaviour
 			lab_gearNum.text = strGear[currentGearNum + 1];
 			if (currentGearNum > 0)
 			{
-				float num = Mathf.Clamp01((speedKMP - downGearValue[currentGearNum - 1]) / (upGearValue[currentGearNum + 1] - downGearValue[currentGearNum - 1]) + 0.35f);
-				spr_maxSpeed.width = (int)(num * 187f);
+				float speedBarFill = Mathf.Clamp01((speedKMP - downGearValue[currentGearNum - 1]) / (upGearValue[currentGearNum + 1] - downGearValue[currentGearNum - 1]) + 0.35f);
+				spr_maxSpeed.width = (int)(speedBarFill * 187f);
 			}
 			else if (currentGearNum == -1)
 			{
-				float num2 = Mathf.Clamp01(speedKMP / 60f + 0.1f);
-				spr_maxSpeed.width = (int)(num2 * 187f);
+				float speedBarFill = Mathf.Clamp01(speedKMP / 60f + 0.1f);
+				spr_maxSpeed.width = (int)(speedBarFill * 187f);
 			}
 			else
 			{

@@ -125,11 +125,11 @@ public class UIPlaySteer : MonoBehaviour
 
 	private void _SetScreenAdapterSteerWheelInside()
 	{
-		float num = (float)Screen.width / (float)Screen.height;
-		float num2 = 5f / 3f;
-		obj_UISteerWheelInside.transform.localScale = new Vector3(num2 / num, 1f, 1f);
+		float screenAspect = (float)Screen.width / (float)Screen.height;
+		float designAspect = 5f / 3f;
+		obj_UISteerWheelInside.transform.localScale = new Vector3(designAspect / screenAspect, 1f, 1f);
 		Vector3 localPosition = uiSteerWheelInside.transform.localPosition;
-		localPosition.x += 480f * (1f - num2 / num);
+		localPosition.x += 480f * (1f - designAspect / screenAspect);
 		uiSteerWheelInside.transform.localPosition = localPosition;
 	}
 

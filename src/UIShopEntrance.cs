@@ -64,15 +64,15 @@ public class UIShopEntrance : MonoBehaviour
 
 	private void setNumText(UISprite[] sprNums, int value)
 	{
-		int num = 0;
+		int digitCount = 0;
 		string spriteName = string.Empty;
 		while (value != 0)
 		{
 			spriteName = "Num_" + value % 10;
 			value /= 10;
-			sprNums[num++].spriteName = spriteName;
+			sprNums[digitCount++].spriteName = spriteName;
 		}
-		for (int i = num; i < sprNums.Length; i++)
+		for (int i = digitCount; i < sprNums.Length; i++)
 		{
 			sprNums[i].spriteName = string.Empty;
 			if (i == 0)

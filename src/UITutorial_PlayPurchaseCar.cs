@@ -11,10 +11,10 @@ public class UITutorial_PlayPurchaseCar : UITutorial
     private void Start()
     {
         this.m_uiPlay = UnityEngine.Object.FindObjectOfType<UIPlay>();
-        UIPanel component = base.thisControl.gameObject.GetComponent<UIPanel>();
-        if (component)
+        UIPanel panel = base.thisControl.gameObject.GetComponent<UIPanel>();
+        if (panel)
         {
-            component.depth = 1;
+            panel.depth = 1;
         }
         UIEventListener.Get(this.btnPurchaseCar.gameObject).onClick += this.OnClickPurchaseCar;
     }
