@@ -55,7 +55,7 @@ public class UIDailyGift : UISpecialEffectUser
         }
         else
         {
-            ((Behaviour)btnTweenScale).enabled = true;
+            btnTweenScale.enabled = true;
             btnGoodLuck.isEnabled = true;
             btnGoodLuck.normalSprite = "5_btn_1_24x56";
         }
@@ -90,7 +90,7 @@ public class UIDailyGift : UISpecialEffectUser
 
             DailyGiftManage.DisableDailyGiftState();
 
-            ((Behaviour)btnTweenScale).enabled = false;
+            btnTweenScale.enabled = false;
             btnTweenScale.transform.localScale = Vector3.one;
             btnGoodLuck.isEnabled = false;
             btnGoodLuck.normalSprite = "5_btn_3";
@@ -110,12 +110,12 @@ public class UIDailyGift : UISpecialEffectUser
         //每日奖励是否结束
         if (DailyGiftManage.IsOpenAllDailyGift() || !DailyGiftManage.GetDailyGiftEnableState())
         {
-            ((Behaviour)btnTweenScale).enabled = false;
+            btnTweenScale.enabled = false;
             btnTweenScale.transform.localScale = Vector3.one;
         }
         else
         {
-            ((Behaviour)btnTweenScale).enabled = true;
+            btnTweenScale.enabled = true;
         }
     }
 
