@@ -26,12 +26,12 @@ public class UITutorial_ClickTreasureBox : UITutorial
         UITreasureBox iTreasureBox = UnityEngine.Object.FindObjectOfType<UITreasureBox>();
         if (iTreasureBox != null)
         {
-            GameObject gameObject = iTreasureBox.m_uiTreasureBoxFree.firstBtnTreasureBox.gameObject;
-            UIEventListener.Get(gameObject).onClick += this.OnClickFirstTreasureBox;
-            this.textures = gameObject.transform.FindChild("Texture").gameObject.GetComponent<UISprite>();
-            this.hintTimes = gameObject.transform.FindChild("hintTime");
+            GameObject firstTreasureBox = iTreasureBox.m_uiTreasureBoxFree.firstBtnTreasureBox.gameObject;
+            UIEventListener.Get(firstTreasureBox).onClick += this.OnClickFirstTreasureBox;
+            this.textures = firstTreasureBox.transform.FindChild("Texture").gameObject.GetComponent<UISprite>();
+            this.hintTimes = firstTreasureBox.transform.FindChild("hintTime");
             this.labels = this.hintTimes.gameObject.GetComponentInChildren<UILabel>();
-            this.emptys = gameObject.transform.FindChild("labelEmpty");
+            this.emptys = firstTreasureBox.transform.FindChild("labelEmpty");
         }
     }
 

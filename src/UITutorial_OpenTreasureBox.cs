@@ -32,11 +32,11 @@ public class UITutorial_OpenTreasureBox : UITutorial
     {
         if (this.hintPosition_02)
         {
-            GameObject gameObject = UnityEngine.Object.Instantiate(base.thisControl.prefab_Hint) as GameObject;
-            gameObject.transform.SetParent(base.transform);
-            gameObject.transform.localScale = Vector3.one;
-            gameObject.transform.position = this.hintPosition_02.position;
-            gameObject.transform.eulerAngles = this.hintPosition_02.eulerAngles;
+            GameObject hint = UnityEngine.Object.Instantiate(base.thisControl.prefab_Hint) as GameObject;
+            hint.transform.SetParent(base.transform);
+            hint.transform.localScale = Vector3.one;
+            hint.transform.position = this.hintPosition_02.position;
+            hint.transform.eulerAngles = this.hintPosition_02.eulerAngles;
         }
     }
 
