@@ -28,7 +28,7 @@ public class UILoading : Singleton<UILoading>
 	void Start()
 	{
 		// The "Main" scene fills the bar twice as fast as other scenes.
-		loadingSpeed = "Main" == sceneName ? 2 : 1;
+		loadingSpeed = SceneLoadingManage.Main == sceneName ? 2 : 1;
 
 		// Pick a fake-progress threshold in [0.1, 0.4): the bar starts moving at once and the real
 		// async load only begins once the bar passes it.
