@@ -19,10 +19,10 @@ public class SpecialEffectNumberAdd : MonoBehaviour {
 	{
 		showNumber = _showNumber;
 		
-		StartCoroutine(F());
+		StartCoroutine(NumberAdd());
 	}
 	
-	IEnumerator F(){
+	IEnumerator NumberAdd(){
 		
 		float time = 0;
 		
