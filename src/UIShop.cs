@@ -29,7 +29,7 @@ public class UIShop : UISpecialEffectUser
 
 	private void OnEnable()
 	{
-		if (m_uiControl)
+		if ((bool)m_uiControl)
 		{
 			m_uiControl.RegisterOnEscListener(OnClickEsc);
 		}
@@ -39,7 +39,7 @@ public class UIShop : UISpecialEffectUser
 
 	private void OnDisable()
 	{
-		if (m_uiControl)
+		if ((bool)m_uiControl)
 		{
 			m_uiControl.UnRegisterOnEscListener(OnClickEsc);
 		}
