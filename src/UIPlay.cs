@@ -73,30 +73,18 @@ public class UIPlay : Singleton<UIPlay>
 	protected override void InitOnAwake()
 	{
 		this.m_uiControl = base.transform.GetComponentInParent<UIControl>();
-		UIEventListener expr_2A = UIEventListener.Get(this.btnMoveForward.gameObject);
-		expr_2A.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(expr_2A.onPress, new UIEventListener.BoolDelegate(this.OnPressMoveForward));
-		UIEventListener expr_53 = UIEventListener.Get(this.btnMoveBack.gameObject);
-		expr_53.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(expr_53.onPress, new UIEventListener.BoolDelegate(this.OnPressMoverBack));
-		UIEventListener expr_7C = UIEventListener.Get(this.btnHandBrake.gameObject);
-		expr_7C.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(expr_7C.onPress, new UIEventListener.BoolDelegate(this.OnPressHandBrake));
-		UIEventListener expr_A5 = UIEventListener.Get(this.btnJoyStick.gameObject);
-		expr_A5.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(expr_A5.onPress, new UIEventListener.BoolDelegate(this.OnPressJoyStick));
-		UIEventListener expr_CE = UIEventListener.Get(this.btnPause.gameObject);
-		expr_CE.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(expr_CE.onClick, new UIEventListener.VoidDelegate(this.OnClickPause));
-		UIEventListener expr_F7 = UIEventListener.Get(this.btnTrailer.gameObject);
-		expr_F7.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(expr_F7.onClick, new UIEventListener.VoidDelegate(this.OnClickTrailer));
-		UIEventListener expr_120 = UIEventListener.Get(this.btnRepair.gameObject);
-		expr_120.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(expr_120.onClick, new UIEventListener.VoidDelegate(this.OnClickRepair));
-		UIEventListener expr_149 = UIEventListener.Get(this.btnCarESP.gameObject);
-		expr_149.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(expr_149.onClick, new UIEventListener.VoidDelegate(this.OnClickCarESP));
-		UIEventListener expr_172 = UIEventListener.Get(this.btnCarTC.gameObject);
-		expr_172.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(expr_172.onClick, new UIEventListener.VoidDelegate(this.OnClickCarTC));
-		UIEventListener expr_19B = UIEventListener.Get(this.btnCarABS.gameObject);
-		expr_19B.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(expr_19B.onClick, new UIEventListener.VoidDelegate(this.OnClickCarABS));
-		UIEventListener expr_1C4 = UIEventListener.Get(this.btnSwtichCamera.gameObject);
-		expr_1C4.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(expr_1C4.onClick, new UIEventListener.VoidDelegate(this.OnClickSwitchCamera));
-		UIEventListener expr_1ED = UIEventListener.Get(this.btnForwardLight.gameObject);
-		expr_1ED.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(expr_1ED.onClick, new UIEventListener.VoidDelegate(this.OnClickForwardLight));
+		UIEventListener.Get(this.btnMoveForward.gameObject).onPress += this.OnPressMoveForward;
+		UIEventListener.Get(this.btnMoveBack.gameObject).onPress += this.OnPressMoverBack;
+		UIEventListener.Get(this.btnHandBrake.gameObject).onPress += this.OnPressHandBrake;
+		UIEventListener.Get(this.btnJoyStick.gameObject).onPress += this.OnPressJoyStick;
+		UIEventListener.Get(this.btnPause.gameObject).onClick += this.OnClickPause;
+		UIEventListener.Get(this.btnTrailer.gameObject).onClick += this.OnClickTrailer;
+		UIEventListener.Get(this.btnRepair.gameObject).onClick += this.OnClickRepair;
+		UIEventListener.Get(this.btnCarESP.gameObject).onClick += this.OnClickCarESP;
+		UIEventListener.Get(this.btnCarTC.gameObject).onClick += this.OnClickCarTC;
+		UIEventListener.Get(this.btnCarABS.gameObject).onClick += this.OnClickCarABS;
+		UIEventListener.Get(this.btnSwtichCamera.gameObject).onClick += this.OnClickSwitchCamera;
+		UIEventListener.Get(this.btnForwardLight.gameObject).onClick += this.OnClickForwardLight;
 		this.carESPState = this.btnCarESP.transform.FindChild("state").transform.GetComponent<UISprite>();
 		this.carTCSState = this.btnCarTC.transform.FindChild("state").transform.GetComponent<UISprite>();
 		this.carABSState = this.btnCarABS.transform.FindChild("state").transform.GetComponent<UISprite>();
@@ -104,12 +92,12 @@ public class UIPlay : Singleton<UIPlay>
 
 	private void OnEnable()
 	{
-		this.m_uiControl.RegisterOnEscListener(new System.Action(this.OnClickEsc));
+		this.m_uiControl.RegisterOnEscListener(this.OnClickEsc);
 	}
 
 	private void OnDisable()
 	{
-		this.m_uiControl.UnRegisterOnEscListener(new System.Action(this.OnClickEsc));
+		this.m_uiControl.UnRegisterOnEscListener(this.OnClickEsc);
 	}
 
 	private void OnClickEsc()
@@ -120,8 +108,8 @@ public class UIPlay : Singleton<UIPlay>
 	private void Start()
 	{
 		this.vision_JoyStick = this.btnJoyStick.GetComponent<UIJoyStick>();
-		UISprite component = this.btnJoyStick.GetComponent<UISprite>();
-		component.spriteName = "NULL";
+		UISprite sprite = this.btnJoyStick.GetComponent<UISprite>();
+		sprite.spriteName = "NULL";
 		this.vision_JoyStick.enabled = false;
 		this.fullScreenAdsConditions = new DoodleAds.FullScreenAdsConditions();
 	}
@@ -174,12 +162,12 @@ public class UIPlay : Singleton<UIPlay>
 
 	private void OnPressJoyStick(GameObject button, bool onPress)
 	{
-		UISprite component = button.GetComponent<UISprite>();
+		UISprite sprite = button.GetComponent<UISprite>();
 		if (onPress)
 		{
 			this.vision_JoyStick.enabled = true;
 			this.vision_JoyStick.OnPress(onPress);
-			component.spriteName = "Icon_eye02";
+			sprite.spriteName = "Icon_eye02";
 			this.m_carCamera.OpenLockSelf();
 		}
 		else
@@ -188,7 +176,7 @@ public class UIPlay : Singleton<UIPlay>
 			this.vision_JoyStick.joyStickPosY = 0f;
 			this.vision_JoyStick.OnPress(onPress);
 			this.vision_JoyStick.enabled = false;
-			component.spriteName = "NULL";
+			sprite.spriteName = "NULL";
 			this.m_carCamera.CloseLockSelf();
 		}
 	}

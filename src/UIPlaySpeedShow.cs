@@ -38,7 +38,7 @@ public class UIPlaySpeedShow : MonoBehaviour
 
 	private void LateUpdate()
 	{
-		if ((Object)null != (Object)m_carGearDetect)
+		if (null != m_carGearDetect)
 		{
 			currentGearNum = m_carGearDetect.currentGearNum;
 			speedKMP = m_carGearDetect.speedKMP;
@@ -46,13 +46,13 @@ public class UIPlaySpeedShow : MonoBehaviour
 			lab_gearNum.text = strGear[currentGearNum + 1];
 			if (currentGearNum > 0)
 			{
-				float num = Mathf.Clamp01((speedKMP - downGearValue[currentGearNum - 1]) / (upGearValue[currentGearNum + 1] - downGearValue[currentGearNum - 1]) + 0.35f);
-				spr_maxSpeed.width = (int)(num * 187f);
+				float speedBarFill = Mathf.Clamp01((speedKMP - downGearValue[currentGearNum - 1]) / (upGearValue[currentGearNum + 1] - downGearValue[currentGearNum - 1]) + 0.35f);
+				spr_maxSpeed.width = (int)(speedBarFill * 187f);
 			}
 			else if (currentGearNum == -1)
 			{
-				float num2 = Mathf.Clamp01(speedKMP / 60f + 0.1f);
-				spr_maxSpeed.width = (int)(num2 * 187f);
+				float speedBarFill = Mathf.Clamp01(speedKMP / 60f + 0.1f);
+				spr_maxSpeed.width = (int)(speedBarFill * 187f);
 			}
 			else
 			{

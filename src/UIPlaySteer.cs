@@ -33,16 +33,14 @@ public class UIPlaySteer : MonoBehaviour
 
 	private void Awake()
 	{
-		UIEventListener uIEventListener = UIEventListener.Get(btnRight.gameObject);
-		uIEventListener.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(uIEventListener.onPress, new UIEventListener.BoolDelegate(OnPressDirectionRight));
-		UIEventListener uIEventListener2 = UIEventListener.Get(btnLeft.gameObject);
-		uIEventListener2.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(uIEventListener2.onPress, new UIEventListener.BoolDelegate(OnPressDirectionLeft));
+		UIEventListener.Get(btnRight.gameObject).onPress += OnPressDirectionRight;
+		UIEventListener.Get(btnLeft.gameObject).onPress += OnPressDirectionLeft;
 		PlayerPossessData.RegisterOnChangeCarSteerInputTypeListener(OnChangeCarSteerInputType);
 	}
 
 	public void InitInfo(CarControl carControl)
 	{
-		if (!(null == carControl))
+		if (null != carControl)
 		{
 			m_carExtremeInputUI = carControl.gameObject.GetComponent<CarExtremeInputUI>();
 			m_carCamera = carControl.gameObject.GetComponent<CarCamera>();
@@ -127,11 +125,11 @@ public class UIPlaySteer : MonoBehaviour
 
 	private void _SetScreenAdapterSteerWheelInside()
 	{
-		float num = (float)Screen.width / (float)Screen.height;
-		float num2 = 5f / 3f;
-		obj_UISteerWheelInside.transform.localScale = new Vector3(num2 / num, 1f, 1f);
+		float screenAspect = (float)Screen.width / (float)Screen.height;
+		float designAspect = 5f / 3f;
+		obj_UISteerWheelInside.transform.localScale = new Vector3(designAspect / screenAspect, 1f, 1f);
 		Vector3 localPosition = uiSteerWheelInside.transform.localPosition;
-		localPosition.x += 480f * (1f - num2 / num);
+		localPosition.x += 480f * (1f - designAspect / screenAspect);
 		uiSteerWheelInside.transform.localPosition = localPosition;
 	}
 

@@ -11,7 +11,7 @@ public class UIRating : UISpecialEffectUser
 
 	private void OnEnable()
 	{
-		if ((bool)Singleton<GameControl>.Instance)
+		if (Singleton<GameControl>.Instance)
 		{
 			Singleton<GameControl>.Instance.setPause();
 		}
@@ -30,16 +30,14 @@ public class UIRating : UISpecialEffectUser
 	private void Awake()
 	{
 		m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
-		UIEventListener uIEventListener = UIEventListener.Get(btnExit.gameObject);
-		uIEventListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener.onClick, new UIEventListener.VoidDelegate(OnClickExit));
-		UIEventListener uIEventListener2 = UIEventListener.Get(btnRate.gameObject);
-		uIEventListener2.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(uIEventListener2.onClick, new UIEventListener.VoidDelegate(OnClickRate));
+		UIEventListener.Get(btnExit.gameObject).onClick += OnClickExit;
+		UIEventListener.Get(btnRate.gameObject).onClick += OnClickRate;
 	}
 
 	private void OnClickExit(GameObject button)
 	{
 		SpecialEffectControl.SetActive(base.gameObject, state: false, dynamic: false);
-		if ((bool)Singleton<GameControl>.Instance)
+		if (Singleton<GameControl>.Instance)
 		{
 			Singleton<GameControl>.Instance.setResume();
 		}
@@ -49,7 +47,7 @@ public class UIRating : UISpecialEffectUser
 	{
 		Platform.Rating();
 		SpecialEffectControl.SetActive(base.gameObject, state: false, dynamic: false);
-		if ((bool)Singleton<GameControl>.Instance)
+		if (Singleton<GameControl>.Instance)
 		{
 			Singleton<GameControl>.Instance.setResume();
 		}

@@ -41,7 +41,7 @@ public class UIShopEntrance : MonoBehaviour
 	private void OnClickGold(GameObject button)
 	{
 		UIShop.moneyType = MoneyType.Gold;
-		if ((UnityEngine.Object)null != (UnityEngine.Object)m_uiControl)
+		if (null != m_uiControl)
 		{
 			m_uiControl.createShop();
 		}
@@ -50,7 +50,7 @@ public class UIShopEntrance : MonoBehaviour
 	private void OnClickDiamond(GameObject button)
 	{
 		UIShop.moneyType = MoneyType.Diamond;
-		if ((UnityEngine.Object)null != (UnityEngine.Object)m_uiControl)
+		if (null != m_uiControl)
 		{
 			m_uiControl.createShop();
 		}
@@ -64,15 +64,15 @@ public class UIShopEntrance : MonoBehaviour
 
 	private void setNumText(UISprite[] sprNums, int value)
 	{
-		int num = 0;
+		int digitCount = 0;
 		string spriteName = string.Empty;
 		while (value != 0)
 		{
 			spriteName = "Num_" + value % 10;
 			value /= 10;
-			sprNums[num++].spriteName = spriteName;
+			sprNums[digitCount++].spriteName = spriteName;
 		}
-		for (int i = num; i < sprNums.Length; i++)
+		for (int i = digitCount; i < sprNums.Length; i++)
 		{
 			sprNums[i].spriteName = string.Empty;
 			if (i == 0)

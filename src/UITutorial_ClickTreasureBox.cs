@@ -26,20 +26,18 @@ public class UITutorial_ClickTreasureBox : UITutorial
         UITreasureBox iTreasureBox = UnityEngine.Object.FindObjectOfType<UITreasureBox>();
         if (iTreasureBox != null)
         {
-            GameObject gameObject = iTreasureBox.m_uiTreasureBoxFree.firstBtnTreasureBox.gameObject;
-            UIEventListener listener = UIEventListener.Get(gameObject);
-            listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickFirstTreasureBox));
-            this.textures = gameObject.transform.FindChild("Texture").gameObject.GetComponent<UISprite>();
-            this.hintTimes = gameObject.transform.FindChild("hintTime");
+            GameObject firstTreasureBox = iTreasureBox.m_uiTreasureBoxFree.firstBtnTreasureBox.gameObject;
+            UIEventListener.Get(firstTreasureBox).onClick += this.OnClickFirstTreasureBox;
+            this.textures = firstTreasureBox.transform.FindChild("Texture").gameObject.GetComponent<UISprite>();
+            this.hintTimes = firstTreasureBox.transform.FindChild("hintTime");
             this.labels = this.hintTimes.gameObject.GetComponentInChildren<UILabel>();
-            this.emptys = gameObject.transform.FindChild("labelEmpty");
+            this.emptys = firstTreasureBox.transform.FindChild("labelEmpty");
         }
     }
 
     private void OnClickFirstTreasureBox(GameObject button)
     {
-        UIEventListener listener = UIEventListener.Get(button.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickFirstTreasureBox));
+        UIEventListener.Get(button.gameObject).onClick -= this.OnClickFirstTreasureBox;
         base.thisControl.Recycle(this);
     }
 

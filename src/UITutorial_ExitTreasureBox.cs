@@ -13,15 +13,13 @@ public class UITutorial_ExitTreasureBox : UITutorial
         if (null != iTBox)
         {
             this.treasureBox_Exit = iTBox.btnExit.GetComponent<UISprite>();
-            UIEventListener listener = UIEventListener.Get(iTBox.btnExit.gameObject);
-            listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickExit));
+            UIEventListener.Get(iTBox.btnExit.gameObject).onClick += this.OnClickExit;
         }
     }
 
     private void OnClickExit(GameObject button)
     {
-        UIEventListener listener = UIEventListener.Get(button.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickExit));
+        UIEventListener.Get(button.gameObject).onClick -= this.OnClickExit;
         NGUITools.SetActive(base.gameObject, false);
         base.Invoke("OnRecycle", 0.3f);
     }

@@ -13,8 +13,7 @@ public class UITutorial_Forward : UITutorial
         if (!object.ReferenceEquals(iplay, null))
         {
             this.play_Forward = iplay.btnMoveForward.GetComponent<UISprite>();
-            UIEventListener listener = UIEventListener.Get(iplay.btnMoveForward.gameObject);
-            listener.onPress = (UIEventListener.BoolDelegate)Delegate.Combine(listener.onPress, new UIEventListener.BoolDelegate(this.OnPressMoveForward));
+            UIEventListener.Get(iplay.btnMoveForward.gameObject).onPress += this.OnPressMoveForward;
         }
     }
 
@@ -22,8 +21,7 @@ public class UITutorial_Forward : UITutorial
     {
         if (press)
         {
-            UIEventListener listener = UIEventListener.Get(button.gameObject);
-            listener.onPress = (UIEventListener.BoolDelegate)Delegate.Remove(listener.onPress, new UIEventListener.BoolDelegate(this.OnPressMoveForward));
+            UIEventListener.Get(button.gameObject).onPress -= this.OnPressMoveForward;
             base.thisControl.Recycle(this);
         }
     }

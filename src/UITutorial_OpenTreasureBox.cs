@@ -19,7 +19,7 @@ public class UITutorial_OpenTreasureBox : UITutorial
         UITreasureBox iTreasureBox = UnityEngine.Object.FindObjectOfType<UITreasureBox>();
         if (iTreasureBox != null)
         {
-            TreasureBoxManage.RegisterOnOpenTreasureBoxListener(new TreasureBoxManage.GradeDelegate(this.OnOpenTreasureBox));
+            TreasureBoxManage.RegisterOnOpenTreasureBoxListener(this.OnOpenTreasureBox);
             this.openTime = iTreasureBox.m_uiTreasureBoxFree.lab_OpenBoxTime;
             this.tapOpen = iTreasureBox.m_uiTreasureBoxFree.lab_TapToOpen;
             this.treasure = iTreasureBox.m_uiTreasureBoxFree.btnOpen.transform;
@@ -32,17 +32,17 @@ public class UITutorial_OpenTreasureBox : UITutorial
     {
         if (this.hintPosition_02)
         {
-            GameObject gameObject = UnityEngine.Object.Instantiate(base.thisControl.prefab_Hint) as GameObject;
-            gameObject.transform.SetParent(base.transform);
-            gameObject.transform.localScale = Vector3.one;
-            gameObject.transform.position = this.hintPosition_02.position;
-            gameObject.transform.eulerAngles = this.hintPosition_02.eulerAngles;
+            GameObject hint = UnityEngine.Object.Instantiate(base.thisControl.prefab_Hint) as GameObject;
+            hint.transform.SetParent(base.transform);
+            hint.transform.localScale = Vector3.one;
+            hint.transform.position = this.hintPosition_02.position;
+            hint.transform.eulerAngles = this.hintPosition_02.eulerAngles;
         }
     }
 
     private void OnOpenTreasureBox(TreasureBoxGrade grade)
     {
-        TreasureBoxManage.UnRegisterOnOpenTreasureBoxListener(new TreasureBoxManage.GradeDelegate(this.OnOpenTreasureBox));
+        TreasureBoxManage.UnRegisterOnOpenTreasureBoxListener(this.OnOpenTreasureBox);
         base.thisControl.Recycle(this);
     }
 

@@ -11,13 +11,12 @@ public class UITutorial_PlayPurchaseCar : UITutorial
     private void Start()
     {
         this.m_uiPlay = UnityEngine.Object.FindObjectOfType<UIPlay>();
-        UIPanel component = base.thisControl.gameObject.GetComponent<UIPanel>();
-        if (component)
+        UIPanel panel = base.thisControl.gameObject.GetComponent<UIPanel>();
+        if (panel)
         {
-            component.depth = 1;
+            panel.depth = 1;
         }
-        UIEventListener listener = UIEventListener.Get(this.btnPurchaseCar.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickPurchaseCar));
+        UIEventListener.Get(this.btnPurchaseCar.gameObject).onClick += this.OnClickPurchaseCar;
     }
 
     private void OnClickPurchaseCar(GameObject button)

@@ -13,15 +13,13 @@ public class UITutorial_Repair : UITutorial
         if (!object.ReferenceEquals(iplay, null))
         {
             this.play_Repair = iplay.btnRepair.GetComponent<UISprite>();
-            UIEventListener listener = UIEventListener.Get(iplay.btnRepair.gameObject);
-            listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickRepair));
+            UIEventListener.Get(iplay.btnRepair.gameObject).onClick += this.OnClickRepair;
         }
     }
 
     private void OnClickRepair(GameObject button)
     {
-        UIEventListener listener = UIEventListener.Get(button.gameObject);
-        listener.onClick = (UIEventListener.VoidDelegate)Delegate.Remove(listener.onClick, new UIEventListener.VoidDelegate(this.OnClickRepair));
+        UIEventListener.Get(button.gameObject).onClick -= this.OnClickRepair;
         base.thisControl.Recycle(this);
     }
 
