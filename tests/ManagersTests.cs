@@ -2,7 +2,7 @@ using UnityEngine;
 using WelveVo;
 using Xunit;
 
-// The managers of issue 4 through the game's own scripts: treasure boxes (pick up, timer, diamonds,
+// The managers through the game's own scripts: treasure boxes (pick up, timer, diamonds,
 // opening, video skip), the daily bonus, the daily gift wheel, the flash sale and a statistics
 // achievement; then the rules they rest on.
 public class ManagersTests

@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// AI traffic (issue 8): the job in City, then the rules in a scene holding only a driving scene's
+// AI traffic: the job in City, then the rules in a scene holding only a driving scene's
 // traffic (SceneTable.AddTraffic) and its player car: the tutorial gate, red lights, accidents,
 // Safe-driving traffic.
 public class TrafficTests
