@@ -12,7 +12,7 @@ public class ValueClassTests
     {
         Assembly game = typeof(GameControl).Assembly;
         List<string> failed = new List<string>();
-        foreach (string name in new[] { "GameCoreState", "ScratchValues", "N6ahhhGKf9xt0ZrBPLTRXdSQSW", "SaDj1FVSV03wuJbKU0udegY20WguiWtea5", "ValueState" })
+        foreach (string name in new[] { "GameCoreState", "ScratchValues", "WeightRatioState", "ValueTextState", "ValueState" })
             foreach (MethodInfo m in game.GetType(name).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 if (!m.IsSpecialName && m.GetParameters().Length == 0)
                     try { m.Invoke(Activator.CreateInstance(m.DeclaringType, true), null); }

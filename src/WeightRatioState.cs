@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-public class N6ahhhGKf9xt0ZrBPLTRXdSQSW : MonoBehaviour
+public class WeightRatioState : MonoBehaviour
 {
 	public string textA = "";
 	private double ratioA;

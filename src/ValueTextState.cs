@@ -3,7 +3,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class SaDj1FVSV03wuJbKU0udegY20WguiWtea5 : MonoBehaviour
+public class ValueTextState : MonoBehaviour
 {
 
 	public String IwDCwhmL0a8YyZUDx0bO = "";
