@@ -119,7 +119,7 @@ public class ValueTextState : MonoBehaviour
 	}
 
 
-	public double SLC4jAMiGGMs8DU8oFCEiAnWCySYWS
+	public double TotalValue
 	{
 		get
 		{
@@ -138,7 +138,7 @@ public class ValueTextState : MonoBehaviour
 		set;
 	}
 
-	public String blEKoRgBWoroqMmN51XY
+	public String LabelText
 	{
 		get
 		{
@@ -151,7 +151,7 @@ public class ValueTextState : MonoBehaviour
 	}
 
 
-	public float VyPg6cT9vEj5tZh5
+	public float ScaleValue
 	{
 		get
 		{
@@ -335,9 +335,9 @@ public class ValueTextState : MonoBehaviour
 
 
 		wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU = VfNzj_KTabtCrAlvMo54ynC6QvusliS * factorValue;
-		blEKoRgBWoroqMmN51XY = bufferText;
+		LabelText = bufferText;
 		IwDCwhmL0a8YyZUDx0bO = bufferText;
-		blEKoRgBWoroqMmN51XY = combinedText;
+		LabelText = combinedText;
 		combinedText = combinedText;
 		if (ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi)
 		{
@@ -367,7 +367,7 @@ public class ValueTextState : MonoBehaviour
 
 
 
-		totalValue = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS + SLC4jAMiGGMs8DU8oFCEiAnWCySYWS;
+		totalValue = TotalValue + TotalValue;
 		primaryFlag = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi && ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
 		r2rhu02ay2Jc2gGhHsp_06IB = wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU * weightValue;
 		secondaryFlag = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi || ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
@@ -376,7 +376,7 @@ public class ValueTextState : MonoBehaviour
 			secondaryFlag = !secondaryFlag;
 		}
 		wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU = VfNzj_KTabtCrAlvMo54ynC6QvusliS - Dl9oKi8R13HVSYNE8MmJ2UDEuR;
-		VyPg6cT9vEj5tZh5 = r2rhu02ay2Jc2gGhHsp_06IB + wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU;
+		ScaleValue = r2rhu02ay2Jc2gGhHsp_06IB + wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU;
 		Dl9oKi8R13HVSYNE8MmJ2UDEuR = offsetValue + scaleValue;
 		ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi = WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E && WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E;
 		b4F4gjMbTcnE_iZLcPnEjGW3e1 = ratioValue * OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6;
@@ -385,7 +385,7 @@ public class ValueTextState : MonoBehaviour
 
 	public void _M3hHe1YcR4pZFKOqlCgMxnJZ()
 	{
-		b4F4gjMbTcnE_iZLcPnEjGW3e1 = DfDJmarieGXeRhOzFkiv96hai__Pp / SLC4jAMiGGMs8DU8oFCEiAnWCySYWS;
+		b4F4gjMbTcnE_iZLcPnEjGW3e1 = DfDJmarieGXeRhOzFkiv96hai__Pp / TotalValue;
 		WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi && secondaryFlag;
 		if (WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E && primaryFlag)
 		{
@@ -394,7 +394,7 @@ public class ValueTextState : MonoBehaviour
 		WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi && secondaryFlag;
 		deltaValue = factorValue - GzMdtbYJ9BfXtlPzt4F6JxzY3F;
 		r2rhu02ay2Jc2gGhHsp_06IB = factorValue * r2rhu02ay2Jc2gGhHsp_06IB;
-		factorValue = VyPg6cT9vEj5tZh5 / divisorValue;
+		factorValue = ScaleValue / divisorValue;
 		weightValue = scaleValue / r2rhu02ay2Jc2gGhHsp_06IB;
 		LQd6uboBm_GQz2rCIrA1RzN = nWIFN8nw8lYh4E5LeThjwe42vaVAtDJl * baseCount;
 		combinedText = labelText + combinedText;
@@ -403,11 +403,11 @@ public class ValueTextState : MonoBehaviour
 
 	public void z7bX8bsKOebuAOGXvzLoowgEClLIK6z74eEZciJi()
 	{
-		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS + Cr20IJmYW3iGdJfgNp;
+		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = TotalValue + Cr20IJmYW3iGdJfgNp;
 		WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi || WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E;
-		IwDCwhmL0a8YyZUDx0bO = blEKoRgBWoroqMmN51XY;
-		labelText = blEKoRgBWoroqMmN51XY;
-		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = 5156d;
+		IwDCwhmL0a8YyZUDx0bO = LabelText;
+		labelText = LabelText;
+		TotalValue = 5156d;
 		DfDJmarieGXeRhOzFkiv96hai__Pp = 8434d;
 		gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj = 777d;
 		divisorValue = VfNzj_KTabtCrAlvMo54ynC6QvusliS - Dl9oKi8R13HVSYNE8MmJ2UDEuR;
@@ -434,17 +434,17 @@ public class ValueTextState : MonoBehaviour
 
 		I4hc7kNXwl99L71_RnH_2lxXSYXX = W4juK13XedUl7H - O_yQSKYQYIHQkq1f;
 		wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU = GzMdtbYJ9BfXtlPzt4F6JxzY3F + offsetValue;
-		blEKoRgBWoroqMmN51XY = formatText + IwDCwhmL0a8YyZUDx0bO;
+		LabelText = formatText + IwDCwhmL0a8YyZUDx0bO;
 
 		totalValue = b4F4gjMbTcnE_iZLcPnEjGW3e1;
 		b4F4gjMbTcnE_iZLcPnEjGW3e1 = b4F4gjMbTcnE_iZLcPnEjGW3e1;
 		VfNzj_KTabtCrAlvMo54ynC6QvusliS = 159f;
 		GzMdtbYJ9BfXtlPzt4F6JxzY3F = 5806f;
-		VyPg6cT9vEj5tZh5 = 842f;
+		ScaleValue = 842f;
 
 
-		VyPg6cT9vEj5tZh5 = offsetValue * divisorValue;
-		factorValue = r2rhu02ay2Jc2gGhHsp_06IB + VyPg6cT9vEj5tZh5;
+		ScaleValue = offsetValue * divisorValue;
+		factorValue = r2rhu02ay2Jc2gGhHsp_06IB + ScaleValue;
 		wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU = VfNzj_KTabtCrAlvMo54ynC6QvusliS / weightValue;
 
 		if (ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi && primaryFlag)
@@ -465,7 +465,7 @@ public class ValueTextState : MonoBehaviour
 
 
 		bufferText = argumentText;
-		blEKoRgBWoroqMmN51XY = argumentText;
+		LabelText = argumentText;
 		bufferText = bufferText;
 		argumentText = bufferText;
 
@@ -506,7 +506,7 @@ public class ValueTextState : MonoBehaviour
 		OWtgiXLakf0N1LOVM7 = 55222;
 		qXuBZ6qPW69tD1ommTpJ2mEzc = 78266;
 
-		blEKoRgBWoroqMmN51XY = labelText;
+		LabelText = labelText;
 		IwDCwhmL0a8YyZUDx0bO = labelText;
 
 		GzMdtbYJ9BfXtlPzt4F6JxzY3F = offsetValue * VfNzj_KTabtCrAlvMo54ynC6QvusliS;
@@ -540,20 +540,20 @@ public class ValueTextState : MonoBehaviour
 
 
 
-		blEKoRgBWoroqMmN51XY = labelText + bufferText;
+		LabelText = labelText + bufferText;
 		divisorValue = 6834f;
 		scaleValue = 9000f;
 		Dl9oKi8R13HVSYNE8MmJ2UDEuR = 5822f;
 
 
-		blEKoRgBWoroqMmN51XY = string.Format(argumentText, combinedText);
+		LabelText = string.Format(argumentText, combinedText);
 		primaryFlag = secondaryFlag && ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
 		secondaryFlag = secondaryFlag || primaryFlag;
 		ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi = secondaryFlag && ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
 		azqd_ZwqQB = HYtT7LwNFENVHXHulo != 0 ? IIiIyOv6RFbLlnYFHN / HYtT7LwNFENVHXHulo : 0;
 
 
-		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = b4F4gjMbTcnE_iZLcPnEjGW3e1 / DfDJmarieGXeRhOzFkiv96hai__Pp;
+		TotalValue = b4F4gjMbTcnE_iZLcPnEjGW3e1 / DfDJmarieGXeRhOzFkiv96hai__Pp;
 	}
 
 
@@ -564,7 +564,7 @@ public class ValueTextState : MonoBehaviour
 		argumentText = bufferText;
 
 
-		IwDCwhmL0a8YyZUDx0bO = string.Format(blEKoRgBWoroqMmN51XY, blEKoRgBWoroqMmN51XY);
+		IwDCwhmL0a8YyZUDx0bO = string.Format(LabelText, LabelText);
 		LQd6uboBm_GQz2rCIrA1RzN = 66709;
 		AclW_aGmyd2tMnwUd5_TzcrK7 = 33619;
 		O_yQSKYQYIHQkq1f = 27042;
@@ -594,22 +594,22 @@ public class ValueTextState : MonoBehaviour
 	{
 
 
-		VyPg6cT9vEj5tZh5 = deltaValue / VyPg6cT9vEj5tZh5;
+		ScaleValue = deltaValue / ScaleValue;
 		divisorValue = offsetValue / r2rhu02ay2Jc2gGhHsp_06IB;
-		blEKoRgBWoroqMmN51XY = string.Format(bufferText, formatText);
+		LabelText = string.Format(bufferText, formatText);
 		factorValue = 1741f;
 		offsetValue = 174f;
 		weightValue = 5965f;
 		combinedText = combinedText;
 		IwDCwhmL0a8YyZUDx0bO = combinedText;
-		bufferText = argumentText + blEKoRgBWoroqMmN51XY;
+		bufferText = argumentText + LabelText;
 
 
 		totalValue = Cr20IJmYW3iGdJfgNp / OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6;
 
 		WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi && WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E;
 		argumentText = string.Format(bufferText, formatText);
-		formatText = blEKoRgBWoroqMmN51XY + formatText;
+		formatText = LabelText + formatText;
 	}
 
 
@@ -621,7 +621,7 @@ public class ValueTextState : MonoBehaviour
 
 
 		Hh3_rT3sGamHdwg4xDxAipT = EEOVUheWtvenOnN * YXN8njn63iYLblXewDRGGNc1b2DUxSUgx5;
-		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj / OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6;
+		TotalValue = gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj / OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6;
 
 
 		if (WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E)
@@ -633,7 +633,7 @@ public class ValueTextState : MonoBehaviour
 		formatText = IwDCwhmL0a8YyZUDx0bO;
 		AclW_aGmyd2tMnwUd5_TzcrK7 = Hh3_rT3sGamHdwg4xDxAipT - JiNy9EfqEwjVvCjieBFRtLQsejZV4mdu9KWq;
 		bufferText = combinedText;
-		blEKoRgBWoroqMmN51XY = combinedText;
+		LabelText = combinedText;
 		divisorValue = factorValue - divisorValue;
 
 		ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi || ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
@@ -642,7 +642,7 @@ public class ValueTextState : MonoBehaviour
 
 	public void JNElSKAfA6Wlj0TdKSmzdLMj5KbYvAj()
 	{
-		blEKoRgBWoroqMmN51XY = bufferText;
+		LabelText = bufferText;
 		bufferText = bufferText;
 
 
@@ -705,7 +705,7 @@ public class ValueTextState : MonoBehaviour
 
 		secondaryFlag = primaryFlag && secondaryFlag;
 		scaleValue = r2rhu02ay2Jc2gGhHsp_06IB + factorValue;
-		blEKoRgBWoroqMmN51XY = formatText + blEKoRgBWoroqMmN51XY;
+		LabelText = formatText + LabelText;
 
 		argumentText = formatText + combinedText;
 
@@ -713,7 +713,7 @@ public class ValueTextState : MonoBehaviour
 
 
 		argumentText = string.Format(IwDCwhmL0a8YyZUDx0bO, formatText);
-		blEKoRgBWoroqMmN51XY = argumentText + bufferText;
+		LabelText = argumentText + bufferText;
 
 
 		e27acUA_ll0vLmkTYTw6r8j8QpmSPK = aFuKX6aXCDekW4GK * I4hc7kNXwl99L71_RnH_2lxXSYXX;
@@ -736,12 +736,12 @@ public class ValueTextState : MonoBehaviour
 
 
 		Dl9oKi8R13HVSYNE8MmJ2UDEuR = 2533f;
-		VyPg6cT9vEj5tZh5 = 2112f;
+		ScaleValue = 2112f;
 		VfNzj_KTabtCrAlvMo54ynC6QvusliS = 7156f;
 
 
-		combinedText = blEKoRgBWoroqMmN51XY;
-		combinedText = blEKoRgBWoroqMmN51XY;
+		combinedText = LabelText;
+		combinedText = LabelText;
 
 		if (secondaryFlag && primaryFlag)
 		{
@@ -752,13 +752,13 @@ public class ValueTextState : MonoBehaviour
 
 
 
-		deltaValue = offsetValue / VyPg6cT9vEj5tZh5;
+		deltaValue = offsetValue / ScaleValue;
 		deltaValue = 9711f;
 		scaleValue = 3320f;
 		offsetValue = 7088f;
 
 
-		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj + SLC4jAMiGGMs8DU8oFCEiAnWCySYWS;
+		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj + TotalValue;
 		XR4yLYCpdjg2F = _orF8xHpNB_PZeNb5lYoo4KX4iA5v8jXvT1 - w8cnQtHk26OuKl06UjTkJ0M9MGlqx2xM6ed;
 		I0WsNPFpqz_lRru9vyfB1RrcxpCqTdXTpHsJ = E4RFl8uHaaTeb_T_hOiCm7jjltAj96GdE != 0 ? HYtT7LwNFENVHXHulo / E4RFl8uHaaTeb_T_hOiCm7jjltAj96GdE : 0;
 		IwDCwhmL0a8YyZUDx0bO = string.Format(IwDCwhmL0a8YyZUDx0bO, labelText);
@@ -776,7 +776,7 @@ public class ValueTextState : MonoBehaviour
 		Cr20IJmYW3iGdJfgNp = 752d;
 		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = 2076d;
 
-		blEKoRgBWoroqMmN51XY = string.Format(blEKoRgBWoroqMmN51XY, combinedText);
+		LabelText = string.Format(LabelText, combinedText);
 		for (int i = 0; i < O_yQSKYQYIHQkq1f; i++)
 		{
 			b39zeOE_e9AwGl0xhOkL84Mq0++;
@@ -822,7 +822,7 @@ public class ValueTextState : MonoBehaviour
 
 		WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi || secondaryFlag;
 		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = b4F4gjMbTcnE_iZLcPnEjGW3e1 * OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6;
-		VyPg6cT9vEj5tZh5 = Dl9oKi8R13HVSYNE8MmJ2UDEuR * r2rhu02ay2Jc2gGhHsp_06IB;
+		ScaleValue = Dl9oKi8R13HVSYNE8MmJ2UDEuR * r2rhu02ay2Jc2gGhHsp_06IB;
 		if (primaryFlag && WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E)
 		{
 			ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi = !ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
@@ -852,7 +852,7 @@ public class ValueTextState : MonoBehaviour
 		primaryFlag = secondaryFlag && WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E;
 
 
-		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS + gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj;
+		TotalValue = TotalValue + gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj;
 
 		for (int j = 0; j < _orF8xHpNB_PZeNb5lYoo4KX4iA5v8jXvT1; j++)
 		{
@@ -879,11 +879,11 @@ public class ValueTextState : MonoBehaviour
 		Cr20IJmYW3iGdJfgNp = 2324d;
 		Cr20IJmYW3iGdJfgNp = 4201d;
 		totalValue = 3625d;
-		VyPg6cT9vEj5tZh5 = 9764f;
+		ScaleValue = 9764f;
 		deltaValue = 288f;
 		weightValue = 9714f;
 		GzMdtbYJ9BfXtlPzt4F6JxzY3F = Dl9oKi8R13HVSYNE8MmJ2UDEuR + deltaValue;
-		IwDCwhmL0a8YyZUDx0bO = bufferText + blEKoRgBWoroqMmN51XY;
+		IwDCwhmL0a8YyZUDx0bO = bufferText + LabelText;
 		deltaValue = Dl9oKi8R13HVSYNE8MmJ2UDEuR;
 		scaleValue = Dl9oKi8R13HVSYNE8MmJ2UDEuR;
 		wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU = offsetValue + Dl9oKi8R13HVSYNE8MmJ2UDEuR;
@@ -913,16 +913,16 @@ public class ValueTextState : MonoBehaviour
 			_orF8xHpNB_PZeNb5lYoo4KX4iA5v8jXvT1++;
 			HYtT7LwNFENVHXHulo += _orF8xHpNB_PZeNb5lYoo4KX4iA5v8jXvT1;
 		}
-		bufferText = string.Format(blEKoRgBWoroqMmN51XY, bufferText);
+		bufferText = string.Format(LabelText, bufferText);
 		WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E = secondaryFlag && secondaryFlag;
 
 		GzMdtbYJ9BfXtlPzt4F6JxzY3F = Dl9oKi8R13HVSYNE8MmJ2UDEuR;
 		wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU = Dl9oKi8R13HVSYNE8MmJ2UDEuR;
 
-		labelText = string.Format(blEKoRgBWoroqMmN51XY, IwDCwhmL0a8YyZUDx0bO);
+		labelText = string.Format(LabelText, IwDCwhmL0a8YyZUDx0bO);
 
-		Cr20IJmYW3iGdJfgNp = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS;
-		gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS;
+		Cr20IJmYW3iGdJfgNp = TotalValue;
+		gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj = TotalValue;
 		totalValue = ratioValue * ratioValue;
 	}
 
@@ -933,7 +933,7 @@ public class ValueTextState : MonoBehaviour
 
 		xwAE8cYOCMki64i0hXp4AUj_xIdGizfru = JpTyoljBXMXjMOFEfFPEH * azqd_ZwqQB;
 		Cr20IJmYW3iGdJfgNp = totalValue;
-		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = totalValue;
+		TotalValue = totalValue;
 		W4juK13XedUl7H = IIiIyOv6RFbLlnYFHN != 0 ? IIiIyOv6RFbLlnYFHN / IIiIyOv6RFbLlnYFHN : 0;
 		labelText = bufferText + IwDCwhmL0a8YyZUDx0bO;
 		HYtT7LwNFENVHXHulo = baseCount;
@@ -941,10 +941,10 @@ public class ValueTextState : MonoBehaviour
 		Dl9oKi8R13HVSYNE8MmJ2UDEuR = weightValue * weightValue;
 
 		formatText = bufferText;
-		blEKoRgBWoroqMmN51XY = bufferText;
+		LabelText = bufferText;
 		IwDCwhmL0a8YyZUDx0bO = argumentText;
 		IwDCwhmL0a8YyZUDx0bO = argumentText;
-		bufferText = string.Format(blEKoRgBWoroqMmN51XY, IwDCwhmL0a8YyZUDx0bO);
+		bufferText = string.Format(LabelText, IwDCwhmL0a8YyZUDx0bO);
 		for (int i = 0; i < baseCount; i++)
 		{
 			W4juK13XedUl7H++;
@@ -968,7 +968,7 @@ public class ValueTextState : MonoBehaviour
 		WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E = WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E && WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E;
 		b4F4gjMbTcnE_iZLcPnEjGW3e1 = 1797d;
 		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = 7991d;
-		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = 6271d;
+		TotalValue = 6271d;
 		DfDJmarieGXeRhOzFkiv96hai__Pp = DfDJmarieGXeRhOzFkiv96hai__Pp + DfDJmarieGXeRhOzFkiv96hai__Pp;
 		HYtT7LwNFENVHXHulo = I0WsNPFpqz_lRru9vyfB1RrcxpCqTdXTpHsJ - SbU18sco31T;
 		O_yQSKYQYIHQkq1f = e27acUA_ll0vLmkTYTw6r8j8QpmSPK * xwAE8cYOCMki64i0hXp4AUj_xIdGizfru;
@@ -998,9 +998,9 @@ public class ValueTextState : MonoBehaviour
 
 		deltaValue = factorValue / factorValue;
 		factorValue = GzMdtbYJ9BfXtlPzt4F6JxzY3F + deltaValue;
-		gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS * ratioValue;
+		gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj = TotalValue * ratioValue;
 
-		argumentText = blEKoRgBWoroqMmN51XY + argumentText;
+		argumentText = LabelText + argumentText;
 
 		_orF8xHpNB_PZeNb5lYoo4KX4iA5v8jXvT1 = _orF8xHpNB_PZeNb5lYoo4KX4iA5v8jXvT1 * azqd_ZwqQB;
 		Dl9oKi8R13HVSYNE8MmJ2UDEuR = GzMdtbYJ9BfXtlPzt4F6JxzY3F / VfNzj_KTabtCrAlvMo54ynC6QvusliS;
@@ -1014,7 +1014,7 @@ public class ValueTextState : MonoBehaviour
 	{
 
 
-		b4F4gjMbTcnE_iZLcPnEjGW3e1 = totalValue / SLC4jAMiGGMs8DU8oFCEiAnWCySYWS;
+		b4F4gjMbTcnE_iZLcPnEjGW3e1 = totalValue / TotalValue;
 		if (primaryFlag || secondaryFlag)
 		{
 			secondaryFlag = !secondaryFlag;
@@ -1023,10 +1023,10 @@ public class ValueTextState : MonoBehaviour
 
 		secondaryFlag = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi && ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
 		wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU = deltaValue * VfNzj_KTabtCrAlvMo54ynC6QvusliS;
-		VyPg6cT9vEj5tZh5 = r2rhu02ay2Jc2gGhHsp_06IB + scaleValue;
-		totalValue = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS + DfDJmarieGXeRhOzFkiv96hai__Pp;
+		ScaleValue = r2rhu02ay2Jc2gGhHsp_06IB + scaleValue;
+		totalValue = TotalValue + DfDJmarieGXeRhOzFkiv96hai__Pp;
 		weightValue = 947f;
-		VyPg6cT9vEj5tZh5 = 6425f;
+		ScaleValue = 6425f;
 		scaleValue = 9961f;
 		divisorValue = divisorValue + factorValue;
 		ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi = ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi && secondaryFlag;
@@ -1059,9 +1059,9 @@ public class ValueTextState : MonoBehaviour
 		argumentText = bufferText;
 		formatText = bufferText;
 		wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU = r2rhu02ay2Jc2gGhHsp_06IB * divisorValue;
-		totalValue = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS;
-		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS;
-		offsetValue = GzMdtbYJ9BfXtlPzt4F6JxzY3F / VyPg6cT9vEj5tZh5;
+		totalValue = TotalValue;
+		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = TotalValue;
+		offsetValue = GzMdtbYJ9BfXtlPzt4F6JxzY3F / ScaleValue;
 		E4RFl8uHaaTeb_T_hOiCm7jjltAj96GdE = _orF8xHpNB_PZeNb5lYoo4KX4iA5v8jXvT1 + YXN8njn63iYLblXewDRGGNc1b2DUxSUgx5;
 		qXuBZ6qPW69tD1ommTpJ2mEzc = OWtgiXLakf0N1LOVM7;
 		HYtT7LwNFENVHXHulo = OWtgiXLakf0N1LOVM7;
@@ -1094,9 +1094,9 @@ public class ValueTextState : MonoBehaviour
 
 
 
-		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = 6585d;
-		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = 1011d;
-		SLC4jAMiGGMs8DU8oFCEiAnWCySYWS = 5080d;
+		TotalValue = 6585d;
+		TotalValue = 1011d;
+		TotalValue = 5080d;
 		ratioValue = ratioValue;
 		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = ratioValue;
 	}
@@ -1110,7 +1110,7 @@ public class ValueTextState : MonoBehaviour
 		divisorValue = factorValue - GzMdtbYJ9BfXtlPzt4F6JxzY3F;
 		r2rhu02ay2Jc2gGhHsp_06IB = VfNzj_KTabtCrAlvMo54ynC6QvusliS;
 		wzvRTFefQ7dqgGLY61kqSZmhUHKYBi9dKubOcmJU = VfNzj_KTabtCrAlvMo54ynC6QvusliS;
-		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = SLC4jAMiGGMs8DU8oFCEiAnWCySYWS + gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj;
+		OSBmgFKRMLAkKgcCqkFjfxSLgcdlf6 = TotalValue + gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj;
 		primaryFlag = WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E || secondaryFlag;
 		if (ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi && secondaryFlag)
 		{
@@ -1135,7 +1135,7 @@ public class ValueTextState : MonoBehaviour
 
 
 		r2rhu02ay2Jc2gGhHsp_06IB = scaleValue / scaleValue;
-		blEKoRgBWoroqMmN51XY = labelText + blEKoRgBWoroqMmN51XY;
+		LabelText = labelText + LabelText;
 		nWIFN8nw8lYh4E5LeThjwe42vaVAtDJl = 24433;
 		baseCount = 36826;
 		qXuBZ6qPW69tD1ommTpJ2mEzc = 94587;
@@ -1159,7 +1159,7 @@ public class ValueTextState : MonoBehaviour
 
 		_orF8xHpNB_PZeNb5lYoo4KX4iA5v8jXvT1 = azqd_ZwqQB + baseCount;
 		weightValue = Dl9oKi8R13HVSYNE8MmJ2UDEuR + GzMdtbYJ9BfXtlPzt4F6JxzY3F;
-		blEKoRgBWoroqMmN51XY = combinedText + blEKoRgBWoroqMmN51XY;
+		LabelText = combinedText + LabelText;
 		if (primaryFlag)
 		{
 			WByrgoZ_R0obIy3Hpi5zZJg7eCmumo35E = !ghUui5ZTmMrqTSRHsmRvuXlTMbY_Ifsi;
@@ -1184,9 +1184,9 @@ public class ValueTextState : MonoBehaviour
 
 
 		bufferText = string.Format(formatText, combinedText);
-		argumentText = blEKoRgBWoroqMmN51XY + labelText;
+		argumentText = LabelText + labelText;
 		ratioValue = ratioValue + gCmwd_l2n2WHGdnR1co1_zXNsNEvX6SEj;
-		blEKoRgBWoroqMmN51XY = string.Format(IwDCwhmL0a8YyZUDx0bO, labelText);
+		LabelText = string.Format(IwDCwhmL0a8YyZUDx0bO, labelText);
 
 
 
