@@ -8,24 +8,24 @@ public abstract class Singleton<T> : MonoBehaviour where T : Singleton<T>
     {
         get
         {
-            if (object.ReferenceEquals(Singleton<T>._instance, null))
+            if (object.ReferenceEquals(_instance, null))
             {
                 return null;
             }
-            return (T)Singleton<T>._instance;
+            return (T)_instance;
         }
     }
 
     protected virtual void Awake()
     {
-        if (Singleton<T>._instance == null)
+        if (_instance == null)
         {
-            Singleton<T>._instance = this;
+            _instance = this;
         }
-        else if (Singleton<T>._instance != this)
+        else if (_instance != this)
         {
-            Debug.LogWarning("one instance already created :" + Singleton<T>._instance.name + " destroy this new one!");
-            Destroy(base.gameObject);
+            Debug.LogWarning("one instance already created :" + _instance.name + " destroy this new one!");
+            Destroy(gameObject);
             return;
         }
         InitOnAwake();
@@ -37,9 +37,9 @@ public abstract class Singleton<T> : MonoBehaviour where T : Singleton<T>
 
     protected virtual void OnDestroy()
     {
-        if (Singleton<T>._instance == this)
+        if (_instance == this)
         {
-            Singleton<T>._instance = null;
+            _instance = null;
         }
     }
 }

@@ -14,27 +14,27 @@ public abstract class SingletonDontDestroy<T> : MonoBehaviour where T : Singleto
     {
         get
         {
-            if (object.ReferenceEquals(SingletonDontDestroy<T>._instance, null))
+            if (object.ReferenceEquals(_instance, null))
             {
                 return null;
             }
-            return (T)SingletonDontDestroy<T>._instance;
+            return (T)_instance;
         }
     }
 
     protected virtual void Awake()
     {
-        if (SingletonDontDestroy<T>._instance == null)
+        if (_instance == null)
         {
-            SingletonDontDestroy<T>._instance = this;
+            _instance = this;
         }
-        else if (SingletonDontDestroy<T>._instance != this)
+        else if (_instance != this)
         {
-            Debug.LogWarning("one instance already created :" + SingletonDontDestroy<T>._instance.name + " destroy this new one!");
-            Destroy(base.gameObject);
+            Debug.LogWarning("one instance already created :" + _instance.name + " destroy this new one!");
+            Destroy(gameObject);
             return;
         }
-        DontDestroyOnLoad(base.gameObject);
+        DontDestroyOnLoad(gameObject);
         InitAwake();
     }
 
@@ -44,9 +44,9 @@ public abstract class SingletonDontDestroy<T> : MonoBehaviour where T : Singleto
 
     protected virtual void OnDestroy()
     {
-        if (SingletonDontDestroy<T>._instance == this)
+        if (_instance == this)
         {
-            SingletonDontDestroy<T>._instance = null;
+            _instance = null;
         }
     }
 }
