@@ -58,8 +58,6 @@ public static class TimeManage {
             return -1;
         }
         // This counts whole day boundaries, not elapsed time: last 86399 and now 86400 give 1.
-        long sur = nowLoginTime/DayToSeconds - lastLoginTime/DayToSeconds;
-        int ret = (int)sur;
-        return ret;
+        return (int)(nowLoginTime/DayToSeconds - lastLoginTime/DayToSeconds);
     }
 }
