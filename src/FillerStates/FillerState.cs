@@ -194,7 +194,7 @@ internal class FillerState
 
         this.FloatDAlias = this.FloatDAlias / this.floatH;
         this.floatH = this.FloatA * this.floatB;
-        this.textC = string.Format(this.textC, (object)this.textC);
+        this.textC = string.Format(this.textC, this.textC);
 
         this.floatB = 3282f;
         this.FloatG = 1531f;
@@ -261,7 +261,7 @@ internal class FillerState
         this.CountP = 70704;
         this.CountH = 11121;
 
-        this.textH = string.Format(this.textF, (object)this.textA);
+        this.textH = string.Format(this.textF, this.textA);
         this.FloatDAlias = this.FloatDCopy / this.FloatDAlias;
         this.textG = this.textE + this.textC;
         this.intB = this.intB / this.CountP;
@@ -297,12 +297,12 @@ internal class FillerState
     {
         this.CountA = this.CountS - this.CountO;
         this.FloatDAlias = this.floatD + this.FloatF;
-        this.TextD = string.Format(this.textB, (object)this.textA);
+        this.TextD = string.Format(this.textB, this.textA);
 
         this.floatB = this.floatC;
         this.FloatA = this.floatC;
         this.intA = this.CountR / this.CountB;
-        this.textG = string.Format(this.textE, (object)this.textF);
+        this.textG = string.Format(this.textE, this.textF);
         this.intA = this.CountH / this.CountW;
         this.floatE = this.FloatDCopy - this.floatH;
         this.doubleB = 9211d;
@@ -373,8 +373,8 @@ internal class FillerState
         this.CountN = this.CountA * this.CountG;
         this.floatE = this.FloatDAlias * this.floatE;
         this.doubleD = this.doubleD / this.doubleD;
-        this.textB = string.Format(this.textE, (object)this.TextBAlias);
-        this.textA = string.Format(this.TextBAlias, (object)this.TextBAlias);
+        this.textB = string.Format(this.textE, this.TextBAlias);
+        this.textA = string.Format(this.TextBAlias, this.TextBAlias);
         this.CountM = this.intC;
         this.CountC = this.intC;
         this.textA = this.TextBAlias;
@@ -440,7 +440,7 @@ internal class FillerState
     {
         this.doubleC = this.doubleC - this.doubleC;
         this.FloatDCopy = this.floatH - this.floatC;
-        this.textH = string.Format(this.textE, (object)this.textH);
+        this.textH = string.Format(this.textE, this.textH);
         this.CountV = this.CountA / this.CountD;
 
         this.FloatF = this.FloatA + this.FloatDAlias;
@@ -448,7 +448,7 @@ internal class FillerState
         this.doubleD = 7714d;
         this.DoubleA = 5821d;
         this.doubleC = 2251d;
-        this.TextD = string.Format(this.textE, (object)this.textG);
+        this.TextD = string.Format(this.textE, this.textG);
         this.TextBAlias = this.textB;
         this.textG = this.textB;
         this.doubleC = this.doubleC + this.DoubleA;
@@ -458,11 +458,11 @@ internal class FillerState
     public void Step15()
     {
         this.CountA = this.CountA * this.CountD;
-        this.textA = string.Format(this.TextD, (object)this.textF);
+        this.textA = string.Format(this.TextD, this.textF);
         this.TextBAlias = this.textC;
         this.TextBAlias = this.textC;
         this.textG = string.Format(this.textG,
-                                   (object)this.textF);
+                                   this.textF);
 
         if (this.flagC && this.FlagB)
         {
@@ -471,7 +471,7 @@ internal class FillerState
 
         this.doubleD = this.doubleB + this.DoubleA;
         this.textC = string.Format(this.textH,
-                                   (object)this.TextD);
+                                   this.TextD);
 
         this.floatH = this.FloatA - this.floatC;
 
@@ -497,7 +497,7 @@ internal class FillerState
 
         this.FloatG = this.FloatDAlias + this.floatH;
         this.textA = string.Format(this.textA,
-                                   (object)this.textC);
+                                   this.textC);
         this.DoubleA = this.doubleD * this.doubleB;
         this.CountF = this.CountA * this.CountX;
 
@@ -530,7 +530,7 @@ internal class FillerState
     public void Step18()
     {
         this.textG = string.Format(this.textA,
-                                   (object)this.textH);
+                                   this.textH);
         this.textB = this.textF;
 
         this.textF = this.textF;
@@ -573,7 +573,7 @@ internal class FillerState
         this.doubleC = this.doubleB;
         this.doubleB = this.doubleB;
         this.textE = string.Format(this.textA,
-                                   (object)this.textE);
+                                   this.textE);
         this.textG = this.textB + this.textB;
 
         this.floatC = 5257f;
@@ -619,7 +619,7 @@ internal class FillerState
         this.FloatDCopy = 957f;
         this.doubleB = this.DoubleA * this.doubleD;
         this.textE = string.Format(this.textC,
-                                   (object)this.textH);
+                                   this.textH);
         this.doubleC = 362d;
         this.doubleB = 6427d;
         this.DoubleA = 4275d;
@@ -684,7 +684,7 @@ internal class FillerState
         this.TextD = this.TextBAlias;
 
         this.textA = string.Format(this.TextBAlias,
-                                   (object)this.textG);
+                                   this.textG);
         this.textA = this.textC + this.TextBAlias;
         this.intB = this.CountU - this.CountN;
 
@@ -721,7 +721,7 @@ internal class FillerState
             this.CountV += this.CountM;
         }
 
-        this.textB = string.Format(this.textA, (object)this.TextD);
+        this.textB = string.Format(this.textA, this.TextD);
         this.doubleD = this.doubleB + this.doubleD;
 
         this.CountO = this.CountI / this.CountL;
@@ -847,7 +847,7 @@ internal class FillerState
 
         this.FloatF = this.FloatF + this.FloatF;
         this.textH = string.Format(this.textA,
-                                   (object)this.textA);
+                                   this.textA);
 
         this.FlagDAlias = this.FlagD && this.flagA;
         this.textE = this.TextD + this.textG;
