@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using Xunit;
 
-// The value classes of issues 25 and 26: each method runs on a fresh object, and a loop whose body
+// The value classes: each method runs on a fresh object, and a loop whose body
 // grows its own count runs the count it started with.
 public class ValueClassTests
 {
