@@ -17,7 +17,7 @@ public class UIAchievement : UISpecialEffectUser
 
     void Awake()
     {
-        m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+        m_uiControl = gameObject.GetComponentInParent<UIControl>();
         UIEventListener.Get(btnExit.gameObject).onClick += OnClickExit;
     }
 
@@ -38,7 +38,7 @@ public class UIAchievement : UISpecialEffectUser
 
     void OnClickExit(GameObject button)
     {
-        SpecialEffectControl.SetActive(base.gameObject, false);
+        SpecialEffectControl.SetActive(gameObject, false);
     }
 
     /// <summary>

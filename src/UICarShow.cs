@@ -32,7 +32,7 @@ public class UICarShow : UISpecialEffectUser
 
     void Awake()
     {
-        m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+        m_uiControl = gameObject.GetComponentInParent<UIControl>();
         m_camUICar = GameObject.FindGameObjectWithTag(TagManage.MainCamera).GetComponent<CamUICar>();
 
         UIEventListener.Get(btnBack.gameObject).onClick += OnClickBack;
@@ -67,19 +67,19 @@ public class UICarShow : UISpecialEffectUser
     void OnClickBack(GameObject button)
     {
         currentButtonType = UICarShowButtonType.Back;
-        SpecialEffectControl.SetActive(base.gameObject, false);
+        SpecialEffectControl.SetActive(gameObject, false);
     }
 
     void OnClickStart(GameObject button)
     {
         currentButtonType = UICarShowButtonType.Start;
-        SpecialEffectControl.SetActive(base.gameObject, false);
+        SpecialEffectControl.SetActive(gameObject, false);
     }
 
     void OnClickPaint(GameObject button)
     {
         currentButtonType = UICarShowButtonType.Paint;
-        SpecialEffectControl.SetActive(base.gameObject, false);
+        SpecialEffectControl.SetActive(gameObject, false);
     }
 
     void OnClickPurchaseGold(GameObject button)

@@ -14,7 +14,7 @@ public class UIChangeMap : UISpecialEffectUser
 
     void Awake()
     {
-        m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+        m_uiControl = gameObject.GetComponentInParent<UIControl>();
         UIEventListener.Get(btnBack.gameObject).onClick += OnClickBack;
         UIEventListener.Get(btnDriveTraffic.gameObject).onClick += OnClickDriveTraffic;
     }
@@ -36,7 +36,7 @@ public class UIChangeMap : UISpecialEffectUser
 
     void OnClickBack(GameObject button)
     {
-        SpecialEffectControl.SetActive(base.gameObject, false);
+        SpecialEffectControl.SetActive(gameObject, false);
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ public class UIColorUnlock : UISpecialEffectUser
 
     void Awake()
     {
-        m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+        m_uiControl = gameObject.GetComponentInParent<UIControl>();
         UIEventListener.Get(btnConfirm.gameObject).onClick += OnClickConfirm;
         UIEventListener.Get(btnCancel.gameObject).onClick += OnClickCancel;
     }
@@ -46,7 +46,7 @@ public class UIColorUnlock : UISpecialEffectUser
 
     void OnClickCancel(GameObject button)
     {
-        SpecialEffectControl.SetActive(base.gameObject, false);
+        SpecialEffectControl.SetActive(gameObject, false);
         m_uiControl.uiLookCar.OnClickColorUnlock(false);
     }
 
@@ -56,7 +56,7 @@ public class UIColorUnlock : UISpecialEffectUser
     void OnUnityAdsCallBackListener()
     {
         WelveVo.Table_UserCarColor.UnlockCarColor(GameData.GetPlayerCarID(), WelveVo.Table_UserCar.QueryRow(GameData.GetPlayerCarID()).carPaintColorID);
-        SpecialEffectControl.SetActive(base.gameObject, false);
+        SpecialEffectControl.SetActive(gameObject, false);
         m_uiControl.uiLookCar.OnClickColorUnlock(true);
     }
 }

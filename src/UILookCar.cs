@@ -21,8 +21,8 @@ public class UILookCar : UISpecialEffectUser
 
 	void Awake ()
 	{
-		m_scrollViewCarColor = base.gameObject.GetComponentInChildren<ScrollViewCarColor>();
-		m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+		m_scrollViewCarColor = gameObject.GetComponentInChildren<ScrollViewCarColor>();
+		m_uiControl = gameObject.GetComponentInParent<UIControl>();
 
 		UIEventListener.Get(btnBack.gameObject).onClick += OnClickBack;
 		UIEventListener.Get(btnLast.gameObject).onClick += OnClickLast;

@@ -8,7 +8,7 @@ public class UIMainDailyBonus : UISpecialEffectUser
 	
 	void Awake ()
 	{
-		m_uiMain = base.gameObject.GetComponentInParent<UIMain>();
+		m_uiMain = gameObject.GetComponentInParent<UIMain>();
 		UIEventListener.Get(btnExit.gameObject).onClick += OnClickExit;
 	}
 

@@ -22,7 +22,7 @@ public class UIMainFlashSale : UISpecialEffectUser
 	{
 		// Keep m_uiMain if it was assigned in the inspector. Otherwise take it from a parent.
 		if (null == m_uiMain) {
-			m_uiMain = base.gameObject.GetComponentInParent<UIMain>();
+			m_uiMain = gameObject.GetComponentInParent<UIMain>();
 		}
 		UIEventListener.Get (btnFirst.gameObject).onClick += OnClickFirst;
 		UIEventListener.Get(btnSecond.gameObject).onClick += OnClickSecond;

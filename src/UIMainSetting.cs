@@ -49,7 +49,7 @@ public class UIMainSetting : UISpecialEffectUser
 
 	private void OnClickEsc()
 	{
-		SpecialEffectControl.SetActive(base.gameObject, false, false);
+		SpecialEffectControl.SetActive(gameObject, false, false);
 	}
 
 	private void OnClickMusic(GameObject button)

@@ -15,7 +15,7 @@ public class UIMap : UISpecialEffectUser
 
 	private void Awake()
 	{
-		this.m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+		this.m_uiControl = gameObject.GetComponentInParent<UIControl>();
 		UIEventListener.Get(this.btnScreen.gameObject).onClick += this.OnClickScreen;
 	}
 
@@ -37,7 +37,7 @@ public class UIMap : UISpecialEffectUser
 	private void OnClickScreen(GameObject button)
 	{
 		Singleton<GameControl>.Instance.setResume();
-		SpecialEffectControl.SetActive(base.gameObject, false, false);
+		SpecialEffectControl.SetActive(gameObject, false, false);
 	}
 
 	private void SetPosition()

@@ -38,7 +38,7 @@ public class UIPause : UISpecialEffectUser
 
 	private void Awake()
 	{
-		this.m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+		this.m_uiControl = gameObject.GetComponentInParent<UIControl>();
 		UIEventListener.Get(this.btnContinue.gameObject).onClick += this.OnClickContinue;
 		UIEventListener.Get(this.btnBack.gameObject).onClick += this.OnClickBack;
 		UIEventListener.Get(this.btnScreen.gameObject).onClick += this.OnClickContinue;
@@ -53,7 +53,7 @@ public class UIPause : UISpecialEffectUser
 	private void OnClickContinue(GameObject button)
 	{
 		this.currentButtonType = UIPause.UIPauseButtonType.Resume;
-		SpecialEffectControl.SetActive(base.gameObject, false, false);
+		SpecialEffectControl.SetActive(gameObject, false, false);
 		Singleton<GameControl>.Instance.setResume();
 	}
 
@@ -74,7 +74,7 @@ public class UIPause : UISpecialEffectUser
 		{
 			this.currentButtonType = UIPause.UIPauseButtonType.Back;
 		}
-		SpecialEffectControl.SetActive(base.gameObject, false, false);
+		SpecialEffectControl.SetActive(gameObject, false, false);
 	}
 
 	private void OnClickMusic(GameObject button)

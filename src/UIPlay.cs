@@ -72,7 +72,7 @@ public class UIPlay : Singleton<UIPlay>
 
 	protected override void InitOnAwake()
 	{
-		this.m_uiControl = base.transform.GetComponentInParent<UIControl>();
+		this.m_uiControl = transform.GetComponentInParent<UIControl>();
 		UIEventListener.Get(this.btnMoveForward.gameObject).onPress += this.OnPressMoveForward;
 		UIEventListener.Get(this.btnMoveBack.gameObject).onPress += this.OnPressMoverBack;
 		UIEventListener.Get(this.btnHandBrake.gameObject).onPress += this.OnPressHandBrake;
@@ -326,7 +326,7 @@ public class UIPlay : Singleton<UIPlay>
 
 	public void setActive(bool state)
 	{
-		SpecialEffectControl.SetActive(base.gameObject, state, false);
+		SpecialEffectControl.SetActive(gameObject, state, false);
 	}
 
 	public void setSmallMapActive(bool state)

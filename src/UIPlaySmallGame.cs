@@ -26,7 +26,7 @@ public class UIPlaySmallGame : UISpecialEffectUser
 		m_uiPlay.m_uiControl.createSmallGameStart();
 		isShowState = false;
 		isHideState = false;
-		NGUITools.SetActive(base.gameObject, false);
+		NGUITools.SetActive(gameObject, false);
 	}
 
 	public void setSmallGameInfo(SmallGameInfoStruct smallGameInfo, bool state)
@@ -35,7 +35,7 @@ public class UIPlaySmallGame : UISpecialEffectUser
 		{
 			m_smallGameInfo = smallGameInfo;
 			InitPlaySmallGameUIInfo();
-			SpecialEffectControl.SetActive(base.gameObject, state, dynamic: false);
+			SpecialEffectControl.SetActive(gameObject, state, dynamic: false);
 		}
 	}
 

@@ -16,7 +16,7 @@ public class UIPlaySmallMap : MonoBehaviour
 	{
 		m_miniMapRect = Object.FindObjectOfType<MiniMapRect>();
 		m_miniMapCircle = Object.FindObjectOfType<MiniMapCircle>();
-		m_uiPlay = base.gameObject.GetComponentInParent<UIPlay>();
+		m_uiPlay = gameObject.GetComponentInParent<UIPlay>();
 		UIEventListener.Get(btnListener.gameObject).onClick = OnClick;
 	}
 

@@ -142,7 +142,7 @@ public class UIPlaySteer : MonoBehaviour
 			NGUITools.SetActive(obj_UISteerButton, true);
 			NGUITools.SetActive(obj_UISteerWheel, false);
 			NGUITools.SetActive(obj_UISteerWheelInside, false);
-			base.enabled = false;
+			enabled = false;
 			break;
 		case CarSteerInputType.UISteerWheel:
 			if (null != m_carCamera && m_carCamera.carCameraType == CarCameraType.LockInside)
@@ -157,13 +157,13 @@ public class UIPlaySteer : MonoBehaviour
 				NGUITools.SetActive(obj_UISteerWheel, true);
 				NGUITools.SetActive(obj_UISteerWheelInside, false);
 			}
-			base.enabled = true;
+			enabled = true;
 			break;
 		case CarSteerInputType.Acceleration:
 			NGUITools.SetActive(obj_UISteerButton, false);
 			NGUITools.SetActive(obj_UISteerWheel, false);
 			NGUITools.SetActive(obj_UISteerWheelInside, false);
-			base.enabled = true;
+			enabled = true;
 			break;
 		}
 	}

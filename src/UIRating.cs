@@ -29,14 +29,14 @@ public class UIRating : UISpecialEffectUser
 
 	private void Awake()
 	{
-		m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+		m_uiControl = gameObject.GetComponentInParent<UIControl>();
 		UIEventListener.Get(btnExit.gameObject).onClick += OnClickExit;
 		UIEventListener.Get(btnRate.gameObject).onClick += OnClickRate;
 	}
 
 	private void OnClickExit(GameObject button)
 	{
-		SpecialEffectControl.SetActive(base.gameObject, state: false, dynamic: false);
+		SpecialEffectControl.SetActive(gameObject, state: false, dynamic: false);
 		if (Singleton<GameControl>.Instance)
 		{
 			Singleton<GameControl>.Instance.setResume();
@@ -46,7 +46,7 @@ public class UIRating : UISpecialEffectUser
 	private void OnClickRate(GameObject button)
 	{
 		Platform.Rating();
-		SpecialEffectControl.SetActive(base.gameObject, state: false, dynamic: false);
+		SpecialEffectControl.SetActive(gameObject, state: false, dynamic: false);
 		if (Singleton<GameControl>.Instance)
 		{
 			Singleton<GameControl>.Instance.setResume();

@@ -7,7 +7,7 @@ public class UIRewardPop : MonoBehaviour
 
 	private void Start()
 	{
-		specialEffectPop = base.gameObject.GetComponent<SpecialEffectPop>();
+		specialEffectPop = gameObject.GetComponent<SpecialEffectPop>();
 		specialEffectPop.OnStartPop += OnStartPop;
 	}
 

@@ -21,7 +21,7 @@ public class UIShop : UISpecialEffectUser
 
 	private void Awake()
 	{
-		m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+		m_uiControl = gameObject.GetComponentInParent<UIControl>();
 		UIEventListener.Get(btnExit.gameObject).onClick += OnClickExit;
 		UIEventListener.Get(btnGoldTab.gameObject).onClick += OnClickGoldTab;
 		UIEventListener.Get(btnDiamondTab.gameObject).onClick += OnClickDiamondTab;
@@ -54,7 +54,7 @@ public class UIShop : UISpecialEffectUser
 
 	private void OnClickExit(GameObject button)
 	{
-		SpecialEffectControl.SetActive(base.gameObject, state: false, dynamic: false);
+		SpecialEffectControl.SetActive(gameObject, state: false, dynamic: false);
 	}
 
 	private void OnClickGoldTab(GameObject button)
@@ -103,9 +103,9 @@ public class UIShop : UISpecialEffectUser
 	{
 		if (FlashSaleManage.IsNewDayFristOpenShop() && !FlashSaleManage.ISFinishFlashSale())
 		{
-			NGUITools.SetActive(base.gameObject, false);
+			NGUITools.SetActive(gameObject, false);
 			FlashSaleManage.RecordNewDayFristOpenShop();
-			m_uiControl.PushStoragePopover(base.gameObject);
+			m_uiControl.PushStoragePopover(gameObject);
 			m_uiControl.createFlashSale();
 		}
 		else

@@ -26,7 +26,7 @@ public class UIShopEntrance : MonoBehaviour
 	private void Awake()
 	{
 		Instance = this;
-		m_uiControl = base.gameObject.GetComponentInParent<UIControl>();
+		m_uiControl = gameObject.GetComponentInParent<UIControl>();
 		UIEventListener.Get(btnGold.gameObject).onClick += OnClickGold;
 		UIEventListener.Get(btnDiamond.gameObject).onClick += OnClickDiamond;
 		setPanelInfo();

@@ -20,7 +20,7 @@ public class UITutorial_ExitTreasureBox : UITutorial
     private void OnClickExit(GameObject button)
     {
         UIEventListener.Get(button.gameObject).onClick -= this.OnClickExit;
-        NGUITools.SetActive(base.gameObject, false);
+        NGUITools.SetActive(gameObject, false);
         base.Invoke("OnRecycle", 0.3f);
     }
 

@@ -33,7 +33,7 @@ public class UITutorial_OpenTreasureBox : UITutorial
         if (this.hintPosition_02)
         {
             GameObject hint = UnityEngine.Object.Instantiate(base.thisControl.prefab_Hint) as GameObject;
-            hint.transform.SetParent(base.transform);
+            hint.transform.SetParent(transform);
             hint.transform.localScale = Vector3.one;
             hint.transform.position = this.hintPosition_02.position;
             hint.transform.eulerAngles = this.hintPosition_02.eulerAngles;

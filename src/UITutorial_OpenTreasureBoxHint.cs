@@ -18,7 +18,7 @@ public class UITutorial_OpenTreasureBoxHint : UITutorial
 
     private void OnClickConfirm(GameObject button)
     {
-        SpecialEffectControl.SetActive(base.gameObject, false, false);
+        SpecialEffectControl.SetActive(gameObject, false, false);
     }
 
     private void OnClickContinue(GameObject button)

@@ -44,7 +44,7 @@ public class UITutorial_PurchaseCar : UITutorial
             UIEventListener.Get(iCarShow.btnPurchaseCarPoint.gameObject).onClick -= this.OnClickPurchase;
         }
         TutorialManage.RecordTutorialPurchaseState();
-        SpecialEffectControl.SetActive(base.gameObject, false, false);
+        SpecialEffectControl.SetActive(gameObject, false, false);
     }
 
     private void OnClickRecycle(GameObject button)

@@ -52,13 +52,13 @@ public class UITutorial_PurchaseCarClick : UITutorial
         if (WelveVo.Table_UserCar.QueryRow(this.carType).purchaseState == 1)
         {
             UnityEngine.Object.Destroy(this.tranLuck.gameObject);
-            NGUITools.SetActive(base.gameObject, false);
+            NGUITools.SetActive(gameObject, false);
             TutorialManage.GetTutorialPurchaseState();
         }
         if (WelveVo.Table_Car.PurchasePriceMoneyNum(this.carType) > PlayerPossessData.GetMoneyNum(MoneyType.Gold) && WelveVo.Table_Car.PurchasePriceCarPoint(this.carType) > PlayerPossessData.GetCarTypePoints(this.carType))
         {
             UnityEngine.Object.Destroy(this.tranLuck.gameObject);
-            SpecialEffectControl.SetActive(base.gameObject, false, true);
+            SpecialEffectControl.SetActive(gameObject, false, true);
             Singleton<TutorialUIControl>.Instance.LoadTutorialUI(this.UITutorial_PurchaseCarDetect_ID);
         }
     }
@@ -72,7 +72,7 @@ public class UITutorial_PurchaseCarClick : UITutorial
         }
         else
         {
-            UnityEngine.Object.Destroy(base.gameObject);
+            UnityEngine.Object.Destroy(gameObject);
         }
     }
 }

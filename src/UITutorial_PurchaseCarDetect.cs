@@ -26,7 +26,7 @@ public class UITutorial_PurchaseCarDetect : UITutorial
             {
                 PlayerPossessData.UnRegisterOnMoneyChangeListener(this.OnMoneyAndCarPointChange);
                 PlayerPossessData.UnRegisterOnCarPointChangeListener(this.OnMoneyAndCarPointChange);
-                NGUITools.SetActive(base.gameObject, false);
+                NGUITools.SetActive(gameObject, false);
                 TutorialManage.RecordTutorialPurchaseState();
                 return;
             }
@@ -44,7 +44,7 @@ public class UITutorial_PurchaseCarDetect : UITutorial
         {
             PlayerPossessData.UnRegisterOnMoneyChangeListener(this.OnMoneyAndCarPointChange);
             PlayerPossessData.UnRegisterOnCarPointChangeListener(this.OnMoneyAndCarPointChange);
-            NGUITools.SetActive(base.gameObject, false);
+            NGUITools.SetActive(gameObject, false);
         }
     }
 }
